@@ -1,0 +1,3791 @@
+namespace USB_Schaltmatrix
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using unimenu;
+    using USB_Schaltmatrix_Bibliothek;
+
+    public partial class Form_Messmodul : Form
+    {
+        /// <summary>
+        /// Runs the loaded step file from top to bottom on the UI thread. The first line of the
+        /// file is the program title. Execution starts at the third line, because the line index is
+        /// advanced before use and lines at index 0 and 1 are skipped by the "(int)i &gt; 1" check.
+        /// Success is reported only if the run was not aborted. At the end the matrix serial ports
+        /// are closed and the start view is shown again.
+        /// </summary>
+        private void Prüfprogramm()
+        {
+            // The start time is taken before the file is read, so the reported duration includes
+            // parsing and the label and block scan.
+            ZeitStartDerPrüfung = DateTime.Now;
+            // This starts as false and is set to true only at the very end, so any early exit from
+            // the run leaves the test marked as not passed.
+            Form_Messmodul.Messen.PrüfungErfolgreich = false;
+            string[] e = null;
+            uint i = 0;
+            int j = 0;
+            int k = 0;
+            int l = 0;
+            int n;
+            string[] o;
+            uint[] p;
+            int q;
+            string[] r;
+            uint[] s;
+            int t;
+            string[] u;
+            uint[] v;
+            int w;
+            uint x;
+            string z;
+            uint aa;
+            uint ab;
+            char[] ac;
+            System.IO.StringReader ad;
+            int ae;
+            string[] af;
+            int ag;
+            string[] ah;
+            int ai;
+            int aj;
+            byte al;
+            byte am;
+            byte an;
+            byte ao;
+            byte ap;
+            byte aq;
+            byte ar;
+            byte @as;
+            string[] at;
+            int au;
+            string[] av;
+            string aw;
+            int ax;
+            int az;
+            int ba;
+            int bb;
+            string bc;
+            int bd;
+            int bf;
+            char bg;
+            string bh;
+            int bi;
+            int bj;
+            int bk;
+            int bl;
+            int bm;
+            string bn;
+            int bo;
+            int bp;
+            int bq;
+            int br;
+            int bs;
+            int bt;
+            string bu;
+            int bv;
+            string bw;
+            string[] bx;
+            int by;
+            double bz;
+            int ca;
+            int cb;
+            string cc;
+            string[] cd;
+            double ce;
+            int cg;
+            int ch;
+            int ci;
+            string cj;
+            System.Diagnostics.Process ck;
+            int cl;
+            int cm;
+            char cn;
+            string co;
+            int cp;
+            string cq;
+            int cr;
+            string cs;
+            try
+            {
+                // The whole step file is read into memory once. Jumps, labels and DO blocks all
+                // work with indexes into this array, so the file must not change during a run.
+                e = System.IO.File.ReadAllLines(PRF_Dateiname, System.Text.Encoding.UTF8);
+            }
+            catch (SystemException m)
+            {
+                MessageBox.Show(
+                    "e_prf.HelpLink" +
+                    m.HelpLink +
+                    "\r\ne_prf.Message" +
+                    m.Message +
+                    "\r\ne_prf.Source" +
+                    m.Source +
+                    "\r\ne_prf.StackTrace" +
+                    m.StackTrace +
+                    "\r\n", "Form_Messmodul System.cfg einlesen");
+            }
+            // Line 0 is taken as the title and is never executed as a command.
+            label_Prüfprogramm_Bezeichnung.Text = e[0];
+            // First pass: counts LABEL, DO and END lines so the lookup arrays can be sized
+            // exactly. "END IF" is excluded so it is not counted as a block end.
+            for (n = 0; n < e.Length; n++)
+            {
+                e[n].Trim();
+                if (e[n].ToLower().StartsWith("label"))
+                {
+                    j++;
+                }
+
+                if (e[n].ToLower().StartsWith("do"))
+                {
+                    k++;
+                }
+
+                if (e[n].ToLower().StartsWith("end") && !e[n].ToLower().StartsWith("end if"))
+                {
+                    l++;
+                }
+            }
+
+            // o/p hold label names and their line indexes. r/s hold DO names and lines, and u/v
+            // hold END names and lines. The n-th DO is paired with the n-th END by position only,
+            // not by nesting.
+            o = new string[j];
+            p = new uint[j];
+            q = 0;
+            r = new string[k];
+            s = new uint[k];
+            t = 0;
+            u = new string[l];
+            v = new uint[l];
+            w = 0;
+            // A DO/END count mismatch is only reported and the run continues. Block lookups later
+            // index v with the END position, so the two counts must match for block skipping to
+            // land on the right line.
+            if (k != l)
+            {
+                MessageBox.Show(
+                    "Die Anzahl der DO- und END-Einträge stimmt nicht überein.\r\nBitte das Prüfprogramm noch einmal überprüfen!",
+                    "Syntaxfehler DO...END");
+            }
+
+            // Second pass fills the arrays. The name is the text after the keyword and one
+            // separator: "label x" gives "x" (Substring(6)), "do x" gives "x" (Substring(3)), and
+            // "end x" gives "x" (Substring(4)). Leading spaces on the line would shift these
+            // offsets, because only the test is trimmed and not the substring.
+            for (x = 0;
+                e.Length > (int)x;
+                x++)
+            {
+                // A LABEL line with no name (shorter than 6 characters) throws in Substring. The
+                // message is shown and scanning continues, with that slot left unfilled.
+                try
+                {
+                    if (e[x].Trim().ToLower().StartsWith("label"))
+                    {
+                        o[q] = e[x].Substring(6);
+                        p[q] = x;
+                        q++;
+                    }
+                }
+                catch (SystemException y)
+                {
+                    MessageBox.Show("sysEx.Message: " +
+                        y.Message + "\r\nsysEx.Source: " + y.Source + "\r\nsysEx.BaseException: " + y.GetBaseException() + "\r\nsysEx.InnerException: " + y.InnerException + "\r\nsysEx.TargetSite: " + y.TargetSite + "\r\nsysEx.StackTrace: " + y.StackTrace + "\r\n", "Form_Messmodul System.cfg einlesen");
+                }
+
+                if (e[x].Trim().ToLower().StartsWith("do"))
+                {
+                    r[t] = e[x].Substring(3);
+                    s[t] = x;
+                    t++;
+                }
+
+                // Checking for "end if" is needed because plain StartsWith("end") would also count
+                // END IF lines as block ends and break the DO/END pairing.
+                if (e[x].Trim().ToLower().StartsWith("end") &&
+                    !e[x].Trim().ToLower().StartsWith("end if"))
+                {
+                    u[w] = e[x].Substring(4);
+                    v[w] = x;
+                    w++;
+                }
+            }
+
+            if (Program.DEBUGMODE)
+            {
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                    "\r\nPrüfprogramm <" + PRF_Dateiname.ToUpper() + "> wird gestartet...");
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                    Convert.ToString(
+                        ZeitStartDerPrüfung) + " - PRF in Zeilen-Array speichern\r\n");
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile("PRF_Dateiname:\t\t" + PRF_Dateiname);
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile("Name des Arrays:\t\tPrüfprogramm_Zeile");
+                Form_Debugausgaben debug_Form_Messmodul = Debug_Form_Messmodul;
+                int num = e.Length;
+                debug_Form_Messmodul.Debug_Ausgabe_Zeile("Anzahl der Zeilen:\t\t" + num.ToString() + "\r\n");
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                    i.ToString() + " - Prüfbezeichnung\t\t" + label_Prüfprogramm_Bezeichnung.Text);
+                // Debug listing of all labels and DO...END pairs, showing the line index each one
+                // resolved to. It lists DO/END by equal position, which is the same pairing the
+                // executor uses.
+                z = "VORHANDENE LABELS\n";
+                for (aa = 0;
+                    (int)p.Length > (int)aa;
+                    aa++)
+                {
+                    z = z + "\r\nZeile " + Convert.ToString(p[aa]) + " - LABEL " + o[aa];
+                }
+
+                z += "\r\n\nDO . . . END\n";
+                for (ab = 0;
+                    (int)r.Length > (int)ab;
+                    ab++)
+                {
+                    z = z + "\r\n(Zeile " + Convert.ToString(s[ab]) +
+                        " DO " + r[ab] + " . . . END " + u[ab] + " (Zeile " +
+                        Convert.ToString(v[ab]) + ")";
+                }
+
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(z);
+            }
+
+            // The report file name falls back to "Protokoll.prk" when none was set before the run.
+            if (Form_Messmodul.Messen.ProtokollDateiname == null)
+            {
+                Form_Messmodul.Messen.ProtokollDateiname = "Protokoll.prk";
+            }
+
+            textBox_Protokoll.Text = Form_Messmodul.Messen.ProtokollDateiname;
+            // The report header is written before any step runs, so it is written even if the
+            // first command aborts.
+            Protokollkopf();
+            // Main loop. i is incremented first, so a jump that sets i to a label's line index
+            // resumes at the line after that label. The last index processed is e.Length - 1.
+            while (e.Length - 1 > (int)i)
+            {
+                i++;
+                label_Zeile.Text = i.ToString();
+                // The buffer is one character longer than the line, so its last slot stays '\0'.
+                // This lets lookahead such as ac[ae + 1] on a one-character command read the
+                // terminator instead of running past the array.
+                ac = new char[e[i].Length + 1];
+                ad = new System.IO.StringReader(e[i]);
+                ad.Read(ac, 0, e[i].Length);
+                // ae is the scan position within the line. Characters that match no command are
+                // stepped over one at a time, so leading spaces are skipped before the command
+                // letter is found.
+                ae = 0;
+                if ((int)i > 1)
+                {
+                    // Every recognised command sets ae to the line length, and the ae++ at the
+                    // bottom then pushes it past ac.Length. So each line executes at most one
+                    // command.
+                    while (ae < ac.Length)
+                    {
+                        // The value and limit displays are cleared for every character scanned,
+                        // not just for every command, so a previous step's values never stay
+                        // visible on the next line.
+                        textBox_Messwert.Text = null;
+                        textBox_Sollwert_Max.Text = null;
+                        textBox_Sollwert_Min.Text = null;
+                        textBox_Sollwert_Max.BackColor = Color.LightGray;
+                        textBox_Sollwert_Min.BackColor = Color.LightGray;
+                        textBox_Messwert.BackColor = Color.Black;
+                        textBox_Messwert.ForeColor = Color.Lime;
+                        // Runmode 1 is single-command mode: every non-empty line asks for
+                        // confirmation before it runs. The check "ac.Length > 1" skips empty
+                        // lines, which have only the terminator slot.
+                        if (1 == Program.Runmode &
+                            ac.Length > 1)
+                        {
+                            MessageBox.Show(
+                            "Ausführung der Befehlszeile\r\n\r\n" +
+                            e[i] + "\r\n\r\nbestätigen!", "Einzelbefehlsausführung");
+                        }
+
+                        // R:n=a b c sets relay card n so that exactly relays a, b, c are closed.
+                        // "R:n=0" opens them all. The previous state is kept in
+                        // arr_StatusALT_KarteNr before the new one is built.
+                        if (ac[ae] == 'R' ||
+                            ac[ae] == 'r')
+                        {
+                            // There are two hardware paths. With TestsystemHardware the cards are
+                            // driven through the Relais module in groups of three. Otherwise they
+                            // are driven through LowLevel.WR, byte by byte.
+                            if (Konfiguration.TestsystemHardware)
+                            {
+                                if (':' == ac[ae + 1])
+                                {
+                                    af = e[i].Split(
+                                        '='
+                                    );
+                                    // The card number is the text between "R:" and "=".
+                                    // Convert.ToUInt16 rejects negative or non-numeric text with
+                                    // an exception, and that exception is not caught here.
+                                    ag = Convert.ToUInt16(
+                                        af[0].TrimEnd(
+                                            '='
+                                        ).TrimStart(
+                                            'R',
+                                            'r',
+                                            ':'
+                                        )
+                                    );
+                                    ah = af[1].Trim().Split(
+                                        ' '
+                                    );
+                                    ai = 0;
+                                    // Cards are grouped in threes per matrix module: cards 1-3 map
+                                    // to module 0, 4-6 to 1, and so on up to 22-24 to 7. A number
+                                    // outside 1..24 only shows a message and leaves ai at 0.
+                                    if (ag >=
+                                            1 & ag <=
+                                                   3)
+                                    {
+                                        ai = 0;
+                                    }
+                                    else if (ag >=
+                                                 4 & ag <=
+                                                        6)
+                                    {
+                                        ai = 1;
+                                    }
+                                    else if (ag >=
+                                                 7 & ag <=
+                                                        9)
+                                    {
+                                        ai = 2;
+                                    }
+                                    else if (ag >=
+                                                 10 & ag <=
+                                                        12)
+                                    {
+                                        ai = 3;
+                                    }
+                                    else if (ag >=
+                                                 13 & ag <=
+                                                        15)
+                                    {
+                                        ai = 4;
+                                    }
+                                    else if (ag >=
+                                                 16 & ag <=
+                                                        18)
+                                    {
+                                        ai = 5;
+                                    }
+                                    else if (ag >=
+                                                 19 & ag <=
+                                                        21)
+                                    {
+                                        ai = 6;
+                                    }
+                                    else if (ag >=
+                                                 22 & ag <=
+                                                        24)
+                                    {
+                                        ai = 7;
+                                    }
+                                    else
+                                    {
+                                        MessageBox.Show(
+                                            "Falsche Karten-Nr angegeben", "FEHLER");
+                                    }
+
+                                    // aj is the card's position (1..3) inside its module. For
+                                    // example, card 8 gives ai = 2 and aj = 8 - 6 = 2.
+                                    aj = ag - ai * 3;
+                                    arr_StatusALT_KarteNr[ag - 1] = arr_StatusNEU_KarteNr[ag - 1];
+                                    arr_StatusNEU_KarteNr[ag - 1] = 0;
+                                    // The new state is rebuilt from zero and never OR-ed into the
+                                    // old one, so relays not listed on the line are opened.
+                                    if ("0" == af[1].Trim())
+                                    {
+                                        Relais_Simulation(ag, 0);
+                                    }
+                                    else
+                                    {
+                                        string[] array = ah;
+                                        for (int m = 0; m < array.Length; m++)
+                                        {
+                                            string text = array[m];
+                                            // Each listed relay number n adds arr_RelaisWert[n -
+                                            // 1]. Relay numbers start at 1. Listing the same relay
+                                            // twice adds its value twice instead of setting one
+                                            // bit.
+                                            arr_StatusNEU_KarteNr[ag - 1] +=
+                                                this.arr_RelaisWert[
+                                                    Convert.ToInt32(text) - 1];
+                                        }
+                                    }
+
+                                    // Only modules not marked as simulated get real port writes.
+                                    // The simulation display below is updated in both cases.
+                                    if (!Konfiguration.Simulationsmodus_uMatrix[ai])
+                                    {
+                                        al = 0;
+                                        am = 0;
+                                        an = 0;
+                                        ao = 0;
+                                        ap = 0;
+                                        aq = 0;
+                                        ar = 0;
+                                        @as = 0;
+                                        // The three 20-bit card states of a module are packed
+                                        // across four 16-bit ports (1, 2, 4, 8). Port 1 holds card
+                                        // 1 bits 0-15. Port 2 holds card 1 bits 16-19 in its low
+                                        // nibble and card 2 bits 0-11 above them. Port 4 holds
+                                        // card 2 bits 12-19 and card 3 bits 0-7. Port 8 holds card
+                                        // 3 bits 8-19. For this reason, writing one card must also
+                                        // rewrite the ports it shares with its neighbour, using
+                                        // the neighbour's current state.
+                                        switch (aj)
+                                        {
+                                            case 1:
+                                                // Card 1 of the module: port 1 takes bits 0-15
+                                                // directly. For example, state 0x12345 gives am =
+                                                // 0x45 and al = 0x23. The remaining nibble 0x1 goes
+                                                // into port 2 together with the low 12 bits of card
+                                                // 2, shifted up by 4.
+                                                am = (byte)(arr_StatusNEU_KarteNr[ag - 1] &
+                                                    255);
+                                                al = (byte)((arr_StatusNEU_KarteNr[ag - 1] &
+                                                     65280) / 256);
+                                                ao = (byte)((
+                                                         ((arr_StatusNEU_KarteNr[ag - 1] & 983040) / 65536)
+                                                          +
+                                                         ((arr_StatusNEU_KarteNr[ag] & 4095) * 16)) &
+                                                    255);
+                                                an = (byte)((((arr_StatusNEU_KarteNr[ag - 1] &
+                                                     983040) /
+                                                          65536 +
+                                                          ((arr_StatusNEU_KarteNr[
+                                                            ag] &
+                                                             4095) * 16)) &
+                                                      65280) / 256);
+                                                // High byte is passed before low byte. The 1 ms
+                                                // pause between the two port writes is kept on every
+                                                // path that writes two ports.
+                                                Relais.Karte_ansteuern(
+                                                    (
+                                                        byte)ai, 1, al, am);
+                                                wait.ms1();
+                                                Relais.Karte_ansteuern(
+                                                    (
+                                                        byte)ai, 2, an, ao);
+                                                break;
+
+                                            // Card 2 of the module touches port 2 (shared with
+                                            // card 1) and port 4 (shared with card 3), so both
+                                            // neighbours' states are read here.
+                                            case 2:
+                                                ao = (byte)(((arr_StatusNEU_KarteNr[ag - 2] &
+                                                      983040) /
+                                                           65536 +
+                                                           ((arr_StatusNEU_KarteNr[
+                                                               ag -
+                                                             1] & 4095) * 16)) &
+                                                       255);
+                                                an = (byte)((((arr_StatusNEU_KarteNr[ag - 2] &
+                                                     983040) /
+                                                          65536 +
+                                                          ((arr_StatusNEU_KarteNr[
+                                                            ag -
+                                                            1] & 4095) * 16)) &
+                                                      65280) / 256);
+                                                // Port 4 is card 2 bits 12-19, moved down to bits
+                                                // 0-7 by dividing by 4096, plus card 3 bits 0-7
+                                                // moved up to bits 8-15.
+                                                aq = (byte)(((arr_StatusNEU_KarteNr[ag - 1] &
+                                                      1044480) / 4096 +
+                                                           ((arr_StatusNEU_KarteNr[
+                                                               ag] & 255) *
+                                                            256)) &
+                                                        255);
+                                                ap = (byte)((((arr_StatusNEU_KarteNr[ag - 1] &
+                                                     1044480) /
+                                                          4096 +
+                                                          ((arr_StatusNEU_KarteNr[
+                                                            ag] &
+                                                             255) * 256)) &
+                                                      65280) / 256);
+                                                Relais.Karte_ansteuern(
+                                                    (
+                                                        byte)ai, 2, an, ao);
+                                                wait.ms1();
+                                                Relais.Karte_ansteuern(
+                                                    (
+                                                        byte)ai, 4, ap, aq);
+                                                break;
+
+                                            // Card 3 of the module: port 4 is shared with card 2.
+                                            // Port 8 takes card 3 bits 8-19, which is 12 bits, so
+                                            // its high byte uses only its low nibble (mask 3840
+                                            // after the shift).
+                                            case 3:
+                                                aq = (byte)(((arr_StatusNEU_KarteNr[ag - 2] &
+                                                      1044480) / 4096 +
+                                                           ((arr_StatusNEU_KarteNr[
+                                                               ag -
+                                                             1] & 255) *
+                                                            256)) &
+                                                        255);
+                                                ap = (byte)((((arr_StatusNEU_KarteNr[ag - 2] &
+                                                     1044480) /
+                                                          4096 +
+                                                          ((arr_StatusNEU_KarteNr[
+                                                            ag -
+                                                            1] & 255) *
+                                                           256)) &
+                                                      65280) / 256);
+                                                @as = (byte)(((arr_StatusNEU_KarteNr[ag - 1] &
+                                                      1048320) / 256) &
+                                                         255);
+                                                ar = (byte)((((arr_StatusNEU_KarteNr[ag - 1] &
+                                                       1048320) / 256) &
+                                                       3840) / 256);
+                                                Relais.Karte_ansteuern(
+                                                    (
+                                                        byte)ai, 4, ap, aq);
+                                                wait.ms1();
+                                                Relais.Karte_ansteuern(
+                                                    (
+                                                        byte)ai, 8, ar, @as);
+                                                break;
+                                        }
+                                    }
+
+                                    // The on-screen relay view is updated with the new state
+                                    // whether or not real hardware was written.
+                                    Relais_Simulation(ag, arr_StatusNEU_KarteNr[ag - 1]);
+                                }
+                                else
+                                {
+                                    MessageBox.Show(
+                                            "Auf den Befehl R folgt ein Doppelpunkt!",
+                                            "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
+                                }
+
+                                // Ends the line after an R command, including after a syntax
+                                // error, so the rest of the text is not scanned as further
+                                // commands.
+                                ae = e[i].Length;
+                            }
+                            else if (':' == ac[ae + 1])
+                            {
+                                at = e[i].Split(
+                                    '='
+                                );
+                                au = Convert.ToUInt16(
+                                    at[0].TrimEnd(
+                                        '='
+                                    ).TrimStart(
+                                        'R',
+                                        'r',
+                                        ':'
+                                    )
+                                );
+                                av = at[1].Trim().Split(
+                                    ' '
+                                );
+                                aw = null;
+                                for (ax = 0;
+                                     av.Length > ax;
+                                     ax++)
+                                {
+                                    aw = aw + av[ax] + " ";
+                                }
+
+                                // LowLevel path: the card state is written as three bytes.
+                                // Register 1 takes bits 0-7, register 3 takes bits 8-15, and
+                                // register 2 takes bits 16-23. For example, 0x0A0B0C gives 0x0C,
+                                // 0x0B and 0x0A.
+                                arr_StatusALT_KarteNr[au - 1] = arr_StatusNEU_KarteNr[au - 1];
+                                arr_StatusNEU_KarteNr[au - 1] = 0;
+                                if (at[1].Trim() != "0")
+                                {
+                                    string[] array2 = av;
+                                    for (int num2 = 0; num2 < array2.Length; num2++)
+                                    {
+                                        string text2 = array2[num2];
+                                        arr_StatusNEU_KarteNr[au - 1] +=
+                                            this.arr_RelaisWert[
+                                                Convert.ToInt32(text2) - 1];
+                                    }
+                                }
+
+                                az = arr_StatusNEU_KarteNr[au - 1] & 255;
+                                ba = (arr_StatusNEU_KarteNr[au - 1] / 256) & 255;
+                                bb = (arr_StatusNEU_KarteNr[au - 1] / 65536) & 255;
+                                // Cards 1-7 go to the base unit through karte, and cards 9-14 go
+                                // through Erweiterung1. Other numbers update only the stored
+                                // state.
+                                if (0 < au &
+                                    7 >= au)
+                                {
+                                    LowLevel.WR.karte(1u, (
+                                            uint)au, (
+                                            uint)az);
+                                    LowLevel.WR.karte(3u, (
+                                            uint)au, (
+                                            uint)ba);
+                                    LowLevel.WR.karte(2u, (
+                                            uint)au, (
+                                            uint)bb);
+                                }
+                                else
+                                {
+                                    if (8 < au &
+                                        14 >= au
+                                    )
+                                    {
+                                        LowLevel.WR.Erweiterung1(
+                                            1u, (
+                                                uint)au, (
+                                                uint)az);
+                                        LowLevel.WR.Erweiterung1(
+                                            3u, (
+                                                uint)au, (
+                                                uint)ba);
+                                        LowLevel.WR.Erweiterung1(
+                                            2u, (
+                                                uint)au, (
+                                                uint)bb);
+                                    }
+                                }
+
+                                ae = e[i].Length;
+                            }
+                            else
+                            {
+                                MessageBox.Show(
+                                    "Auf den Befehl R folgt ein Doppelpunkt!",
+                                    "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
+                                ae = e[i].Length;
+                            }
+                        }
+                        else if (e[i].ToLower().StartsWith("w "))
+                        {
+                            // "w n" waits n milliseconds. "w 0" instead waits for the operator to
+                            // press OK. The text after the "w " prefix is collected up to and
+                            // including the '\0' slot, then trimmed before parsing.
+                            bc = "";
+                            for (bd = ae + 2;
+                                 e[i].Length >= bd;
+                                 bd++)
+                            {
+                                bc += Convert.ToString(ac[bd]);
+                            }
+
+                            // A time that does not parse is reported and the line is skipped. The
+                            // run is not aborted.
+                            try
+                            {
+                                if (0 == Convert.ToInt32(
+                                            bc.Trim()
+                                        ))
+                                {
+                                    if (Program.DEBUGMODE)
+                                    {
+                                        Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                            "\n  Warte auf Benutzer...");
+                                    }
+
+                                    MessageBox.Show(
+                                        "Mit <OK> gehts weiter...",
+                                        "Warten auf Benutzereingabe");
+                                }
+                                else
+                                    wait.ms(
+                                        Convert.ToInt32(
+                                            bc.Trim()
+                                        ));
+                            }
+                            catch (SystemException be)
+                            {
+                                MessageBox.Show(
+                                    be.Message,
+                                    "Wartebefehl, Zeitangabe fehlerhaft!");
+                            }
+
+                            ae = e[i].Length;
+                        }
+                        else if ('*' == ac[ae])
+                        {
+                            if (Program.DEBUGMODE)
+                            {
+                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                    "\n\n" + e[i]);
+                            }
+
+                            if (2 == Program.Runmode)
+                            {
+                                MessageBox.Show("Ausführung des Prüfschrittes\r\n\r\n" + e[i] + "\r\n\r\nbestätigen!",
+                                    "Einzelprüfschrittausführung");
+                            }
+
+                            textBox_Prüfschritt.Text = e[i].Substring(
+                                ae + 1
+                            ).TrimStart();
+                            ae = e[i].Length;
+                        }
+                        else if ('/' == ac[ae])
+                        {
+                            ae = e[i].Length;
+                        }
+                        else if ('-' == ac[ae])
+                        {
+                            if (Form_Messmodul.Messen.Protokoll &
+                                Form_Messmodul.Messen.ProtokollEin)
+                            {
+                                Protokollkommentar(e[i].Substring(ae + 1));
+                            }
+
+                            ae = e[i].Length;
+                        }
+                        else if ('#' == ac[ae])
+                        {
+                            if (Konfiguration.TestsystemHardware)
+                            {
+                                if (!Konfiguration.Simulationsmodus_uMatrix[0])
+                                {
+                                    Relais.nullsetzen(0);
+                                }
+
+                                if (!Konfiguration.Simulationsmodus_uMatrix[1])
+                                {
+                                    Relais.nullsetzen(1);
+                                }
+
+                                if (!Konfiguration.Simulationsmodus_uMatrix[2])
+                                {
+                                    Relais.nullsetzen(2);
+                                }
+
+                                if (!Konfiguration.Simulationsmodus_uMatrix[3])
+                                {
+                                    Relais.nullsetzen(3);
+                                }
+
+                                if (!Konfiguration.Simulationsmodus_uMatrix[4])
+                                {
+                                    Relais.nullsetzen(4);
+                                }
+
+                                if (!Konfiguration.Simulationsmodus_uMatrix[5])
+                                {
+                                    Relais.nullsetzen(5);
+                                }
+
+                                if (!Konfiguration.Simulationsmodus_uMatrix[6])
+                                {
+                                    Relais.nullsetzen(6);
+                                }
+
+                                if (!Konfiguration.Simulationsmodus_uMatrix[7])
+                                {
+                                    Relais.nullsetzen(7);
+                                }
+                            }
+                            else
+                            {
+                                LowLevel.WR.Nullsetzen();
+                            }
+
+                            ae = e[i].Length;
+                        }
+                        else if ('(' == ac[ae])
+                        {
+                            Form_Messmodul.Messen.ProtokollEin = true;
+                            ae = e[i].Length;
+                        }
+                        else if (')' == ac[ae])
+                        {
+                            Form_Messmodul.Messen.ProtokollEin = false;
+                            ae = e[i].Length;
+                        }
+                        else if (ac[ae] == 'N' ||
+                                 ac[ae] == 'n')
+                        {
+                            if (':' == ac[ae + 1] &&
+                                !Konfiguration.
+                                    Simulationsmodus_Messgeräte)
+                            {
+                                if (ac[ae + 2] == 'R' ||
+                                    ac[ae + 2] == 'r')
+                                {
+                                    if (('.' == ac[ae + 3]) &&
+                                        ('.' == ac[ae + 5]) &&
+                                        ('=' == ac[ae + 7]))
+                                    {
+                                        // The device digit is 1-based in the file and 0-based in
+                                        // the configuration arrays. Only a single digit is read,
+                                        // so at most devices 1..9 can be addressed.
+                                        bf = Convert.ToInt16(
+                                                ac[ae + 4].ToString()) -
+                                            1;
+                                        bg = ac[ae + 6];
+                                        bh = e[i].Substring(
+                                            9
+                                        ).Trim();
+                                        // Only devices configured as type 'S' accept this command.
+                                        // For any other type the line is silently ignored.
+                                        if ('S' == Konfiguration.
+                                                RS232_Messgerätetyp_[bf] ||
+                                            's' == Konfiguration.
+                                                RS232_Messgerätetyp_[bf])
+                                        {
+                                            switch (bf)
+                                            {
+                                                case 0:
+                                                    // The channel is selected first with "SEL", then the
+                                                    // value is set with "SET". Each command is followed
+                                                    // by a read of the reply, and a reply containing '!'
+                                                    // is treated as a device error. Reading after each
+                                                    // write also keeps replies from piling up for the
+                                                    // next command.
+                                                    ASRLInstrument1_VisaFormattedIO488.WriteString(
+                                                        "SEL " + bg + "\r",
+                                                        true);
+                                                    if (ASRLInstrument1_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        MessageBox.Show("HM7044 Fehler");
+                                                    }
+
+                                                    ASRLInstrument1_VisaFormattedIO488.WriteString(
+                                                        "SET " + bh + "\r",
+                                                        true);
+                                                    if (!ASRLInstrument1_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        break;
+                                                    }
+
+                                                    MessageBox.Show("HM7044 Fehler");
+                                                    break;
+
+                                                case 1:
+                                                    ASRLInstrument2_VisaFormattedIO488.WriteString(
+                                                        "SEL " + bg + "\r",
+                                                        true);
+                                                    if (ASRLInstrument2_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        MessageBox.Show("HM7044 Fehler");
+                                                    }
+
+                                                    ASRLInstrument2_VisaFormattedIO488.WriteString(
+                                                        "SET " + bh + "\r",
+                                                        true);
+                                                    if (!ASRLInstrument2_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        break;
+                                                    }
+
+                                                    MessageBox.Show("HM7044 Fehler");
+                                                    break;
+
+                                                case 2:
+                                                    ASRLInstrument3_VisaFormattedIO488.WriteString(
+                                                        "SEL " + bg + "\r",
+                                                        true);
+                                                    if (ASRLInstrument3_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        MessageBox.Show("HM7044 Fehler");
+                                                    }
+
+                                                    ASRLInstrument3_VisaFormattedIO488.WriteString(
+                                                        "SET " + bh + "\r",
+                                                        true);
+                                                    if (!ASRLInstrument3_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        break;
+                                                    }
+
+                                                    MessageBox.Show("HM7044 Fehler");
+                                                    break;
+
+                                                case 3:
+                                                    ASRLInstrument4_VisaFormattedIO488.WriteString(
+                                                        "SEL " + bg + "\r",
+                                                        true);
+                                                    if (ASRLInstrument4_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        MessageBox.Show("HM7044 Fehler");
+                                                    }
+
+                                                    ASRLInstrument4_VisaFormattedIO488.WriteString(
+                                                        "SET " + bh + "\r",
+                                                        true);
+                                                    if (!ASRLInstrument4_VisaFormattedIO488.ReadString().Contains(
+                                                            "!"))
+                                                    {
+                                                        break;
+                                                    }
+
+                                                    MessageBox.Show("HM7044 Fehler");
+                                                    break;
+                                            }
+                                        }
+                                    }
+                                    else
+                                        MessageBox.Show(
+                                            "Syntaxfehler in Befehl N:R.x.y=");
+                                }
+                                else if (ac[ae + 2] != 'U' &&
+                                         ac[ae + 2] !=
+                                             'u')
+                                {
+                                    // N:1.c= value and N:2.c= value write a value in tenths to the
+                                    // LowLevel card 7 (group 1) or card 14 (group 2). The channel
+                                    // digit c picks register 1, 3 or 2. For example, "12.5"
+                                    // becomes 125.
+                                    if (ac[ae + 2] == '1')
+                                    {
+                                        if ('.' == ac[ae + 3] &&
+                                            '=' ==
+                                                ac[ae + 5] &&
+                                            ' ' ==
+                                                ac[ae + 6])
+                                        {
+                                            bi = Convert.ToInt16(
+                                                Convert.ToDouble(
+                                                    e[i].Substring(
+                                                        ae + 7).Replace(
+                                                        '.',
+                                                        ',')) * 10.0);
+                                            switch (ac[ae + 4])
+                                            {
+                                                case '1':
+                                                    LowLevel.WR.karte(
+                                                        1u, 7u, (
+                                                            uint)bi);
+                                                    break;
+
+                                                case '2':
+                                                    LowLevel.WR.karte(
+                                                        3u, 7u, (
+                                                            uint)bi);
+                                                    break;
+
+                                                case '3':
+                                                    LowLevel.WR.karte(
+                                                        2u, 7u, (
+                                                            uint)bi);
+                                                    break;
+                                            }
+                                        }
+                                    }
+                                    else if (ac[ae + 2] == '2')
+                                    {
+                                        if ('.' == ac[ae + 3] &&
+                                            '=' ==
+                                                ac[ae + 5] &&
+                                            ' ' ==
+                                                ac[ae + 6])
+                                        {
+                                            bj = Convert.ToInt16(
+                                                Convert.ToDouble(
+                                                    e[i].Substring(
+                                                        ae + 7).Replace(
+                                                        '.',
+                                                        ',')) * 10.0);
+                                            switch (ac[ae + 4])
+                                            {
+                                                case '1':
+                                                    LowLevel.WR.karte(
+                                                        1u, 14u, (
+                                                            uint)bj);
+                                                    break;
+
+                                                case '2':
+                                                    LowLevel.WR.karte(
+                                                        3u, 14u, (
+                                                            uint)bj);
+                                                    break;
+
+                                                case '3':
+                                                    LowLevel.WR.karte(
+                                                        2u, 14u, (
+                                                            uint)bj);
+                                                    break;
+                                            }
+                                        }
+                                    }
+                                    else
+                                        MessageBox.Show(
+                                            "Syntaxfehler in Befehl N:R.x=");
+                                }
+                            }
+
+                            ae = e[i].Length;
+                        }
+                        else if (ac[ae] == 'I' ||
+                                 ac[ae] == 'i')
+                        {
+                            if (':' == ac[ae + 1])
+                            {
+                                if (!Konfiguration.Simulationsmodus_Messgeräte)
+                                {
+                                    if (ac[ae + 2] == 'U' ||
+                                        ac[ae + 2] == 'u')
+                                    {
+                                        if ('.' == ac[ae + 3])
+                                        {
+                                            bk = Convert.ToInt16(
+                                                    ac[ae + 4].ToString()) -
+                                                1;
+                                            // USB devices are usable only when configured as type
+                                            // "V" or "A". Otherwise the form is closed, which ends
+                                            // the test.
+                                            if ("V" == Konfiguration.
+                                                    USB_Messgerät_Typ_[bk] ||
+                                                "A" ==
+                                                    Konfiguration.USB_Messgerät_Typ_[bk])
+                                            {
+                                                initString = e[i].Substring(
+                                                    7).Trim();
+                                                InitUSBgerät(bk);
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show(
+                                                    "USB Gerät " +
+                                                    bk +
+                                                    " ist in der Systemkonfiguration deaktiviert!");
+                                                Close();
+                                            }
+                                        }
+                                        else
+                                        {
+                                            MessageBox.Show(
+                                                "Syntax: I:U.1= <String>\n        I:R.1= <String>\n        I:1= <String>");
+                                        }
+                                    }
+                                    else if (ac[ae + 2] ==
+                                                 'R' ||
+                                             ac[ae + 2] ==
+                                                 'r')
+                                    {
+                                        if ('.' == ac[ae + 3])
+                                        {
+                                            bl = Convert.ToInt16(
+                                                    ac[ae + 4].ToString()) -
+                                                1;
+                                            // RS232 devices are usable only with types G, L, S, T
+                                            // or U, in either case. Otherwise the form is closed.
+                                            if ('G' != Konfiguration.
+                                                    RS232_Messgerätetyp_[bl] &&
+                                                'g' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                'L' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                'l' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                'S' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                's' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                'T' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                't' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                'U' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                'u' !=
+                                                    Konfiguration.RS232_Messgerätetyp_[bl])
+                                            {
+                                                MessageBox.Show(
+                                                    "RS232 Gerät " +
+                                                    bl +
+                                                    " ist in der Systemkonfiguration deaktiviert!");
+                                                Close();
+                                            }
+                                            else
+                                            {
+                                                initString = e[i].Substring(
+                                                    7).Trim();
+                                                InitRS232gerät(bl);
+                                            }
+                                        }
+                                    }
+                                    else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
+                                             ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
+                                             ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
+                                             ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
+                                             ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
+                                             ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
+                                             ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                    {
+                                        // The GPIB address is the single hex digit after "I:", so
+                                        // addresses 1..15 are possible. The decoding gives 0 only
+                                        // if no digit matched, which the outer check already
+                                        // prevents.
+                                        bm = 0;
+                                        if (ac[ae + 2] == '1')
+                                        {
+                                            bm = 1;
+                                        }
+
+                                        if (ac[ae + 2] == '2')
+                                        {
+                                            bm = 2;
+                                        }
+
+                                        if (ac[ae + 2] == '3')
+                                        {
+                                            bm = 3;
+                                        }
+
+                                        if (ac[ae + 2] == '4')
+                                        {
+                                            bm = 4;
+                                        }
+
+                                        if (ac[ae + 2] == '5')
+                                        {
+                                            bm = 5;
+                                        }
+
+                                        if (ac[ae + 2] == '6')
+                                        {
+                                            bm = 6;
+                                        }
+
+                                        if (ac[ae + 2] == '7')
+                                        {
+                                            bm = 7;
+                                        }
+
+                                        if (ac[ae + 2] == '8')
+                                        {
+                                            bm = 8;
+                                        }
+
+                                        if (ac[ae + 2] == '9')
+                                        {
+                                            bm = 9;
+                                        }
+
+                                        if (ac[ae + 2] == 'A' ||
+                                            ac[ae + 2] == 'a')
+                                        {
+                                            bm = 10;
+                                        }
+
+                                        if (ac[ae + 2] == 'B' ||
+                                            ac[ae + 2] == 'b')
+                                        {
+                                            bm = 11;
+                                        }
+
+                                        if (ac[ae + 2] == 'C' ||
+                                            ac[ae + 2] == 'c')
+                                        {
+                                            bm = 12;
+                                        }
+
+                                        if (ac[ae + 2] == 'D' ||
+                                            ac[ae + 2] == 'd')
+                                        {
+                                            bm = 13;
+                                        }
+
+                                        if (ac[ae + 2] == 'E' ||
+                                            ac[ae + 2] == 'e')
+                                        {
+                                            bm = 14;
+                                        }
+
+                                        if (ac[ae + 2] == 'F' ||
+                                            ac[ae + 2] == 'f')
+                                        {
+                                            bm = 15;
+                                        }
+
+                                        Form_Messmodul.IEEE.GPIB_init(
+                                            bm, e[i].Substring(
+                                                5).Trim());
+                                    }
+                                }
+                            }
+                            else if (ac[ae + 1] != 'F' &&
+                                     ac[ae + 1] !=
+                                         'f')
+                            {
+                                MessageBox.Show(
+                                    "Auf den Befehl I folgt ein Doppelpunkt!" + '\n' +
+                                    "ODER" + '\n' +
+                                    "der Befehl IF ERROR ist falsch geschrieben!",
+                                    "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
+                            }
+
+                            ae = e[i].Length;
+                        }
+                        else if (e[i].ToLower().Trim().StartsWith("goto"))
+                        {
+                            bn = e[i].Trim().Substring(
+                                5).Trim();
+                            ae = e[i].Length;
+                            // "GOTO **" jumps to the label held in Messen.Sprungziel, which is set
+                            // outside this method. If no target is set, the line does nothing.
+                            if (Form_Messmodul.Messen.Sprungziel != null &
+                                "**" == bn)
+                            {
+                                for (bo = 0;
+                                     o.Length > bo;
+                                     bo++)
+                                {
+                                    if (o[bo] ==
+                                            Form_Messmodul.Messen.Sprungziel)
+                                    {
+                                        i = p[bo];
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                if ("**" != bn)
+                                {
+                                    for (bp = 0;
+                                         o.Length > bp;
+                                         bp++)
+                                    {
+                                        if (o[bp] == bn)
+                                        {
+                                            i = p[bp];
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                        else if (ac[ae] == 'M' ||
+                                 ac[ae] == 'm')
+                        {
+                            if (Program.DEBUGMODE)
+                            {
+                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                    "\r\n >Messung durchführen<");
+                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                    "  ==================\n");
+                            }
+
+                            // The factor is reset for every measurement so a factor from a
+                            // previous line never carries over.
+                            Form_Messmodul.Messen.Messfaktor = 1.0;
+                            if (':' == ac[ae + 1])
+                            {
+                                BringToFront();
+                                bq = 0;
+                                br = 0;
+                                bs = 0;
+                                bt = 0;
+                                bu = null;
+                                if (!Konfiguration.
+                                        Simulationsmodus_Messgeräte)
+                                {
+                                    label6.Text = "Messwert";
+                                    // The offset of the parameter text depends on the prefix form.
+                                    // "M:U.1=" and "M:R.1=" use 6, "M:R.1.2=" (a multi-channel
+                                    // device) uses 8 with the channel digit in bs, "M:5.1=" (GPIB
+                                    // with a channel) uses 6, and "M:5=" (plain GPIB) uses 4.
+                                    if ('.' == ac[ae + 3] ||
+                                        '=' == ac[ae + 3])
+                                    {
+                                        bv = 0;
+                                        if ('.' == ac[ae + 5])
+                                        {
+                                            Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                "  USB/RS232-Messgerät mit mehreren Kanälen");
+                                            bv = 8;
+                                            bs = Convert.ToInt16(
+                                                ac[ae + 6].ToString());
+                                        }
+                                        else if (ac[ae + 2] ==
+                                                     'R' ||
+                                                 ac[ae + 2] == 'U')
+                                        {
+                                            Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                "  USB/RS232-Messgerät mit einem Kanal");
+                                            bv = 6;
+                                        }
+                                        else if ('.' == ac[ae + 3])
+                                        {
+                                            Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                "  GPIB-Messgerät mit mehreren Kanälen");
+                                            bv = 6;
+                                            Convert.ToInt16(
+                                                ac[ae + 4].ToString());
+                                        }
+                                        else if ('=' == ac[ae + 3])
+                                        {
+                                            Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                "  GPIB-Messgerät mit einem Kanal");
+                                            bv = 4;
+                                        }
+
+                                        bw = e[i].Substring(ae + bv);
+                                        // The text is split on single spaces, and the part before
+                                        // the first space is the unused field 0. For example, "=
+                                        // 1,0 2,0 3,0 e" gives 5 fields: "", min, nominal, max and
+                                        // mode. Double spaces create empty fields and change the
+                                        // count.
+                                        bx = bw.Split(
+                                            ' '
+                                        );
+                                        if (Program.DEBUGMODE)
+                                        {
+                                            Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                "\r\n    string mess = " + bw);
+                                            for (by = 0;
+                                                 bx.Length > by;
+                                                 by++)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "      string MessParameter[" +
+                                                    by +
+                                                    "] = " + bx[by]);
+                                            }
+                                        }
+
+                                        // There are three accepted forms. With 5 fields the line
+                                        // is min nom max mode. With 6 fields it is either min nom
+                                        // max factor mode (mode e/d/w) or min nom max mode label
+                                        // (mode f/g). With 7 fields it is min nom max factor mode
+                                        // label.
+                                        if (5 <=
+                                                bx.Length &
+                                                7 >=
+                                                    bx.Length)
+                                        {
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "\r\nAnzahl der Befehlsparameter OK, Start der Auswertung...");
+                                            }
+
+                                            // Only the first character of the mode field is used,
+                                            // so the mode must be a single letter. Convert.ToChar
+                                            // throws on longer text.
+                                            if (bx.Length == 5)
+                                            {
+                                                Form_Messmodul.Messen.Messart =
+                                                    Convert.ToChar(
+                                                        bx[4]);
+                                                Form_Messmodul.Messen.Messfaktor = 1.0;
+                                                bu = null;
+                                            }
+                                            else if (bx.Length == 6)
+                                            {
+                                                // With 6 fields the meaning is decided by content.
+                                                // If field 5 is e, d or w, then field 4 is the
+                                                // factor. If field 4 is f or g, then field 5 is the
+                                                // jump label.
+                                                if ("e" ==
+                                                        bx[5].ToLower() ||
+                                                    "d" ==
+                                                        bx[5].ToLower() ||
+                                                    "w" ==
+                                                        bx[5].ToLower())
+                                                {
+                                                    Form_Messmodul.Messen.Messart =
+                                                        Convert.ToChar(
+                                                            bx[5]);
+                                                    Form_Messmodul.Messen.Messfaktor =
+                                                        Convert.ToDouble(
+                                                            bx[4].Replace(
+                                                                '.',
+                                                                ','));
+                                                    bu = null;
+                                                }
+                                                else if ("f" ==
+                                                             bx[4].ToLower() ||
+                                                         "g" ==
+                                                             bx[4].ToLower()
+                                                )
+                                                {
+                                                    Form_Messmodul.Messen.Messart =
+                                                        Convert.ToChar(
+                                                            bx[4]);
+                                                    Form_Messmodul.Messen.Messfaktor = 1.0;
+                                                    bu = bx[5];
+                                                }
+                                                else
+                                                {
+                                                    MessageBox.Show(
+                                                        "Syntaxfehler in Zeile " + i);
+                                                }
+                                            }
+                                            else if (bx.Length == 7)
+                                            {
+                                                Form_Messmodul.Messen.Messart =
+                                                    Convert.ToChar(
+                                                        bx[5]);
+                                                Form_Messmodul.Messen.Messfaktor =
+                                                    Convert.ToDouble(
+                                                        bx[4].Replace(
+                                                            '.',
+                                                            ','));
+                                                bu = bx[6];
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Messart = " +
+                                                    Form_Messmodul.Messen.Messart);
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Messfaktor = " +
+                                                    Form_Messmodul.Messen.Messfaktor);
+                                            }
+
+                                            if (Program.DEBUGMODE &&
+                                                bu != null)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Sprungziel = " +
+                                                    bu);
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "\r\nSollwerte werden ausgewertet...\r\n");
+                                            }
+
+                                            Form_Messmodul.Messen.SollwertMin = Convert.ToDouble(
+                                                bx[1].Replace(
+                                                    '.',
+                                                    ','));
+                                            Form_Messmodul.Messen.Sollwert = Convert.ToDouble(
+                                                bx[2].Replace(
+                                                    '.',
+                                                    ','));
+                                            Form_Messmodul.Messen.SollwertMax = Convert.ToDouble(
+                                                bx[3].Replace(
+                                                    '.',
+                                                    ','));
+                                            // Limits given in reverse order are swapped, so the
+                                            // range checks below can assume min ≤ max.
+                                            if (Form_Messmodul.Messen.SollwertMin >
+                                                Form_Messmodul.Messen.SollwertMax)
+                                            {
+                                                if (Program.DEBUGMODE)
+                                                {
+                                                    Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                        "  Min>Max --> werden ausgetauscht...");
+                                                }
+
+                                                bz = Form_Messmodul.Messen.SollwertMin;
+                                                Form_Messmodul.Messen.SollwertMin =
+                                                    Form_Messmodul.Messen.SollwertMax;
+                                                Form_Messmodul.Messen.SollwertMax =
+                                                    bz;
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Sollwerte - unformatiert");
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Messen.SollwertMin = " + Form_Messmodul.Messen.SollwertMin);
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Messen.Sollwert = " + Form_Messmodul.Messen.Sollwert);
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Messen.SollwertMax = " + Form_Messmodul.Messen.SollwertMax);
+                                            }
+
+                                            // Decimals shown depend on magnitude: from 100000 up,
+                                            // 0 decimals; from 10000, 1; from 1000, 2; below that,
+                                            // 3. For example, 12345.678 is shown with one decimal.
+                                            // Negative values use the absolute value with a
+                                            // leading '-', and positive ones get a leading space,
+                                            // so the sign column lines up.
+                                            if (Form_Messmodul.Messen.SollwertMin >=
+                                                0.0)
+                                            {
+                                                if (Form_Messmodul.Messen.SollwertMin /
+                                                    100000.0 >= 1.0)
+                                                {
+                                                    textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F0}";
+                                                }
+                                                else if (Form_Messmodul.Messen.SollwertMin /
+                                                         10000.0 >= 1.0)
+                                                {
+                                                    textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F1}";
+                                                }
+                                                else if (Form_Messmodul.Messen.SollwertMin /
+                                                         1000.0 >= 1.0)
+                                                {
+                                                    textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F2}";
+                                                }
+                                                else
+                                                {
+                                                    textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F3}";
+                                                }
+                                            }
+                                            else if (Form_Messmodul.Messen.SollwertMin *
+                                                     -1.0 / 100000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F0}";
+                                            }
+                                            else if (Form_Messmodul.Messen.SollwertMin *
+                                                     -1.0 / 10000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F1}";
+                                            }
+                                            else if (Form_Messmodul.Messen.SollwertMin *
+                                                     -1.0 / 1000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F2}";
+                                            }
+                                            else
+                                            {
+                                                textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F3}";
+                                            }
+
+                                            if (Form_Messmodul.Messen.SollwertMax >=
+                                                0.0)
+                                            {
+                                                if (Form_Messmodul.Messen.
+                                                        SollwertMax /
+                                                    100000.0 >=
+                                                    1.0)
+                                                {
+                                                    textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F0}";
+                                                }
+                                                else if (Form_Messmodul.Messen.
+                                                             SollwertMax /
+                                                         10000.0 >=
+                                                         1.0)
+                                                {
+                                                    textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F1}";
+                                                }
+                                                else if (Form_Messmodul.Messen.
+                                                             SollwertMax /
+                                                         1000.0 >=
+                                                         1.0)
+                                                {
+                                                    textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F2}";
+                                                }
+                                                else
+                                                {
+                                                    textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F3}";
+                                                }
+                                            }
+                                            else if (Form_Messmodul.Messen.
+                                                         SollwertMax *
+                                                     -1.0 /
+                                                     100000.0 >=
+                                                     1.0)
+                                            {
+                                                textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F0}";
+                                            }
+                                            else if (Form_Messmodul.Messen.
+                                                         SollwertMax *
+                                                     -1.0 /
+                                                     10000.0 >=
+                                                     1.0)
+                                            {
+                                                textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F1}";
+                                            }
+                                            else if (Form_Messmodul.Messen.
+                                                         SollwertMax *
+                                                     -1.0 /
+                                                     1000.0 >=
+                                                     1.0)
+                                            {
+                                                textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F2}";
+                                            }
+                                            else
+                                            {
+                                                textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F3}";
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  Sollwerte - formatiert für textBox");
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  textBox_Sollwert_Min.Text = " +
+                                                    textBox_Sollwert_Min.Text);
+                                            }
+
+                                            if (Program.DEBUGMODE)
+                                            {
+                                                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                    "  textBox_Sollwert_Max.Text = " +
+                                                    textBox_Sollwert_Max.Text);
+                                            }
+
+                                            // Single measurement (e or d). One reading is taken
+                                            // and checked. On a pass the result is logged. On a
+                                            // fail the mode is changed to 'd', so the continuous
+                                            // loop below takes over and the operator must decide.
+                                            if ('e' == Form_Messmodul.Messen.Messart ||
+                                                'E' == Form_Messmodul.Messen.Messart ||
+                                                'd' == Form_Messmodul.Messen.Messart ||
+                                                'D' == Form_Messmodul.Messen.Messart
+                                            )
+                                            {
+                                                if (Program.DEBUGMODE)
+                                                {
+                                                    Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                        "\r\nEinzelmessung...");
+                                                }
+
+                                                // The device index is the digit at ae + 4, 1-based
+                                                // in the file. For RS232 devices the channel from
+                                                // the prefix is passed along.
+                                                if (ac[ae + 2] ==
+                                                        'R' ||
+                                                    ac[ae + 2] == 'r')
+                                                {
+                                                    br = Convert.ToInt16(
+                                                            ac[ae + 4].ToString()) -
+                                                        1;
+                                                    Messung_RS232_Gerät(br, bs);
+                                                }
+                                                else if (ac[ae + 2] ==
+                                                             'U' ||
+                                                         ac[ae + 2] ==
+                                                             'u')
+                                                {
+                                                    bq = Convert.ToInt16(
+                                                            ac[ae + 4].ToString()) -
+                                                        1;
+                                                    Messung_USB_Gerät(bq);
+                                                }
+                                                else if (ac[ae + 2] == 'Q' ||
+                                                         ac[ae + 2] ==
+                                                             'q')
+                                                {
+                                                    // M:Q.h= reads GPIB address h, a hex digit at ae +
+                                                    // 4.
+                                                    if (ac[ae + 4] ==
+                                                        '1')
+                                                    {
+                                                        bt = 1;
+                                                    }
+
+                                                    if (ac[ae + 4] == '2')
+                                                    {
+                                                        bt = 2;
+                                                    }
+
+                                                    if (ac[ae + 4] == '3')
+                                                    {
+                                                        bt = 3;
+                                                    }
+
+                                                    if (ac[ae + 4] == '4')
+                                                    {
+                                                        bt = 4;
+                                                    }
+
+                                                    if (ac[ae + 4] == '5')
+                                                    {
+                                                        bt = 5;
+                                                    }
+
+                                                    if (ac[ae + 4] == '6')
+                                                    {
+                                                        bt = 6;
+                                                    }
+
+                                                    if (ac[ae + 4] == '7')
+                                                    {
+                                                        bt = 7;
+                                                    }
+
+                                                    if (ac[ae + 4] == '8')
+                                                    {
+                                                        bt = 8;
+                                                    }
+
+                                                    if (ac[ae + 4] == '9')
+                                                    {
+                                                        bt = 9;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'A' ||
+                                                        ac[ae + 4] ==
+                                                            'a')
+                                                    {
+                                                        bt = 10;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'B' ||
+                                                        ac[ae + 4] ==
+                                                            'b')
+                                                    {
+                                                        bt = 11;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'C' ||
+                                                        ac[ae + 4] ==
+                                                            'c')
+                                                    {
+                                                        bt = 12;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'D' ||
+                                                        ac[ae + 4] ==
+                                                            'd')
+                                                    {
+                                                        bt = 13;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'E' ||
+                                                        ac[ae + 4] ==
+                                                            'e')
+                                                    {
+                                                        bt = 14;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'F' ||
+                                                        ac[ae + 4] ==
+                                                            'f')
+                                                    {
+                                                        bt = 15;
+                                                    }
+
+                                                    // For GPIB the reading is returned and stored here.
+                                                    // The USB and RS232 calls set the measured value
+                                                    // themselves.
+                                                    Form_Messmodul.Messen.Messwert =
+                                                        Form_Messmodul.IEEE.GPIB_messen(
+                                                            bt);
+                                                }
+                                                else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
+                                                         ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
+                                                         ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
+                                                         ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
+                                                         ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
+                                                         ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
+                                                         ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                {
+                                                    // M:h= with a hex digit directly after "M:" reads
+                                                    // that GPIB address.
+                                                    if (ac[ae + 2] ==
+                                                        '1')
+                                                    {
+                                                        bt = 1;
+                                                    }
+
+                                                    if (ac[ae + 2] == '2')
+                                                    {
+                                                        bt = 2;
+                                                    }
+
+                                                    if (ac[ae + 2] == '3')
+                                                    {
+                                                        bt = 3;
+                                                    }
+
+                                                    if (ac[ae + 2] == '4')
+                                                    {
+                                                        bt = 4;
+                                                    }
+
+                                                    if (ac[ae + 2] == '5')
+                                                    {
+                                                        bt = 5;
+                                                    }
+
+                                                    if (ac[ae + 2] == '6')
+                                                    {
+                                                        bt = 6;
+                                                    }
+
+                                                    if (ac[ae + 2] == '7')
+                                                    {
+                                                        bt = 7;
+                                                    }
+
+                                                    if (ac[ae + 2] == '8')
+                                                    {
+                                                        bt = 8;
+                                                    }
+
+                                                    if (ac[ae + 2] == '9')
+                                                    {
+                                                        bt = 9;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'A' ||
+                                                        ac[ae + 2] ==
+                                                            'a')
+                                                    {
+                                                        bt = 10;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'B' ||
+                                                        ac[ae + 2] ==
+                                                            'b')
+                                                    {
+                                                        bt = 11;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'C' ||
+                                                        ac[ae + 2] ==
+                                                            'c')
+                                                    {
+                                                        bt = 12;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'D' ||
+                                                        ac[ae + 2] ==
+                                                            'd')
+                                                    {
+                                                        bt = 13;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'E' ||
+                                                        ac[ae + 2] ==
+                                                            'e')
+                                                    {
+                                                        bt = 14;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'F' ||
+                                                        ac[ae + 2] ==
+                                                            'f')
+                                                    {
+                                                        bt = 15;
+                                                    }
+
+                                                    Form_Messmodul.Messen.Messwert =
+                                                        Form_Messmodul.IEEE.GPIB_messen(
+                                                            bt);
+                                                }
+
+                                                // The value is formatted for display before the
+                                                // limit check. Both limits are inclusive.
+                                                Messwert_formatieren();
+                                                if (Form_Messmodul.Messen.
+                                                            Messwert >=
+                                                        Form_Messmodul.Messen.SollwertMin &
+                                                    (Form_Messmodul.Messen.
+                                                         Messwert <=
+                                                     Form_Messmodul.Messen.SollwertMax
+                                                    ))
+                                                {
+                                                    MesswertAnzeige(
+                                                        0);
+                                                    Protokollzeile();
+                                                }
+                                                else if (Form_Messmodul.Messen.
+                                                             Messwert <
+                                                         Form_Messmodul.Messen.
+                                                             SollwertMin)
+                                                {
+                                                    MesswertAnzeige(
+                                                        -1);
+                                                    Form_Messmodul.Messen.Messart = 'd';
+                                                    Refresh();
+                                                }
+                                                else if (Form_Messmodul.Messen.
+                                                             Messwert >
+                                                         Form_Messmodul.Messen.
+                                                             SollwertMax)
+                                                {
+                                                    MesswertAnzeige(
+                                                        1);
+                                                    Form_Messmodul.Messen.Messart = 'd';
+                                                    Refresh();
+                                                }
+                                            }
+
+                                            // Continuous measurement (d, including a failed single
+                                            // measurement). The reading repeats until
+                                            // Messen.weiter becomes true, which is set outside
+                                            // this method. The display shows pass or fail on every
+                                            // pass through the loop, and only the final reading is
+                                            // logged.
+                                            if ('d' == Form_Messmodul.Messen.Messart ||
+                                                'D' == Form_Messmodul.Messen.Messart
+                                            )
+                                            {
+                                                button_weiter.Visible = true;
+                                                button_weiter.Focus();
+                                                button_abbruch.Visible = true;
+                                                while (!Form_Messmodul.Messen.weiter)
+                                                {
+                                                    if (ac[ae + 2] == 'U' ||
+                                                        ac[ae + 2] ==
+                                                            'u')
+                                                    {
+                                                        bq = Convert.ToInt16(
+                                                                ac[ae + 4].ToString()) -
+                                                            1;
+                                                        Messung_USB_Gerät(bq);
+                                                    }
+                                                    else if (ac[ae + 2] ==
+                                                                 'R' ||
+                                                             ac[ae + 2] ==
+                                                                 'r')
+                                                    {
+                                                        br = Convert.ToInt16(
+                                                                ac[ae + 4].ToString()) -
+                                                            1;
+                                                        Messung_RS232_Gerät(br, bs);
+                                                    }
+                                                    else if (ac[ae + 2] ==
+                                                                 'Q' ||
+                                                             ac[ae + 2] ==
+                                                                 'q')
+                                                    {
+                                                        if (ac[ae + 4] ==
+                                                            '1')
+                                                        {
+                                                            bt = 1;
+                                                        }
+
+                                                        if (ac[ae + 4] == '2')
+                                                        {
+                                                            bt = 2;
+                                                        }
+
+                                                        if (ac[ae + 4] == '3')
+                                                        {
+                                                            bt = 3;
+                                                        }
+
+                                                        if (ac[ae + 4] == '4')
+                                                        {
+                                                            bt = 4;
+                                                        }
+
+                                                        if (ac[ae + 4] == '5')
+                                                        {
+                                                            bt = 5;
+                                                        }
+
+                                                        if (ac[ae + 4] == '6')
+                                                        {
+                                                            bt = 6;
+                                                        }
+
+                                                        if (ac[ae + 4] == '7')
+                                                        {
+                                                            bt = 7;
+                                                        }
+
+                                                        if (ac[ae + 4] == '8')
+                                                        {
+                                                            bt = 8;
+                                                        }
+
+                                                        if (ac[ae + 4] == '9')
+                                                        {
+                                                            bt = 9;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'A' ||
+                                                            ac[ae + 4] ==
+                                                                'a')
+                                                        {
+                                                            bt = 10;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'B' ||
+                                                            ac[ae + 4] ==
+                                                                'b')
+                                                        {
+                                                            bt = 11;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'C' ||
+                                                            ac[ae + 4] ==
+                                                                'c')
+                                                        {
+                                                            bt = 12;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'D' ||
+                                                            ac[ae + 4] ==
+                                                                'd')
+                                                        {
+                                                            bt = 13;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'E' ||
+                                                            ac[ae + 4] ==
+                                                                'e')
+                                                        {
+                                                            bt = 14;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'F' ||
+                                                            ac[ae + 4] ==
+                                                                'f')
+                                                        {
+                                                            bt = 15;
+                                                        }
+
+                                                        Form_Messmodul.Messen.Messwert =
+                                                            Form_Messmodul.IEEE.GPIB_messen(
+                                                                bt);
+                                                    }
+                                                    else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
+                                                             ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
+                                                             ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
+                                                             ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
+                                                             ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
+                                                             ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
+                                                             ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                    {
+                                                        if (ac[ae + 2] ==
+                                                            '1')
+                                                        {
+                                                            bt = 1;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '2')
+                                                        {
+                                                            bt = 2;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '3')
+                                                        {
+                                                            bt = 3;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '4')
+                                                        {
+                                                            bt = 4;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '5')
+                                                        {
+                                                            bt = 5;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '6')
+                                                        {
+                                                            bt = 6;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '7')
+                                                        {
+                                                            bt = 7;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '8')
+                                                        {
+                                                            bt = 8;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '9')
+                                                        {
+                                                            bt = 9;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'A' ||
+                                                            ac[ae + 2] ==
+                                                                'a')
+                                                        {
+                                                            bt = 10;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'B' ||
+                                                            ac[ae + 2] ==
+                                                                'b')
+                                                        {
+                                                            bt = 11;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'C' ||
+                                                            ac[ae + 2] ==
+                                                                'c')
+                                                        {
+                                                            bt = 12;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'D' ||
+                                                            ac[ae + 2] ==
+                                                                'd')
+                                                        {
+                                                            bt = 13;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'E' ||
+                                                            ac[ae + 2] ==
+                                                                'e')
+                                                        {
+                                                            bt = 14;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'F' ||
+                                                            ac[ae + 2] ==
+                                                                'f')
+                                                        {
+                                                            bt = 15;
+                                                        }
+
+                                                        Form_Messmodul.Messen.Messwert =
+                                                            Form_Messmodul.IEEE.GPIB_messen(
+                                                                bt);
+                                                    }
+
+                                                    Messwert_formatieren();
+                                                    if (Form_Messmodul.Messen.
+                                                                Messwert >=
+                                                            Form_Messmodul.Messen.SollwertMin &
+                                                        (Form_Messmodul.Messen.
+                                                             Messwert <=
+                                                         Form_Messmodul.Messen.
+                                                             SollwertMax))
+                                                    {
+                                                        MesswertAnzeige(
+                                                            0);
+                                                    }
+                                                    else if (Form_Messmodul.
+                                                                 Messen.
+                                                                 Messwert <
+                                                             Form_Messmodul.
+                                                                 Messen.
+                                                                 SollwertMin
+                                                    )
+                                                    {
+                                                        MesswertAnzeige(
+                                                            -1);
+                                                    }
+                                                    else if (Form_Messmodul.
+                                                                 Messen.
+                                                                 Messwert >
+                                                             Form_Messmodul.
+                                                                 Messen.
+                                                                 SollwertMax
+                                                    )
+                                                    {
+                                                        MesswertAnzeige(
+                                                            1);
+                                                    }
+
+                                                    // DoEvents keeps the form responsive during the
+                                                    // loop, so the continue and abort buttons can be
+                                                    // pressed.
+                                                    Application.DoEvents();
+                                                }
+
+                                                // The buttons are hidden and the flag is reset after
+                                                // logging, so the next measurement starts with
+                                                // weiter false again.
+                                                Protokollzeile();
+                                                button_weiter.Visible = false;
+                                                button_abbruch.Visible = false;
+                                                Form_Messmodul.Messen.weiter = false;
+                                            }
+                                            else if ('w' == Form_Messmodul.Messen.Messart ||
+                                                     'W' == Form_Messmodul.Messen.Messart
+                                            )
+                                            {
+                                                if (Program.DEBUGMODE)
+                                                {
+                                                    Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
+                                                        "\r\nWartemessung...");
+                                                }
+
+                                                button_weiter.Visible = true;
+                                                button_abbruch.Visible = true;
+                                                while (!Form_Messmodul.
+                                                           Messen.weiter)
+                                                {
+                                                    if (ac[ae + 2] ==
+                                                        'U' ||
+                                                        ac[ae + 2] ==
+                                                            'u')
+                                                    {
+                                                        bq = Convert.ToInt16(
+                                                                ac[ae + 4].ToString()) -
+                                                            1;
+                                                        Messung_USB_Gerät(bq);
+                                                    }
+                                                    else if (ac[ae + 2] ==
+                                                                 'R' ||
+                                                             ac[ae + 2] ==
+                                                                 'r')
+                                                    {
+                                                        br = Convert.ToInt16(
+                                                                ac[ae + 4].ToString()) -
+                                                            1;
+                                                        Messung_RS232_Gerät(br, bs);
+                                                    }
+                                                    else if (ac[ae + 2] ==
+                                                                 'Q' ||
+                                                             ac[ae + 2] ==
+                                                                 'q')
+                                                    {
+                                                        if (ac[ae + 4] ==
+                                                            '1')
+                                                        {
+                                                            bt = 1;
+                                                        }
+
+                                                        if (ac[ae + 4] == '2')
+                                                        {
+                                                            bt = 2;
+                                                        }
+
+                                                        if (ac[ae + 4] == '3')
+                                                        {
+                                                            bt = 3;
+                                                        }
+
+                                                        if (ac[ae + 4] == '4')
+                                                        {
+                                                            bt = 4;
+                                                        }
+
+                                                        if (ac[ae + 4] == '5')
+                                                        {
+                                                            bt = 5;
+                                                        }
+
+                                                        if (ac[ae + 4] == '6')
+                                                        {
+                                                            bt = 6;
+                                                        }
+
+                                                        if (ac[ae + 4] == '7')
+                                                        {
+                                                            bt = 7;
+                                                        }
+
+                                                        if (ac[ae + 4] == '8')
+                                                        {
+                                                            bt = 8;
+                                                        }
+
+                                                        if (ac[ae + 4] == '9')
+                                                        {
+                                                            bt = 9;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'A' ||
+                                                            ac[ae + 4] ==
+                                                                'a')
+                                                        {
+                                                            bt = 10;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'B' ||
+                                                            ac[ae + 4] ==
+                                                                'b')
+                                                        {
+                                                            bt = 11;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'C' ||
+                                                            ac[ae + 4] ==
+                                                                'c')
+                                                        {
+                                                            bt = 12;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'D' ||
+                                                            ac[ae + 4] ==
+                                                                'd')
+                                                        {
+                                                            bt = 13;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'E' ||
+                                                            ac[ae + 4] ==
+                                                                'e')
+                                                        {
+                                                            bt = 14;
+                                                        }
+
+                                                        if (ac[ae + 4] == 'F' ||
+                                                            ac[ae + 4] ==
+                                                                'f')
+                                                        {
+                                                            bt = 15;
+                                                        }
+
+                                                        Form_Messmodul.Messen.Messwert =
+                                                            Form_Messmodul.IEEE.GPIB_messen(
+                                                                bt);
+                                                    }
+                                                    else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
+                                                             ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
+                                                             ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
+                                                             ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
+                                                             ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
+                                                             ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
+                                                             ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                    {
+                                                        if (ac[ae + 2] ==
+                                                            '1')
+                                                        {
+                                                            bt = 1;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '2')
+                                                        {
+                                                            bt = 2;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '3')
+                                                        {
+                                                            bt = 3;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '4')
+                                                        {
+                                                            bt = 4;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '5')
+                                                        {
+                                                            bt = 5;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '6')
+                                                        {
+                                                            bt = 6;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '7')
+                                                        {
+                                                            bt = 7;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '8')
+                                                        {
+                                                            bt = 8;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                            '9')
+                                                        {
+                                                            bt = 9;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'A' ||
+                                                            ac[ae + 2] ==
+                                                                'a')
+                                                        {
+                                                            bt = 10;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'B' ||
+                                                            ac[ae + 2] ==
+                                                                'b')
+                                                        {
+                                                            bt = 11;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'C' ||
+                                                            ac[ae + 2] ==
+                                                                'c')
+                                                        {
+                                                            bt = 12;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'D' ||
+                                                            ac[ae + 2] ==
+                                                                'd')
+                                                        {
+                                                            bt = 13;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'E' ||
+                                                            ac[ae + 2] ==
+                                                                'e')
+                                                        {
+                                                            bt = 14;
+                                                        }
+
+                                                        if (ac[ae + 2] ==
+                                                                'F' ||
+                                                            ac[ae + 2] ==
+                                                                'f')
+                                                        {
+                                                            bt = 15;
+                                                        }
+
+                                                        Form_Messmodul.Messen.Messwert =
+                                                            Form_Messmodul.IEEE.GPIB_messen(
+                                                                bt);
+                                                    }
+
+                                                    Messwert_formatieren();
+                                                    if (Form_Messmodul.Messen.
+                                                                Messwert >=
+                                                            Form_Messmodul.Messen.SollwertMin &
+                                                        (Form_Messmodul.Messen.
+                                                             Messwert <=
+                                                         Form_Messmodul.Messen.
+                                                             SollwertMax))
+                                                    {
+                                                        MesswertAnzeige(
+                                                            0);
+                                                        Form_Messmodul.Messen.weiter = true;
+                                                    }
+                                                    else if (Form_Messmodul.
+                                                                 Messen.
+                                                                 Messwert <
+                                                             Form_Messmodul.
+                                                                 Messen.
+                                                                 SollwertMin
+                                                    )
+                                                    {
+                                                        MesswertAnzeige(
+                                                            -1);
+                                                    }
+                                                    else if (Form_Messmodul.
+                                                                 Messen.
+                                                                 Messwert >
+                                                             Form_Messmodul.
+                                                                 Messen.
+                                                                 SollwertMax
+                                                    )
+                                                    {
+                                                        MesswertAnzeige(
+                                                            1);
+                                                    }
+
+                                                    Application.DoEvents();
+                                                }
+
+                                                Protokollzeile();
+                                                button_weiter.Visible = false;
+                                                button_abbruch.Visible = false;
+                                                Form_Messmodul.Messen.weiter = false;
+                                            }
+                                            else if ('f' == Form_Messmodul.Messen.Messart ||
+                                                     'F' == Form_Messmodul.Messen.Messart
+                                            )
+                                            {
+                                                if (ac[ae + 2] == 'R' ||
+                                                    ac[ae + 2] == 'r')
+                                                {
+                                                    br = Convert.ToInt16(
+                                                            ac[ae + 4].ToString()) -
+                                                        1;
+                                                    Messung_RS232_Gerät(br, bs);
+                                                }
+                                                else if (ac[ae + 2] ==
+                                                             'U' ||
+                                                         ac[ae + 2] ==
+                                                             'u')
+                                                {
+                                                    bq = Convert.ToInt16(
+                                                            ac[ae + 4].ToString()) -
+                                                        1;
+                                                    Messung_USB_Gerät(bq);
+                                                }
+                                                else if (ac[ae + 2] == 'Q' ||
+                                                         ac[ae + 2] ==
+                                                             'q')
+                                                {
+                                                    if (ac[ae + 4] ==
+                                                        '1')
+                                                    {
+                                                        bt = 1;
+                                                    }
+
+                                                    if (ac[ae + 4] == '2')
+                                                    {
+                                                        bt = 2;
+                                                    }
+
+                                                    if (ac[ae + 4] == '3')
+                                                    {
+                                                        bt = 3;
+                                                    }
+
+                                                    if (ac[ae + 4] == '4')
+                                                    {
+                                                        bt = 4;
+                                                    }
+
+                                                    if (ac[ae + 4] == '5')
+                                                    {
+                                                        bt = 5;
+                                                    }
+
+                                                    if (ac[ae + 4] == '6')
+                                                    {
+                                                        bt = 6;
+                                                    }
+
+                                                    if (ac[ae + 4] == '7')
+                                                    {
+                                                        bt = 7;
+                                                    }
+
+                                                    if (ac[ae + 4] == '8')
+                                                    {
+                                                        bt = 8;
+                                                    }
+
+                                                    if (ac[ae + 4] == '9')
+                                                    {
+                                                        bt = 9;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'A' ||
+                                                        ac[ae + 4] ==
+                                                            'a')
+                                                    {
+                                                        bt = 10;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'B' ||
+                                                        ac[ae + 4] ==
+                                                            'b')
+                                                    {
+                                                        bt = 11;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'C' ||
+                                                        ac[ae + 4] ==
+                                                            'c')
+                                                    {
+                                                        bt = 12;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'D' ||
+                                                        ac[ae + 4] ==
+                                                            'd')
+                                                    {
+                                                        bt = 13;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'E' ||
+                                                        ac[ae + 4] ==
+                                                            'e')
+                                                    {
+                                                        bt = 14;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'F' ||
+                                                        ac[ae + 4] ==
+                                                            'f')
+                                                    {
+                                                        bt = 15;
+                                                    }
+
+                                                    Form_Messmodul.Messen.Messwert =
+                                                        Form_Messmodul.IEEE.GPIB_messen(
+                                                            bt);
+                                                }
+                                                else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
+                                                         ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
+                                                         ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
+                                                         ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
+                                                         ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
+                                                         ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
+                                                         ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                {
+                                                    if (ac[ae + 2] ==
+                                                        '1')
+                                                    {
+                                                        bt = 1;
+                                                    }
+
+                                                    if (ac[ae + 2] == '2')
+                                                    {
+                                                        bt = 2;
+                                                    }
+
+                                                    if (ac[ae + 2] == '3')
+                                                    {
+                                                        bt = 3;
+                                                    }
+
+                                                    if (ac[ae + 2] == '4')
+                                                    {
+                                                        bt = 4;
+                                                    }
+
+                                                    if (ac[ae + 2] == '5')
+                                                    {
+                                                        bt = 5;
+                                                    }
+
+                                                    if (ac[ae + 2] == '6')
+                                                    {
+                                                        bt = 6;
+                                                    }
+
+                                                    if (ac[ae + 2] == '7')
+                                                    {
+                                                        bt = 7;
+                                                    }
+
+                                                    if (ac[ae + 2] == '8')
+                                                    {
+                                                        bt = 8;
+                                                    }
+
+                                                    if (ac[ae + 2] == '9')
+                                                    {
+                                                        bt = 9;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'A' ||
+                                                        ac[ae + 2] ==
+                                                            'a')
+                                                    {
+                                                        bt = 10;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'B' ||
+                                                        ac[ae + 2] ==
+                                                            'b')
+                                                    {
+                                                        bt = 11;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'C' ||
+                                                        ac[ae + 2] ==
+                                                            'c')
+                                                    {
+                                                        bt = 12;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'D' ||
+                                                        ac[ae + 2] ==
+                                                            'd')
+                                                    {
+                                                        bt = 13;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'E' ||
+                                                        ac[ae + 2] ==
+                                                            'e')
+                                                    {
+                                                        bt = 14;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'F' ||
+                                                        ac[ae + 2] ==
+                                                            'f')
+                                                    {
+                                                        bt = 15;
+                                                    }
+
+                                                    Form_Messmodul.Messen.Messwert =
+                                                        Form_Messmodul.IEEE.GPIB_messen(
+                                                            bt);
+                                                }
+
+                                                Messwert_formatieren();
+                                                if (Form_Messmodul.Messen.
+                                                            Messwert >=
+                                                        Form_Messmodul.Messen.SollwertMin &
+                                                    (Form_Messmodul.Messen.
+                                                         Messwert <=
+                                                     Form_Messmodul.Messen.SollwertMax
+                                                    ))
+                                                {
+                                                    MesswertAnzeige(
+                                                        0);
+                                                }
+                                                else
+                                                {
+                                                    // The jump target is searched before the fail
+                                                    // display is updated. If the label is unknown, or
+                                                    // missing because no label field was given, there is
+                                                    // no jump.
+                                                    for (ca = 0;
+                                                         o.Length > ca;
+                                                         ca++)
+                                                    {
+                                                        if (o[ca] == bu)
+                                                        {
+                                                            i = p[ca];
+                                                        }
+                                                    }
+
+                                                    if (Form_Messmodul.Messen.
+                                                            Messwert <
+                                                        Form_Messmodul.Messen.
+                                                            SollwertMin)
+                                                    {
+                                                        MesswertAnzeige(
+                                                            -1);
+                                                    }
+                                                    else if (Form_Messmodul.
+                                                                 Messen.
+                                                                 Messwert >
+                                                             Form_Messmodul.
+                                                                 Messen.
+                                                                 SollwertMax
+                                                    )
+                                                    {
+                                                        MesswertAnzeige(
+                                                            1);
+                                                    }
+                                                }
+
+                                                Protokollzeile();
+                                                Application.DoEvents();
+                                            }
+                                            else if ('g' == Form_Messmodul.Messen.Messart ||
+                                                     'G' == Form_Messmodul.Messen.Messart
+                                            )
+                                            {
+                                                if (ac[ae + 2] == 'R' ||
+                                                    ac[ae + 2] == 'r')
+                                                {
+                                                    br = Convert.ToInt16(
+                                                            ac[ae + 4].ToString()) -
+                                                        1;
+                                                    Messung_RS232_Gerät(br, bs);
+                                                }
+                                                else if (ac[ae + 2] ==
+                                                             'U' ||
+                                                         ac[ae + 2] ==
+                                                             'u')
+                                                {
+                                                    bq = Convert.ToInt16(
+                                                            ac[ae + 4].ToString()) -
+                                                        1;
+                                                    Messung_USB_Gerät(bq);
+                                                }
+                                                else if (ac[ae + 2] == 'Q' ||
+                                                         ac[ae + 2] ==
+                                                             'q')
+                                                {
+                                                    if (ac[ae + 4] ==
+                                                        '1')
+                                                    {
+                                                        bt = 1;
+                                                    }
+
+                                                    if (ac[ae + 4] == '2')
+                                                    {
+                                                        bt = 2;
+                                                    }
+
+                                                    if (ac[ae + 4] == '3')
+                                                    {
+                                                        bt = 3;
+                                                    }
+
+                                                    if (ac[ae + 4] == '4')
+                                                    {
+                                                        bt = 4;
+                                                    }
+
+                                                    if (ac[ae + 4] == '5')
+                                                    {
+                                                        bt = 5;
+                                                    }
+
+                                                    if (ac[ae + 4] == '6')
+                                                    {
+                                                        bt = 6;
+                                                    }
+
+                                                    if (ac[ae + 4] == '7')
+                                                    {
+                                                        bt = 7;
+                                                    }
+
+                                                    if (ac[ae + 4] == '8')
+                                                    {
+                                                        bt = 8;
+                                                    }
+
+                                                    if (ac[ae + 4] == '9')
+                                                    {
+                                                        bt = 9;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'A' ||
+                                                        ac[ae + 4] ==
+                                                            'a')
+                                                    {
+                                                        bt = 10;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'B' ||
+                                                        ac[ae + 4] ==
+                                                            'b')
+                                                    {
+                                                        bt = 11;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'C' ||
+                                                        ac[ae + 4] ==
+                                                            'c')
+                                                    {
+                                                        bt = 12;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'D' ||
+                                                        ac[ae + 4] ==
+                                                            'd')
+                                                    {
+                                                        bt = 13;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'E' ||
+                                                        ac[ae + 4] ==
+                                                            'e')
+                                                    {
+                                                        bt = 14;
+                                                    }
+
+                                                    if (ac[ae + 4] == 'F' ||
+                                                        ac[ae + 4] ==
+                                                            'f')
+                                                    {
+                                                        bt = 15;
+                                                    }
+
+                                                    Form_Messmodul.Messen.Messwert =
+                                                        Form_Messmodul.IEEE.GPIB_messen(
+                                                            bt);
+                                                }
+                                                else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
+                                                         ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
+                                                         ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
+                                                         ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
+                                                         ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
+                                                         ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
+                                                         ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                {
+                                                    if (ac[ae + 2] ==
+                                                        '1')
+                                                    {
+                                                        bt = 1;
+                                                    }
+
+                                                    if (ac[ae + 2] == '2')
+                                                    {
+                                                        bt = 2;
+                                                    }
+
+                                                    if (ac[ae + 2] == '3')
+                                                    {
+                                                        bt = 3;
+                                                    }
+
+                                                    if (ac[ae + 2] == '4')
+                                                    {
+                                                        bt = 4;
+                                                    }
+
+                                                    if (ac[ae + 2] == '5')
+                                                    {
+                                                        bt = 5;
+                                                    }
+
+                                                    if (ac[ae + 2] == '6')
+                                                    {
+                                                        bt = 6;
+                                                    }
+
+                                                    if (ac[ae + 2] == '7')
+                                                    {
+                                                        bt = 7;
+                                                    }
+
+                                                    if (ac[ae + 2] == '8')
+                                                    {
+                                                        bt = 8;
+                                                    }
+
+                                                    if (ac[ae + 2] == '9')
+                                                    {
+                                                        bt = 9;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'A' ||
+                                                        ac[ae + 2] ==
+                                                            'a')
+                                                    {
+                                                        bt = 10;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'B' ||
+                                                        ac[ae + 2] ==
+                                                            'b')
+                                                    {
+                                                        bt = 11;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'C' ||
+                                                        ac[ae + 2] ==
+                                                            'c')
+                                                    {
+                                                        bt = 12;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'D' ||
+                                                        ac[ae + 2] ==
+                                                            'd')
+                                                    {
+                                                        bt = 13;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'E' ||
+                                                        ac[ae + 2] ==
+                                                            'e')
+                                                    {
+                                                        bt = 14;
+                                                    }
+
+                                                    if (ac[ae + 2] == 'F' ||
+                                                        ac[ae + 2] ==
+                                                            'f')
+                                                    {
+                                                        bt = 15;
+                                                    }
+
+                                                    Form_Messmodul.Messen.Messwert =
+                                                        Form_Messmodul.IEEE.GPIB_messen(
+                                                            bt);
+                                                }
+
+                                                Messwert_formatieren();
+                                                if (Form_Messmodul.Messen.
+                                                            Messwert >=
+                                                        Form_Messmodul.Messen.SollwertMin &
+                                                    (Form_Messmodul.Messen.
+                                                         Messwert <=
+                                                     Form_Messmodul.Messen.SollwertMax
+                                                    ))
+                                                {
+                                                    // On a pass in g mode only the jump is made. The
+                                                    // pass display is not updated for this reading.
+                                                    for (cb = 0;
+                                                         o.Length > cb;
+                                                         cb++)
+                                                    {
+                                                        if (o[cb] == bu)
+                                                        {
+                                                            i = p[cb];
+                                                        }
+                                                    }
+                                                }
+                                                else if (Form_Messmodul.Messen.
+                                                             Messwert <
+                                                         Form_Messmodul.Messen.
+                                                             SollwertMin)
+                                                {
+                                                    MesswertAnzeige(
+                                                        -1);
+                                                }
+                                                else if (Form_Messmodul.Messen.
+                                                             Messwert >
+                                                         Form_Messmodul.Messen.
+                                                             SollwertMax
+                                                )
+                                                {
+                                                    MesswertAnzeige(
+                                                        1);
+                                                }
+
+                                                Protokollzeile();
+                                                Application.DoEvents();
+                                            }
+
+                                            Refresh();
+                                        }
+                                        else
+                                            MessageBox.Show(
+                                                "Der Befehl Messung erwartet 4-6 Parameter!" +
+                                                '\n' +
+                                                "SollwertMin, Sollwert, SollwertMax und die Messart!" +
+                                                '\n' + '\n' +
+                                                "z.B.: / M:U.3= 1,0 2,0 3,0 e         --> Einzelmessung ohne Faktor" +
+                                                '\n' +
+                                                "      / M:U.1= 3,0 2,0 1,0 10 d      --> Dauermessung mit Faktor" +
+                                                '\n' +
+                                                "      / M:U.2= 1,0 2.0 3,0 f abgl    --> Fehlermessung ohne Faktor" +
+                                                '\n' +
+                                                "      / M:U.5= 3,0 4,0 5,0 10 g abgl --> Gutmessung mit Faktor",
+                                                "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
+                                    }
+                                    else
+                                        MessageBox
+                                            .Show(
+                                                "Auf den Befehl M: folgt entweder die Art des" +
+                                                '\n' +
+                                                "Messgerätes (USB, RS232) oder die GPIB-Adresse (1-F)!",
+                                                "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
+
+                                    ae = e[i].Length;
+                                }
+                                else
+                                {
+                                    // This flag is cleared before the wait. It is set to true
+                                    // outside this method when the operator confirms the entry,
+                                    // which ends the wait loop below.
+                                    SimulationsMessung = false;
+                                    label6.Text
+                                        = "Messwert bitte eingeben!";
+                                    textBox_Messwert.ReadOnly = false;
+                                    textBox_Messwert.Focus();
+                                    cc = e[i].Substring(ae + 6);
+                                    cd = cc.Split(
+                                        ' '
+                                    );
+                                    if (5 <=
+                                            cd.Length &
+                                            7 >=
+                                                cd.Length)
+                                    {
+                                        if (cd.Length == 5)
+                                        {
+                                            Form_Messmodul.Messen.Messart =
+                                                Convert.ToChar(
+                                                    cd[4]);
+                                            Form_Messmodul.Messen.Messfaktor = 1.0;
+                                            bu = null;
+                                        }
+                                        else if (cd.Length == 6)
+                                        {
+                                            if ("e" ==
+                                                    cd[5].ToLower() ||
+                                                "d" ==
+                                                    cd[5].ToLower() ||
+                                                "w" ==
+                                                    cd[5].ToLower())
+                                            {
+                                                Form_Messmodul.Messen.Messart =
+                                                    Convert.ToChar(
+                                                        cd[5]);
+                                                Form_Messmodul.Messen.Messfaktor =
+                                                    Convert.ToDouble(
+                                                        cd[4].Replace(
+                                                            '.',
+                                                            ','));
+                                                bu = null;
+                                            }
+                                            else if ("f" ==
+                                                         cd[4].ToLower() ||
+                                                     "g" ==
+                                                         cd[4].ToLower()
+                                            )
+                                            {
+                                                Form_Messmodul.Messen.Messart =
+                                                    Convert.ToChar(
+                                                        cd[4]);
+                                                Form_Messmodul.Messen.Messfaktor = 1.0;
+                                                bu = cd[5];
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show(
+                                                    "Syntaxfehler in Zeile " + i);
+                                            }
+                                        }
+                                        else if (cd.Length == 7)
+                                        {
+                                            Form_Messmodul.Messen.Messart =
+                                                Convert.ToChar(
+                                                    cd[5]);
+                                            Form_Messmodul.Messen.Messfaktor =
+                                                Convert.ToDouble(
+                                                    cd[4].Replace(
+                                                        '.',
+                                                        ','));
+                                            bu = cd[6];
+                                        }
+
+                                        Form_Messmodul.Messen.SollwertMin = Convert.ToDouble(
+                                            cd[1].Replace(
+                                                '.',
+                                                ','));
+                                        Form_Messmodul.Messen.Sollwert = Convert.ToDouble(
+                                            cd[2].Replace(
+                                                '.',
+                                                ','));
+                                        Form_Messmodul.Messen.SollwertMax = Convert.ToDouble(
+                                            cd[3].Replace(
+                                                '.',
+                                                ','));
+                                        if (Form_Messmodul.Messen.SollwertMin >
+                                            Form_Messmodul.Messen.SollwertMax)
+                                        {
+                                            ce = Form_Messmodul.Messen.SollwertMin;
+                                            Form_Messmodul.Messen.SollwertMin =
+                                                Form_Messmodul.Messen.SollwertMax;
+                                            Form_Messmodul.Messen.SollwertMax =
+                                                ce;
+                                        }
+
+                                        if (Form_Messmodul.Messen.SollwertMin >=
+                                            0.0)
+                                        {
+                                            if (Form_Messmodul.Messen.SollwertMin /
+                                                100000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F0}";
+                                            }
+                                            else if (Form_Messmodul.Messen.SollwertMin /
+                                                     10000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F1}";
+                                            }
+                                            else if (Form_Messmodul.Messen.SollwertMin /
+                                                     1000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F2}";
+                                            }
+                                            else
+                                            {
+                                                textBox_Sollwert_Min.Text = " " + $"{Form_Messmodul.Messen.SollwertMin:F3}";
+                                            }
+                                        }
+                                        else if (Form_Messmodul.Messen.SollwertMin *
+                                                 -1.0 / 100000.0 >= 1.0)
+                                        {
+                                            textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F0}";
+                                        }
+                                        else if (Form_Messmodul.Messen.SollwertMin *
+                                                 -1.0 / 10000.0 >= 1.0)
+                                        {
+                                            textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F1}";
+                                        }
+                                        else if (Form_Messmodul.Messen.SollwertMin *
+                                                 -1.0 / 1000.0 >= 1.0)
+                                        {
+                                            textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F2}";
+                                        }
+                                        else
+                                        {
+                                            textBox_Sollwert_Min.Text = "-" + $"{Form_Messmodul.Messen.SollwertMin * -1.0:F3}";
+                                        }
+
+                                        if (Form_Messmodul.Messen.SollwertMax >=
+                                            0.0)
+                                        {
+                                            if (Form_Messmodul.Messen.SollwertMax /
+                                                100000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F0}";
+                                            }
+                                            else if (Form_Messmodul.Messen.SollwertMax /
+                                                     10000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F1}";
+                                            }
+                                            else if (Form_Messmodul.Messen.SollwertMax /
+                                                     1000.0 >= 1.0)
+                                            {
+                                                textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F2}";
+                                            }
+                                            else
+                                            {
+                                                textBox_Sollwert_Max.Text = " " + $"{Form_Messmodul.Messen.SollwertMax:F3}";
+                                            }
+                                        }
+                                        else if (Form_Messmodul.Messen.SollwertMax *
+                                                 -1.0 / 100000.0 >= 1.0)
+                                        {
+                                            textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F0}";
+                                        }
+                                        else if (Form_Messmodul.Messen.SollwertMax *
+                                                 -1.0 / 10000.0 >= 1.0)
+                                        {
+                                            textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F1}";
+                                        }
+                                        else if (Form_Messmodul.Messen.SollwertMax *
+                                                 -1.0 / 1000.0 >= 1.0)
+                                        {
+                                            textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F2}";
+                                        }
+                                        else
+                                        {
+                                            textBox_Sollwert_Max.Text = "-" + $"{Form_Messmodul.Messen.SollwertMax * -1.0:F3}";
+                                        }
+
+                                        // Busy wait that keeps the UI alive until the operator has
+                                        // entered a value.
+                                        while (!SimulationsMessung)
+                                        {
+                                            Application.DoEvents();
+                                        }
+
+                                        try
+                                        {
+                                            // Text that does not parse is only reported, and the
+                                            // previous measured value is kept for the check.
+                                            Form_Messmodul.Messen.Messwert = Convert.ToDouble(
+                                                textBox_Messwert.Text);
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            MessageBox.Show(ex.Message,
+                                                "Simulationsmessung - Fehler");
+                                        }
+
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "SIMULATIONSMESSUNG VOR DER AUSWERTUNG");
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sollwert Min:\t" +
+                                                Form_Messmodul.Messen.SollwertMin
+                                            );
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sollwert    : " +
+                                                Form_Messmodul.Messen.Sollwert);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sollwert Max:\t" +
+                                                Form_Messmodul.Messen.SollwertMax
+                                            );
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Messfaktor:\t" +
+                                                Form_Messmodul.Messen
+                                                    .Messfaktor);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Messart:\t\t" +
+                                                Form_Messmodul.Messen.Messart);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sprungziel:\t" + bu);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Messwert:\t\t" +
+                                                Form_Messmodul.Messen.Messwert);
+                                        Messwert_formatieren();
+                                        ae = e[i].Length;
+                                        if (Form_Messmodul.Messen.Messwert >=
+                                                Form_Messmodul.Messen.SollwertMin &
+                                            (Form_Messmodul.Messen.Messwert <=
+                                             Form_Messmodul.Messen.SollwertMax))
+                                        {
+                                            MesswertAnzeige(0);
+                                            Protokollzeile();
+                                            // In simulation both f and g are handled here. g jumps
+                                            // on a pass. f jumps on a fail right away without
+                                            // waiting for the operator, and the other modes wait
+                                            // for continue.
+                                            if ('g' == Form_Messmodul.Messen.Messart |
+                                                'G' == Form_Messmodul.Messen.Messart)
+                                            {
+                                                for (cg = 0;
+                                                     o.Length > cg;
+                                                     cg++)
+                                                {
+                                                    if (o[cg] == bu)
+                                                    {
+                                                        i = p[cg];
+                                                        break;
+                                                    }
+                                                }
+                                            }
+                                        }
+                                        else if (Form_Messmodul.Messen.Messwert <
+                                                 Form_Messmodul.Messen.SollwertMin)
+                                        {
+                                            MesswertAnzeige(-1);
+                                            button_weiter.Visible = true;
+                                            button_weiter.Focus();
+                                            button_abbruch.Visible = true;
+                                            while (!Form_Messmodul.Messen.weiter)
+                                            {
+                                                // For mode f the loop ends on its first pass after
+                                                // setting the jump, so the operator buttons are
+                                                // shown only briefly.
+                                                if ('f' == Form_Messmodul.Messen.Messart |
+                                                    'F' ==
+                                                        Form_Messmodul.Messen.Messart)
+                                                {
+                                                    for (ch = 0;
+                                                         o.Length > ch;
+                                                         ch++)
+                                                    {
+                                                        if (o[ch] == bu)
+                                                        {
+                                                            i = p[ch];
+                                                            break;
+                                                        }
+                                                    }
+
+                                                    Form_Messmodul.Messen.weiter = true;
+                                                }
+                                                else
+                                                    Application.DoEvents();
+                                            }
+
+                                            Protokollzeile();
+                                            button_weiter.Visible = false;
+                                            button_abbruch.Visible = false;
+                                            Form_Messmodul.Messen.weiter = false;
+                                            textBox_Messwert.ReadOnly = true;
+                                            Refresh();
+                                        }
+                                        else if (Form_Messmodul.Messen.Messwert >
+                                                 Form_Messmodul.Messen.SollwertMax)
+                                        {
+                                            MesswertAnzeige(1);
+                                            button_weiter.Visible = true;
+                                            button_weiter.Focus();
+                                            button_abbruch.Visible = true;
+                                            while (!Form_Messmodul.Messen.weiter)
+                                            {
+                                                if ('f' == Form_Messmodul.Messen.Messart |
+                                                    'F' ==
+                                                        Form_Messmodul.Messen.Messart)
+                                                {
+                                                    for (ci = 0;
+                                                         o.Length > ci;
+                                                         ci++)
+                                                    {
+                                                        if (o[ci] == bu)
+                                                        {
+                                                            i = p[ci];
+                                                            break;
+                                                        }
+                                                    }
+
+                                                    Form_Messmodul.Messen.weiter = true;
+                                                }
+                                                else
+                                                    Application.DoEvents();
+                                            }
+
+                                            Protokollzeile();
+                                            button_weiter.Visible = false;
+                                            button_abbruch.Visible = false;
+                                            Form_Messmodul.Messen.weiter = false;
+                                            textBox_Messwert.ReadOnly = true;
+                                            Refresh();
+                                        }
+
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "SIMULATIONSMESSUNG NACH DER AUSWERTUNG");
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sollwert Min:\t" +
+                                                Form_Messmodul.Messen.SollwertMin
+                                            );
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sollwert    : " +
+                                                Form_Messmodul.Messen.Sollwert);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sollwert Max:\t" +
+                                                Form_Messmodul.Messen.SollwertMax
+                                            );
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Messfaktor:\t" +
+                                                Form_Messmodul.Messen
+                                                    .Messfaktor);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Messart:\t\t" +
+                                                Form_Messmodul.Messen.Messart);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Sprungziel:\t" + bu);
+                                        Debug_Form_Messmodul
+                                            .Debug_Ausgabe_Zeile(
+                                                "Messwert:\t\t" +
+                                                Form_Messmodul.Messen.Messwert);
+                                        label6.Text = "Messwert";
+                                        textBox_Messwert.ReadOnly = true;
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                MessageBox.Show(
+                                    "Auf den Befehl M folgt ein Doppelpunkt!",
+                                    "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
+                            }
+
+                            // The measurement hint set by a '+' line is valid for one measurement
+                            // only and is cleared here.
+                            textBox_HinweisMessung.Text = null;
+                            Form_Messmodul.Messen.MesshinweisEingeblendet = false;
+                        }
+                        else if (ac[ae] == 'H' ||
+                                 ac[ae] == 'h')
+                        {
+                            ae = e[i].Length;
+                        }
+                        else if (ac[ae] == 'A' ||
+                                 ac[ae] == 'a')
+                        {
+                            ae = e[i].Length;
+                        }
+                        else if ('$' == ac[ae])
+                        {
+                            ae = e[i].Length;
+                        }
+                        else if ('+' == ac[ae])
+                        {
+                            BringToFront();
+                            textBox_HinweisMessung.Text = e[i].Substring(
+                                ae + 1
+                            );
+                            Form_Messmodul.Messen.MesshinweisEingeblendet = true;
+                            ae = e[i].Length;
+                        }
+                        else if ('%' == ac[ae])
+                        {
+                            MessageBox.Show(
+                                e[i].Substring(
+                                    2), "Benutzer-Hinweis", MessageBoxButtons.OK,
+                                MessageBoxIcon.Asterisk);
+                            ae = e[i].Length;
+                        }
+                        else if ('P' == ac[ae] ||
+                                 'p' == ac[ae])
+                        {
+                            cj = e[i].Substring(
+                                2
+                            );
+                            ck = new System.Diagnostics.Process();
+                            ck.StartInfo.FileName = cj;
+                            ck.Start();
+                            do
+                            {
+                            } while (CheckIfAProcessIsRunning(
+                                         ck.ProcessName));
+
+                            BringToFront();
+                            ae = e[i].Length;
+                        }
+                        else if (e[i].ToLower().StartsWith("do "))
+                        {
+                            cl = -1;
+                            for (cm = 0;
+                                 u.Length > cm;
+                                 cm++)
+                            {
+                                if (u[cm].ToLower() ==
+                                    e[i].Substring(
+                                        2
+                                    ).ToLower().Trim())
+                                {
+                                    cl = cm;
+                                    break;
+                                }
+
+                                cl = -1;
+                            }
+
+                            // Blockmode 1 asks the operator for each block. Answering No jumps to
+                            // the END line, and the next pass continues after it.
+                            if (1 ==
+                                    Program.Blockmode &
+                                    cl > -1)
+                            {
+                                if (MessageBox.Show(
+                                        "DO-Block Nr " +
+                                        cl +
+                                        "ausführen?",
+                                        "Blockausführung DO..END",
+                                        MessageBoxButtons.YesNo) ==
+                                    DialogResult.No)
+                                {
+                                    i = v[cl];
+                                    cl = -1;
+                                }
+                            }
+                            else if (Form_Messmodul.Messen.
+                                         PRF_Startparameter != null &
+                                     cl > -1)
+                            {
+                                foreach (char c
+                                         in
+                                         Form_Messmodul.Messen.
+                                             PRF_Startparameter)
+                                {
+                                    cn = c;
+                                    if (Convert.ToString(cn).ToLower() ==
+                                        e[i].Substring(
+                                            2
+                                        ).ToLower().Trim())
+                                    {
+                                        if (Program.DEBUGMODE)
+                                        {
+                                            MessageBox.Show(
+                                                "BLOCK NR " +
+                                                Convert.ToString(
+                                                    cl) + " WIRD AUSGEFÜHRT" +
+                                                "\r\n\n" + "DoName = " + r +
+                                                "\r\n" + "DoNr = " +
+                                                Convert.ToString(t) +
+                                                "DoZeile = " +
+                                                Convert.ToString(
+                                                    s[cl]) +
+                                                "\r\n" + "..." +
+                                                "\r\n" + "EndName = " + u +
+                                                "\r\n" + "EndNr = " +
+                                                Convert.ToString(w) +
+                                                "\r\n" + "EndZeile = " +
+                                                Convert.ToString(v[cl])
+                                            );
+                                        }
+
+                                        break;
+                                    }
+
+                                    if (Program.DEBUGMODE)
+                                    {
+                                        MessageBox.Show(
+                                            "BLOCK NR " +
+                                            Convert.ToString(
+                                                cl) + " WIRD ÜBERSPRUNGEN" +
+                                            "\r\n\n" + "DoName = " + r +
+                                            "\r\n" + "DoNr = " +
+                                            Convert.ToString(t) +
+                                            "DoZeile = " +
+                                            Convert.ToString(
+                                                s[cl]) +
+                                            "\r\n" + "..." +
+                                            "\r\n" + "EndName = " + u +
+                                            "\r\n" + "EndNr = " +
+                                            Convert.ToString(w) +
+                                            "\r\n" + "EndZeile = " +
+                                            Convert.ToString(v[cl])
+                                        );
+                                    }
+
+                                    i = v[cl];
+                                    cl = -1;
+                                }
+                            }
+                            else
+                            {
+                                MessageBox.Show(
+                                    "Startparameter nicht vorhanden --> Block wird übersprungen!\r\n\nWeiter gehts in Zeile " +
+                                    Convert.ToString(
+                                        v[cl]));
+                                i = v[cl];
+                            }
+
+                            ae = e[i].Length;
+                        }
+                        else if (ac[ae] == 'E' ||
+                                 ac[ae] == 'e')
+                        {
+                            if (':' == ac[ae + 1])
+                            {
+                                Form_Messmodul.Messen.Messeinheit = e[i].Substring(
+                                    ae + 2
+                                );
+                                if (1 ==
+                                        Form_Messmodul.Messen.Messeinheit.Length)
+                                {
+                                    Form_Messmodul.Messen.Messeinheit = " " +
+                                        Form_Messmodul.Messen.Messeinheit;
+                                }
+
+                                textBox_Messeinheit.Text = Form_Messmodul.Messen.Messeinheit;
+                            }
+                            else if (!e[i].ToLower().StartsWith("end if") &&
+                                     !e[i].ToLower().StartsWith(
+                                         "end"))
+                            {
+                                MessageBox.Show(
+                                    "Auf den Befehl E folgt ein Doppelpunkt!" +
+                                    '\n' + '\n' +
+                                    "ODER" + '\n' + '\n' +
+                                    "der Befehl END IF ist falsch geschrieben!",
+                                    "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
+                            }
+
+                            ae = e[i].Length;
+                        }
+                        else if (e[i].ToLower().StartsWith("winwait"))
+                        {
+                            co = e[i].Substring(
+                                8
+                            ).Trim();
+                            cp = FindWindow(
+                                null, co);
+                            if (0 == cp)
+                            {
+                                MessageBox.Show(
+                                    "Fenster\r\n\n" + co +
+                                    "\r\n\nnicht vorhanden!");
+                            }
+                            else if (0 ==
+                                     SwitchToThisWindow(
+                                         cp,
+                                         true))
+                            {
+                                MessageBox.Show(
+                                    "SwitchToThisWindow(" + cp +
+                                    ", true)", "FEHLER");
+                            }
+                            else
+                            {
+                                // The first loop waits until some window is in the foreground at
+                                // all. The second waits until the foreground window is a different
+                                // one. Both are busy waits.
+                                if (0 == GetForegroundWindow())
+                                {
+                                    do
+                                    {
+                                    } while (0 == GetForegroundWindow());
+                                }
+
+                                do
+                                {
+                                } while (cp == GetForegroundWindow());
+                            }
+
+                            BringToFront();
+                            ae = e[i].Length;
+                        }
+                        else if (e[i].ToLower().StartsWith("win"))
+                        {
+                            cq = e[i].Substring(
+                                4
+                            ).Trim();
+                            cr = FindWindow(
+                                null, cq);
+                            if (0 == cr)
+                            {
+                                MessageBox.Show(
+                                    "Fenster\r\n\n" + cq +
+                                    "\r\n\nnicht vorhanden!");
+                            }
+                            else if (0 ==
+                                     SwitchToThisWindow(
+                                         cr,
+                                         true))
+                            {
+                                MessageBox.Show(
+                                    "SwitchToThisWindow(" + cr +
+                                    ", true)", "FEHLER");
+                            }
+
+                            BringToFront();
+                            ae = e[i].Length;
+                        }
+                        else if (e[i].ToLower().StartsWith("sendkeys"))
+                        {
+                            cs = e[i].Substring(
+                                9
+                            ).TrimEnd();
+                            try
+                            {
+                                SendKeys.Send(cs);
+                            }
+                            catch (SystemException ct)
+                            {
+                                MessageBox.Show(
+                                    ct.Message, "Befehl SendKeys");
+                            }
+
+                            ae = e[i].Length;
+                        }
+
+                        // Moves past the handled command. For a command this ends the line,
+                        // because ae was set to the line length.
+                        ae++;
+                        // An abort moves the index to the last line. This ends the main loop after
+                        // the current line, while still writing the footer below.
+                        if (Form_Messmodul.Messen.abbruch)
+                        {
+                            i = (uint)(e.Length - 1);
+                        }
+
+                        Application.DoEvents();
+                    }
+                }
+
+                ad.Close();
+            }
+
+            ZeitEndeDerPrüfung = DateTime.Now;
+            // Duration in whole seconds. The fraction is cut off, not rounded.
+            ZeitDauerDerPrüfung = (int)(ZeitEndeDerPrüfung - ZeitStartDerPrüfung).TotalSeconds;
+            Protokollfuss();
+            // The abort flag is consumed here, so the next run starts without an abort pending.
+            if (!Form_Messmodul.Messen.abbruch)
+            {
+                Form_Messmodul.Messen.PrüfungErfolgreich = true;
+            }
+            else
+            {
+                Form_Messmodul.Messen.PrüfungErfolgreich = false;
+                Form_Messmodul.Messen.abbruch = false;
+            }
+
+            // All eight matrix ports are closed after every run, so the next run or the start view
+            // must reopen them.
+            Konfiguration.serialPort_USB_Schaltmatrix_1.Close();
+            Konfiguration.serialPort_USB_Schaltmatrix_2.Close();
+            Konfiguration.serialPort_USB_Schaltmatrix_3.Close();
+            Konfiguration.serialPort_USB_Schaltmatrix_4.Close();
+            Konfiguration.serialPort_USB_Schaltmatrix_5.Close();
+            Konfiguration.serialPort_USB_Schaltmatrix_6.Close();
+            Konfiguration.serialPort_USB_Schaltmatrix_7.Close();
+            Konfiguration.serialPort_USB_Schaltmatrix_8.Close();
+            // Called directly with null arguments to bring the form back to its start state.
+            Form_Messmodul_Shown(null, null);
+        }
+    }
+}
