@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Ports;
+using USB_Schaltmatrix_Bibliothek;
 
 namespace unimenu.TestSystem
 {
