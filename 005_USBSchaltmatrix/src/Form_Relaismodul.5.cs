@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Ivi.Visa.Interop;
-using uMatrixLIB;
 
 namespace USB_Schaltmatrix
 {

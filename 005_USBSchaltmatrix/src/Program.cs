@@ -132,12 +132,12 @@ namespace USB_Schaltmatrix
                         + "Startwert der Nummerierung\t\t" + "NUM:<Nummer>" + "\r\n"
                         + "Prüfablauf Startparameter\t\t" + "PAR:<Parameter>" + "\r\n"
                         + "Start ab Sprungziel\t\t\t" + "LAB:<Sprungziel>" + "\r\n"
-                        + "Einzelschrittausführung\t\t" + "RUNSGL" + "\r\n"
-                        + "Einzelbefehlsausführung\t\t" + "RUNCMD" + "\r\n"
+                        + "Einzelschrittausführung\t\t" + "EINSCH" + "\r\n"
+                        + "Einzelbefehlsausführung\t\t" + "EINBEF" + "\r\n"
                         + "Barcode scannen erzwingen\t\t" + "BAR" + "\r\n"
                         + "Debug-Mode aktivieren\t\t" + "DEB" + "\r\n"
                         + "Event-Debugging aktiviern\t\t" + "DEBEV" + "\r\n"
-                        + "Hilfe anzeigen\t\t\t" + "HLP" + "\r\n\r\n\r\n"
+                        + "Hilfe anzeigen\t\t\t" + "HLF" + "\r\n\r\n\r\n"
                         + "Funktionstest OHNE Parameter starten?", "Startparameter Hilfe", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                         {
                           
