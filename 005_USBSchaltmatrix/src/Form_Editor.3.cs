@@ -25,35 +25,6 @@ namespace USB_Schaltmatrix
             button_AllesLöschen.Enabled = true;
         }
 
-        // Die Steuerelemente der folgenden Gruppen haben keinen Code und sind nicht im Layout.
-        private void Prüfschritt_Init()
-        {
-        }
-
-        private void Befehlsblock_Init()
-        {
-        }
-
-        private void Wartezeit_Init()
-        {
-        }
-
-        private void Kommentar_Init()
-        {
-        }
-
-        private void Messgerät_Sollwerte_Init()
-        {
-        }
-
-        private void Messart_Init()
-        {
-        }
-
-        private void Messoptionen_Init()
-        {
-        }
-
         private void Relaiskarte_Init()
         {
             textBox_RelaisKarte.Enabled = true;
@@ -83,6 +54,35 @@ namespace USB_Schaltmatrix
             checkBox_Rel24.Enabled = true;
             button_Relaisbefehl.Enabled = true;
             button_RelAus.Enabled = true;
+        }
+
+        // Die Steuerelemente der folgenden Gruppen haben keinen Code und sind nicht im Layout.
+        private void Prüfschritt_Init()
+        {
+        }
+
+        private void Befehlsblock_Init()
+        {
+        }
+
+        private void Wartezeit_Init()
+        {
+        }
+
+        private void Kommentar_Init()
+        {
+        }
+
+        private void Messgerät_Sollwerte_Init()
+        {
+        }
+
+        private void Messart_Init()
+        {
+        }
+
+        private void Messoptionen_Init()
+        {
         }
 
         private void FGkarte_Init()
@@ -118,7 +118,7 @@ namespace USB_Schaltmatrix
         private void saveFileDialog_PRF_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             //UTF-8, Zeile 0 = Titel (so wie das Prüfmodul die PRF liest)
-            File.WriteAllLines(saveFileDialog_PRF.FileName, richTextBox_PRF.Lines, Encoding.UTF8);
+            File.WriteAllText(saveFileDialog_PRF.FileName, richTextBox_PRF.Text, Encoding.UTF8);
         }
 
         private void button_PRF_öffnen_Click(object sender, EventArgs e)
@@ -128,7 +128,7 @@ namespace USB_Schaltmatrix
 
         private void openFileDialog_PRF_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            richTextBox_PRF.Lines = File.ReadAllLines(openFileDialog_PRF.FileName, Encoding.UTF8);
+            richTextBox_PRF.Text = File.ReadAllText(openFileDialog_PRF.FileName, Encoding.UTF8);
 
             //ein Programmkopf ist vorhanden: Dialoge entriegeln
             Anfangszustand_PRF_erstellt();

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using uMatrix.USB_Schaltmatrix_Bibliothek;
+using USB_Schaltmatrix_Bibliothek;
 using EConTech.Windows.MACUI;
 using Ivi.Visa.Interop;
 

@@ -17,8 +17,8 @@ namespace USB_Schaltmatrix
         private FormattedIO488 ASRLInstrument4_VisaFormattedIO488;
 
         string initString;
-        Form_Debugausgaben Debug_Form_Messmodul;
-        string[] messString;
+        Form_Debugausgaben Debug_Form_Messmodul = new Form_Debugausgaben();
+        string[] messString = new string[4];
 
         /// <summary>
         /// Sends the current initString to serial instrument Nr (0..3, field index Nr+1), framed

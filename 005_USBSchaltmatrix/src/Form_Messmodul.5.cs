@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Ivi.Visa.Interop;
 using unimenu.LowLevel;//USB-Schaltmatrixsteuerung enthalten!
-using MACTrackBarLib;
 using System.Text.RegularExpressions;
 using USB_Schaltmatrix_Bibliothek;
 

@@ -3,11 +3,50 @@ namespace USB_Schaltmatrix
     using System;
     using System.Drawing;
     using System.Windows.Forms;
-    using unimenu;
+    using LowLevel = unimenu.LowLevel;
     using USB_Schaltmatrix_Bibliothek;
 
     public partial class Form_Messmodul : Form
     {
+        private Form_Barcode Barcode = new Form_Barcode();
+        private string PRF_Dateiname;
+        private bool SimulationsMessung;
+        private string[] USBantwort = new string[4];
+        private DateTime ZeitStartDerPrüfung;
+        private DateTime ZeitEndeDerPrüfung;
+        private int ZeitDauerDerPrüfung;
+        // Relay state per card 1..24 at index card - 1; one more entry, because a card's
+        // neighbour [card] is read when ports are packed.
+        private int[] arr_StatusNEU_KarteNr = new int[25];
+        private int[] arr_StatusALT_KarteNr = new int[25];
+        // Bit value of relay n at index n - 1 (relays 1..24).
+        private int[] arr_RelaisWert = new int[] { 0x1, 0x2, 0x4, 0x8, 0x10, 0x20, 0x40, 0x80, 0x100, 0x200, 0x400, 0x800, 0x1000, 0x2000, 0x4000, 0x8000, 0x10000, 0x20000, 0x40000, 0x80000, 0x100000, 0x200000, 0x400000, 0x800000 };
+        private Ivi.Visa.Interop.ResourceManager USBInstrument1_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+        private Ivi.Visa.Interop.ResourceManager USBInstrument2_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+        private Ivi.Visa.Interop.ResourceManager USBInstrument3_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+        private Ivi.Visa.Interop.ResourceManager USBInstrument4_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+        private Ivi.Visa.Interop.ResourceManager ASRLInstrument1_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+        private Ivi.Visa.Interop.ResourceManager ASRLInstrument2_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+        private Ivi.Visa.Interop.ResourceManager ASRLInstrument3_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+        private Ivi.Visa.Interop.ResourceManager ASRLInstrument4_VisaResourceManager = new Ivi.Visa.Interop.ResourceManager();
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern int FindWindow(string lpClassName, string lpWindowName);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern int SwitchToThisWindow(int hWnd, bool fAltTab);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern int GetForegroundWindow();
+
+        public Form_Messmodul()
+        {
+            InitializeComponent();
+        }
+
+        private bool CheckIfAProcessIsRunning(string name)
+        {
+            return System.Diagnostics.Process.GetProcessesByName(name).Length > 0;
+        }
+
         /// <summary>
         /// Runs the loaded step file from top to bottom on the UI thread. The first line of the
         /// file is the program title. Execution starts at the third line, because the line index is

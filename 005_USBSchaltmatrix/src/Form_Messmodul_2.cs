@@ -1,12 +1,10 @@
 namespace USB_Schaltmatrix
 {
-    using MACTrackBarLib;
     using System;
     using System.Drawing.Printing;
     using System.IO.Ports;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using uMatrixLIB;
     using unimenu.LowLevel;
     using USB_Schaltmatrix_Bibliothek;
 

@@ -74,7 +74,7 @@ namespace USB_Schaltmatrix
 
                 // High group byte first, then low group byte. Both are sent on every click, so the
                 // card always receives the full state of both groups, not just the changed relay.
-                USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(0x00, 0x01, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
+                USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 0x01, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
                 // ToString shows the mask in decimal, so relays 1 and 3 on shows "5", and all
                 // eight on shows "255".
                 textBox_Gruppe1l.Text = StatusGruppe1l.ToString();

@@ -73,9 +73,8 @@ namespace USB_Schaltmatrix
                     StatusGruppe1h = StatusGruppe1h - 16;
                 }
                 // The status and color are updated before this call. The second argument is 1 for
-                // relays 13 to 16 and 2 for relays 17 to 24. Neither the relay number nor the
-                // status value is passed.
-                Relais.Karte_ansteuern(matrix_nr, 1, 0, 1);
+                // relays 1 to 16 and 2 for relays 17 to 32; both status bytes of the group follow.
+                Relais.Karte_ansteuern(matrix_nr, 1, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
                 // Shown in decimal. For example, relays 13 and 15 on and 14 and 16 off give 16 +
                 // 64 = 80.
                 textBox_Gruppe1h.Text = StatusGruppe1h.ToString();
@@ -138,7 +137,7 @@ namespace USB_Schaltmatrix
                     button_Relais14.BackColor = Color.Gray;
                     StatusGruppe1h = StatusGruppe1h - 32;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 1, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 1, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
                 textBox_Gruppe1h.Text = StatusGruppe1h.ToString();
 
                 if (StatusGruppe1h == 255)
@@ -191,7 +190,7 @@ namespace USB_Schaltmatrix
                     button_Relais15.BackColor = Color.Gray;
                     StatusGruppe1h = StatusGruppe1h - 64;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 1, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 1, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
                 textBox_Gruppe1h.Text = StatusGruppe1h.ToString();
 
                 if (StatusGruppe1h == 255)
@@ -245,7 +244,7 @@ namespace USB_Schaltmatrix
                     button_Relais16.BackColor = Color.Gray;
                     StatusGruppe1h = StatusGruppe1h - 128;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 1, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 1, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
                 textBox_Gruppe1h.Text = StatusGruppe1h.ToString();
 
                 if (StatusGruppe1h == 255)
@@ -302,9 +301,9 @@ namespace USB_Schaltmatrix
                     button_Relais17.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 1;
                 }
-                // The second argument is 2 for every relay counted in StatusGruppe2l. It is the
-                // only argument that differs from relays 13 to 16.
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                // The second argument is 2 for every relay counted in StatusGruppe2l or
+                // StatusGruppe2h.
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 // A full StatusGruppe2l highlights button_Gruppe3, not button_Gruppe2. Each group
@@ -359,7 +358,7 @@ namespace USB_Schaltmatrix
                     button_Relais18.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 2;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 if (StatusGruppe2l == 255)
@@ -412,7 +411,7 @@ namespace USB_Schaltmatrix
                     button_Relais19.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 4;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 if (StatusGruppe2l == 255)
@@ -465,7 +464,7 @@ namespace USB_Schaltmatrix
                     button_Relais20.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 8;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 if (StatusGruppe2l == 255)
@@ -518,7 +517,7 @@ namespace USB_Schaltmatrix
                     button_Relais21.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 16;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 if (StatusGruppe2l == 255)
@@ -571,7 +570,7 @@ namespace USB_Schaltmatrix
                     button_Relais22.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 32;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 if (StatusGruppe2l == 255)
@@ -624,7 +623,7 @@ namespace USB_Schaltmatrix
                     button_Relais23.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 64;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 if (StatusGruppe2l == 255)
@@ -679,7 +678,7 @@ namespace USB_Schaltmatrix
                     button_Relais24.BackColor = Color.Gray;
                     StatusGruppe2l = StatusGruppe2l - 128;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
 
                 if (StatusGruppe2l == 255)

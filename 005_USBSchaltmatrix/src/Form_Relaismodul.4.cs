@@ -67,7 +67,7 @@ namespace USB_Schaltmatrix
                     StatusGruppe2h = StatusGruppe2h - 1; ;
                 }
                 // Runs after the bit and colour change, whichever way the button was flipped.
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 // Shown in decimal; for example, relays 25 and 26 on gives "3".
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 // 255 means all eight weights are set (1+2+4+8+16+32+64+128), so relays 25 to 32
@@ -126,7 +126,7 @@ namespace USB_Schaltmatrix
                     button_Relais26.BackColor = Color.Gray;
                     StatusGruppe2h = StatusGruppe2h - 2; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 if (StatusGruppe2h == 255)
                 {
@@ -179,7 +179,7 @@ namespace USB_Schaltmatrix
                     button_Relais27.BackColor = Color.Gray;
                     StatusGruppe2h = StatusGruppe2h - 4; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 if (StatusGruppe2h == 255)
                 {
@@ -232,7 +232,7 @@ namespace USB_Schaltmatrix
                     button_Relais28.BackColor = Color.Gray;
                     StatusGruppe2h = StatusGruppe2h - 8; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 if (StatusGruppe2h == 255)
                 {
@@ -284,7 +284,7 @@ namespace USB_Schaltmatrix
                     button_Relais29.BackColor = Color.Gray;
                     StatusGruppe2h = StatusGruppe2h - 16; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 if (StatusGruppe2h == 255)
                 {
@@ -336,7 +336,7 @@ namespace USB_Schaltmatrix
                     button_Relais30.BackColor = Color.Gray;
                     StatusGruppe2h = StatusGruppe2h - 32; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 if (StatusGruppe2h == 255)
                 {
@@ -388,7 +388,7 @@ namespace USB_Schaltmatrix
                     button_Relais31.BackColor = Color.Gray;
                     StatusGruppe2h = StatusGruppe2h - 64; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 if (StatusGruppe2h == 255)
                 {
@@ -442,7 +442,7 @@ namespace USB_Schaltmatrix
                     button_Relais32.BackColor = Color.Gray;
                     StatusGruppe2h = StatusGruppe2h - 128; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 2, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 if (StatusGruppe2h == 255)
                 {
@@ -496,8 +496,8 @@ namespace USB_Schaltmatrix
                     button_Relais33.BackColor = Color.Gray;
                     StatusGruppe3l = StatusGruppe3l - 1; ;
                 }
-                // Same call as for relays 25 to 32, with 3 as the second argument.
-                Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+                // Same call as for relays 25 to 32, with 4 and the status bytes of group 3.
+                Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
                 textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
                 // Relays 33 to 36 set only weights 1 to 8, at most 15 together. button_Gruppe5
                 // turns OrangeRed only when weights 16 to 128 are also set in StatusGruppe3l.
@@ -551,7 +551,7 @@ namespace USB_Schaltmatrix
                     button_Relais34.BackColor = Color.Gray;
                     StatusGruppe3l = StatusGruppe3l - 2; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
                 textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
                 if (StatusGruppe3l == 255)
                 {
@@ -603,7 +603,7 @@ namespace USB_Schaltmatrix
                     button_Relais35.BackColor = Color.Gray;
                     StatusGruppe3l = StatusGruppe3l - 4; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
                 textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
                 if (StatusGruppe3l == 255)
                 {
@@ -655,7 +655,7 @@ namespace USB_Schaltmatrix
                     button_Relais36.BackColor = Color.Gray;
                     StatusGruppe3l = StatusGruppe3l - 8; ;
                 }
-                Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+                Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
                 textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
                 // With relays 33 to 36 all on, StatusGruppe3l holds at least 15 (1+2+4+8). It
                 // reaches 255 only if the upper four weights are also set.

@@ -99,8 +99,8 @@ namespace USB_Schaltmatrix
                 StatusGruppe3l = StatusGruppe3l - 16;
             }
             // The card is driven after the status byte has changed. Every relay of group 3 passes
-            // the same arguments here, so which relay changed is not passed in this call.
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            // the same arguments here: both status bytes, so the card gets relays 33 to 48 at once.
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             // The text box shows the whole low byte of group 3 as a decimal number, not just this
             // relay's bit.
             textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
@@ -176,7 +176,7 @@ namespace USB_Schaltmatrix
             }
             // Same call as for the other relays of group 3; the card is driven after the byte has
             // changed.
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
             // 255 only when all eight low-byte bits are set.
             if (StatusGruppe3l == 255) button_Gruppe5.BackColor = Color.OrangeRed;
@@ -244,7 +244,7 @@ namespace USB_Schaltmatrix
                 button_Relais39.BackColor = Color.Gray;
                 StatusGruppe3l = StatusGruppe3l - 64;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
             // Marks the low byte full only at 255.
             if (StatusGruppe3l == 255) button_Gruppe5.BackColor = Color.OrangeRed;
@@ -311,7 +311,7 @@ namespace USB_Schaltmatrix
                 button_Relais40.BackColor = Color.Gray;
                 StatusGruppe3l = StatusGruppe3l - 128;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
             // button_Gruppe5 reflects only StatusGruppe3l.
             if (StatusGruppe3l == 255) button_Gruppe5.BackColor = Color.OrangeRed;
@@ -379,9 +379,8 @@ namespace USB_Schaltmatrix
                 button_Relais41.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 1;
             }
-            // The arguments are the same as for the low-byte relays; which byte changed is not
-            // passed in this call.
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            // The arguments are the same as for the low-byte relays.
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             // The high byte gets its own text box, separate from textBox_Gruppe3l.
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             // The full high byte is shown on button_Gruppe6, not button_Gruppe5.
@@ -448,7 +447,7 @@ namespace USB_Schaltmatrix
                 button_Relais42.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 2;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             // 255 only when relays 41–48 are all on.
             if (StatusGruppe3h == 255) button_Gruppe6.BackColor = Color.OrangeRed;
@@ -511,7 +510,7 @@ namespace USB_Schaltmatrix
                 button_Relais43.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 4;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             // button_Gruppe6 turns Gray again once any high-byte bit is cleared.
             if (StatusGruppe3h == 255) button_Gruppe6.BackColor = Color.OrangeRed;
@@ -574,7 +573,7 @@ namespace USB_Schaltmatrix
                 button_Relais44.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 8;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             if (StatusGruppe3h == 255) button_Gruppe6.BackColor = Color.OrangeRed;
             else button_Gruppe6.BackColor = Color.Gray;
@@ -636,7 +635,7 @@ namespace USB_Schaltmatrix
                 button_Relais45.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 16;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             if (StatusGruppe3h == 255) button_Gruppe6.BackColor = Color.OrangeRed;
             else button_Gruppe6.BackColor = Color.Gray;
@@ -698,7 +697,7 @@ namespace USB_Schaltmatrix
                 button_Relais46.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 32;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             if (StatusGruppe3h == 255) button_Gruppe6.BackColor = Color.OrangeRed;
             else button_Gruppe6.BackColor = Color.Gray;
@@ -760,7 +759,7 @@ namespace USB_Schaltmatrix
                 button_Relais47.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 64;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             if (StatusGruppe3h == 255) button_Gruppe6.BackColor = Color.OrangeRed;
             else button_Gruppe6.BackColor = Color.Gray;
@@ -826,7 +825,7 @@ namespace USB_Schaltmatrix
                 button_Relais48.BackColor = Color.Gray;
                 StatusGruppe3h = StatusGruppe3h - 128;
             }
-            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 3, 0, 1);
+            USB_Schaltmatrix_Bibliothek.Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             textBox_Gruppe3h.Text = StatusGruppe3h.ToString();
             // Only StatusGruppe3h decides button_Gruppe6.
             if (StatusGruppe3h == 255) button_Gruppe6.BackColor = Color.OrangeRed;

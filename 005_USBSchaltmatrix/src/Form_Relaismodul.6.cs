@@ -84,8 +84,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -1;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -175,8 +175,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -2;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -265,8 +265,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -4;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -353,8 +353,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -8;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -443,8 +443,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -16;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -532,8 +532,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -32;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -620,8 +620,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -64;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -708,8 +708,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4l = this.StatusGruppe4l -128;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4l.Text = this.StatusGruppe4l.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -797,8 +797,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4h = this.StatusGruppe4h-1;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4h.Text = this.StatusGruppe4h.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -886,8 +886,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4h = this.StatusGruppe4h-2;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4h.Text = this.StatusGruppe4h.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -975,8 +975,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4h = this.StatusGruppe4h-4;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4h.Text = this.StatusGruppe4h.ToString();
  //Sonderfall Gruppen ein- oder ausschalten
@@ -1064,8 +1064,8 @@ else //else-Zweig, wenn Byte-Modus aktiviert ist
  this.StatusGruppe4h = this.StatusGruppe4h-8;
 }
   //USB-Befehl an Schaltmatrix senden
-Relais.Karte_ansteuern(matrix_nr, 4, 0, 1);
-  //Ausgang 4, aufsteigend 0, absteigend 1
+Relais.Karte_ansteuern(matrix_nr, 8, (byte)this.StatusGruppe4h, (byte)this.StatusGruppe4l);
+  //Ausgang 8, Status-Byte high und low
   //change Textbox-Line
 this.textBox_Gruppe4h.Text = this.StatusGruppe4h.ToString();
  //Sonderfall Gruppen ein- oder ausschalten

@@ -14,9 +14,8 @@ namespace USB_Schaltmatrix
         /// </summary>
         private void button_Relais_aus_Click(object sender, EventArgs e)
         {
-            // In byte mode no command goes out, and only the local state below is reset. The
-            // device is never told, so the tracked numbers and the colours are the only record of
-            // the change.
+            // In byte mode the reset frame for all four outputs goes out, and the local state
+            // below is reset.
             if (!Konfiguration.Bytemode)
             {
                 Konfiguration.serialPort_USB_Schaltmatrix_1.Write("r");
@@ -31,6 +30,8 @@ namespace USB_Schaltmatrix
                 // "r". No group number is sent, unlike the per-group sequences.
                 Konfiguration.serialPort_USB_Schaltmatrix_1.Write("n\r");
             }
+            else
+                Relais.nullsetzen(matrix_nr);
 
             #region Buttons und Felder zurücksetzen
 
@@ -429,8 +430,8 @@ namespace USB_Schaltmatrix
 
             else
             {
-                // In byte mode, only the local state and the text box change. The matching
-                // text-box value is what represents the group's relay bits.
+                // In byte mode, the local state and the text box change, and the group's two
+                // status bytes are sent as one frame.
                 if (button_Gruppe1.BackColor == System.Drawing.Color.Gray)
                 {
                     button_Gruppe1.BackColor = System.Drawing.Color.OrangeRed;
@@ -442,10 +443,9 @@ namespace USB_Schaltmatrix
                     button_Relais6.BackColor = System.Drawing.Color.OrangeRed;
                     button_Relais7.BackColor = System.Drawing.Color.OrangeRed;
                     button_Relais8.BackColor = System.Drawing.Color.OrangeRed;
-                    // In byte mode, 255 sets all eight bits of this group's half. Gray always
-                    // pairs with 0 and OrangeRed with 255, so the value only moves between 0 and
-                    // 255, as long as nothing else changes the field.
-                    StatusGruppe1l += 255;
+                    // In byte mode, 255 sets all eight bits of this group's half, whichever relays
+                    // of the group were on before. OrangeRed pairs with 255.
+                    StatusGruppe1l = 255;
                     textBox_Gruppe1l.Text = StatusGruppe1l.ToString();
                 }
 
@@ -460,11 +460,12 @@ namespace USB_Schaltmatrix
                     button_Relais6.BackColor = System.Drawing.Color.Gray;
                     button_Relais7.BackColor = System.Drawing.Color.Gray;
                     button_Relais8.BackColor = System.Drawing.Color.Gray;
-                    // Subtracting 255 brings the half back to 0. This holds only because the on
-                    // branch added exactly 255 before.
+                    // Subtracting 255 brings the half back to 0. This holds because an OrangeRed
+                    // group button always goes with 255.
                     StatusGruppe1l -= 255;
                     textBox_Gruppe1l.Text = StatusGruppe1l.ToString();
                 }
+                Relais.Karte_ansteuern(matrix_nr, 1, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
             }
 
             #endregion Byte-Mode Relaiszustände 1-8
@@ -555,7 +556,7 @@ namespace USB_Schaltmatrix
                     button_Relais16.BackColor = System.Drawing.Color.OrangeRed;
                     // Group 2 is stored in the high field of byte 1, so Gruppe1h and Gruppe1l
                     // together hold relays 1-16. With both groups on, each field shows 255.
-                    StatusGruppe1h += 255;
+                    StatusGruppe1h = 255;
                     textBox_Gruppe1h.Text = StatusGruppe1h.ToString();
                 }
 
@@ -573,6 +574,7 @@ namespace USB_Schaltmatrix
                     StatusGruppe1h -= 255;
                     textBox_Gruppe1h.Text = StatusGruppe1h.ToString();
                 }
+                Relais.Karte_ansteuern(matrix_nr, 1, (byte)StatusGruppe1h, (byte)StatusGruppe1l);
             }
 
             #endregion Byte-Mode Relaiszustände 9-16
@@ -661,7 +663,7 @@ namespace USB_Schaltmatrix
                     button_Relais24.BackColor = System.Drawing.Color.OrangeRed;
                     // Group 3 updates Gruppe2l, the low field of byte 2, and does not use a third
                     // field.
-                    StatusGruppe2l += 255;
+                    StatusGruppe2l = 255;
                     textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
                 }
 
@@ -679,6 +681,7 @@ namespace USB_Schaltmatrix
                     StatusGruppe2l -= 255;
                     textBox_Gruppe2l.Text = StatusGruppe2l.ToString();
                 }
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
             }
 
             #endregion Byte-Mode Relaiszustände 17-24
@@ -767,7 +770,7 @@ namespace USB_Schaltmatrix
                     button_Relais32.BackColor = System.Drawing.Color.OrangeRed;
                     // Group 4 updates Gruppe2h, so Gruppe2h and Gruppe2l together hold relays
                     // 17-32.
-                    StatusGruppe2h += 255;
+                    StatusGruppe2h = 255;
                     textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 }
 
@@ -785,6 +788,7 @@ namespace USB_Schaltmatrix
                     StatusGruppe2h -= 255;
                     textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
                 }
+                Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
             }
 
             #endregion Byte-Mode Relaiszustände 25-32

@@ -17,8 +17,8 @@ namespace USB_Schaltmatrix
         private void button_Gruppe5_Click(object sender, EventArgs e)
         {
             // With Bytemode off, each step is sent to the matrix over the serial link. With
-            // Bytemode on, nothing is sent and the group is only added to the byte value shown in
-            // textBox_Gruppe3l.
+            // Bytemode on, the group is set in the byte value shown in textBox_Gruppe3l and both
+            // status bytes of group 3 are sent as one frame.
             if (Konfiguration.Bytemode == false)
             { 
                 // The handshake is to send a command letter and then wait until the matrix echoes
@@ -95,11 +95,9 @@ namespace USB_Schaltmatrix
                     button_Relais39.BackColor = Color.OrangeRed;
                     button_Relais40.BackColor = Color.OrangeRed;
 
-                    // 255 is all eight bits set, one per relay 33 to 40. From 0 it becomes 255,
-                    // and a second press in the other state brings it back to 0. The value is not
-                    // clamped, so it is only correct while the relay buttons of this group change
-                    // it consistently.
-                    StatusGruppe3l = StatusGruppe3l + 255;
+                    // 255 is all eight bits set, one per relay 33 to 40, whichever of them were on
+                    // before, and a second press in the other state brings it back to 0.
+                    StatusGruppe3l = 255;
                     textBox_Gruppe3l.Text = Convert.ToString(StatusGruppe3l);
 
                 }
@@ -115,11 +113,11 @@ namespace USB_Schaltmatrix
                     button_Relais39.BackColor = Color.Gray;
                     button_Relais40.BackColor = Color.Gray;
 
-                    // This reverses the +255 above. If single relays were switched beforehand, the
-                    // value can go below 0 or fail to match the colors.
+                    // This reverses the 255 above; an OrangeRed group button always goes with 255.
                     StatusGruppe3l = StatusGruppe3l - 255;
                     textBox_Gruppe3l.Text = Convert.ToString(StatusGruppe3l);
                 }
+                Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             } 
         }
         /// <summary>
@@ -193,9 +191,9 @@ namespace USB_Schaltmatrix
                     button_Relais47.BackColor = Color.OrangeRed;
                     button_Relais48.BackColor = Color.OrangeRed;
 
-                    // Setting all eight bits for relays 41 to 48 adds 255 to the high byte of
-                    // register 3.
-                    StatusGruppe3h = StatusGruppe3h + 255;
+                    // Setting all eight bits for relays 41 to 48 sets the high byte of register 3
+                    // to 255.
+                    StatusGruppe3h = 255;
                     textBox_Gruppe3h.Text = Convert.ToString(StatusGruppe3h);
 
                 }
@@ -214,6 +212,7 @@ namespace USB_Schaltmatrix
                     StatusGruppe3h = StatusGruppe3h - 255;
                     textBox_Gruppe3h.Text = Convert.ToString(StatusGruppe3h);
                 }
+                Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
             }
         }
         /// <summary>
@@ -289,7 +288,7 @@ namespace USB_Schaltmatrix
                     button_Relais55.BackColor = Color.OrangeRed;
                     button_Relais56.BackColor = Color.OrangeRed;
 
-                    StatusGruppe4l = StatusGruppe4l + 255;
+                    StatusGruppe4l = 255;
                     textBox_Gruppe4l.Text = Convert.ToString(StatusGruppe4l);
 
                 }
@@ -308,6 +307,7 @@ namespace USB_Schaltmatrix
                     StatusGruppe4l = StatusGruppe4l - 255;
                     textBox_Gruppe4l.Text = Convert.ToString(StatusGruppe4l);
                 }
+                Relais.Karte_ansteuern(matrix_nr, 8, (byte)StatusGruppe4h, (byte)StatusGruppe4l);
             }
         }
         /// <summary>
@@ -369,9 +369,8 @@ namespace USB_Schaltmatrix
                     button_Relais59.BackColor = Color.OrangeRed;
                     button_Relais60.BackColor = Color.OrangeRed;
 
-                    // This adds 255 even though only four relays belong to the group. Any
-                    // per-relay values that add up to this total must match 255.
-                    StatusGruppe4h = StatusGruppe4h + 255;
+                    // Only four relays belong to this group, so all on is 15, as for relays 57 to 60.
+                    StatusGruppe4h = 15;
                     textBox_Gruppe4h.Text = Convert.ToString(StatusGruppe4h);
 
                 }
@@ -383,9 +382,10 @@ namespace USB_Schaltmatrix
                     button_Relais59.BackColor = Color.Gray;
                     button_Relais60.BackColor = Color.Gray;
 
-                    StatusGruppe4h = StatusGruppe4h - 255;
+                    StatusGruppe4h = StatusGruppe4h - 15;
                     textBox_Gruppe4h.Text = Convert.ToString(StatusGruppe4h);
                 }
+                Relais.Karte_ansteuern(matrix_nr, 8, (byte)StatusGruppe4h, (byte)StatusGruppe4l);
             }
         }
         

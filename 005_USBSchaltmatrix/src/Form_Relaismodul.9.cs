@@ -364,55 +364,84 @@ namespace USB_Schaltmatrix
         } // ende rButton_bytemode_an
 
         /// <summary>
-        /// Each module button shows a message only when it becomes checked; the event for the
-        /// button losing its check is ignored, so one selection gives one message.
+        /// Each module button selects its module for the byte-mode frames only when it becomes
+        /// checked; the event for the button losing its check is ignored. Modules 2 to 8 get their
+        /// port from System.cfg opened here; module 1 is opened by Connect.
         /// </summary>
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton1.Checked)
-                MessageBox.Show("Modul 1 CheckChanged");
+                matrix_nr = 0;
         }
 
         private void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton2.Checked)
-                MessageBox.Show("Modul 2 CheckChanged");
+            {
+                matrix_nr = 1;
+                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_2.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_2.Open(); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+            }
         }
 
         private void radioButton3_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton3.Checked)
-                MessageBox.Show("Modul 3 CheckChanged");
+            {
+                matrix_nr = 2;
+                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_3.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_3.Open(); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+            }
         }
 
         private void radioButton4_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton4.Checked)
-                MessageBox.Show("Modul 4 CheckChanged");
+            {
+                matrix_nr = 3;
+                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_4.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_4.Open(); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+            }
         }
 
         private void radioButton5_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton5.Checked)
-                MessageBox.Show("Modul 5 CheckChanged");
+            {
+                matrix_nr = 4;
+                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_5.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_5.Open(); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+            }
         }
 
         private void radioButton6_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton6.Checked)
-                MessageBox.Show("Modul 6 CheckChanged");
+            {
+                matrix_nr = 5;
+                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_6.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_6.Open(); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+            }
         }
 
         private void radioButton7_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton7.Checked)
-                MessageBox.Show("Modul 7 CheckChanged");
+            {
+                matrix_nr = 6;
+                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_7.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_7.Open(); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+            }
         }
 
         private void radioButton8_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton8.Checked)
-                MessageBox.Show("Modul 8 CheckChanged");
+            {
+                matrix_nr = 7;
+                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_8.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_8.Open(); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
+            }
         }
 
     } // ende public partial class Form_Relaismodul : Form

@@ -14,7 +14,7 @@ namespace EConTech.Windows.MACUI
         private Color tickColor = Color.DarkGray;
         private int minimum = 0;
         private int maximum = 10;
-        private int value = 0;
+        private int wert = 0;
 
         public MACTrackBar()
         {
@@ -47,8 +47,8 @@ namespace EConTech.Windows.MACUI
 
         public int Value
         {
-            get { return value; }
-            set { this.value = value; Invalidate(); }
+            get { return wert; }
+            set { wert = value; Invalidate(); }
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -66,7 +66,7 @@ namespace EConTech.Windows.MACUI
                     e.Graphics.DrawLine(stift, x, Height - 6, x, Height - 1);
                 }
             }
-            double anteil = maximum > minimum ? (double)(Math.Min(Math.Max(value, minimum), maximum) - minimum) / (maximum - minimum) : 0;
+            double anteil = maximum > minimum ? (double)(Math.Min(Math.Max(wert, minimum), maximum) - minimum) / (maximum - minimum) : 0;
             int xTracker = rand + (int)(breite * anteil);
             using (SolidBrush pinsel = new SolidBrush(trackerColor))
             {
