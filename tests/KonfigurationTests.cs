@@ -18,6 +18,17 @@ public class KonfigurationTests : IDisposable
         Directory.Delete(ordner, true);
     }
 
+    /// <summary>
+    /// init does not reset the ^U.n line numbers nor those of matrices 5-8, so line numbers from a
+    /// file another test read would stay; start from the state of a fresh program.
+    /// </summary>
+    private static void Zeilennummern_loeschen()
+    {
+        Array.Clear(Konfiguration.Simulationsmodus_uMatrix_CFG_Zeile, 0, 8);
+        Array.Clear(Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile, 0, 8);
+        Array.Clear(Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile, 0, 8);
+    }
+
     private string Kopie(string name)
     {
         string ziel = Path.Combine(ordner, name);
@@ -109,6 +120,7 @@ public class KonfigurationTests : IDisposable
     public void Schreiben_ersetzt_bekannte_Zeilen_haengt_fehlende_an_und_init_liest_die_Aenderung()
     {
         string datei = Kopie("System.cfg");
+        Zeilennummern_loeschen();
         Konfiguration.init(datei);
         Konfiguration.Barcode_scannen = false;
         Konfiguration.Firmenname = "Neue Firma";
@@ -182,6 +194,10 @@ public class KonfigurationTests : IDisposable
         Assert.Equal(13, KU.USB_Messgerät_Typ_CFG_Zeile[0]);
         Assert.Equal("Fluke FLUKE 45", KU.Messgerät_Name_[5]);
         Assert.Equal('9', KU.Oszi_Adr_[0]);
+        Assert.Equal("com5", KU.RS232_Messgerät_Portname_[0]);
+        Assert.Equal(16, KU.RS232_Messgerät_Portname_CFG_Zeile[0]);
+        Assert.Equal(9600, KU.RS232_Messgerät_Baudrate_[0]);
+        Assert.Equal(17, KU.RS232_Messgerät_Baudrate_CFG_Zeile[0]);
     }
 
     [Fact]
@@ -193,6 +209,7 @@ public class KonfigurationTests : IDisposable
         KU.serialPort_USB_Schaltmatrix.BaudRate = 9600;
         KU.Nullsetzen = false;
         KU.Firmenname = "Neue Firma";
+        KU.RS232_Messgerät_Baudrate_[0] = 4800;
 
         KU.schreiben(datei);
         string[] zeilen = File.ReadAllText(datei).Split(new string[] { "\r\n" }, StringSplitOptions.None);
@@ -208,7 +225,11 @@ public class KonfigurationTests : IDisposable
         Assert.False(KU.Nullsetzen);
         Assert.Equal(5, KU.Nullsetzen_CFG_Zeile);
         Assert.Equal("Neue Firma", KU.Firmenname);
-        // the RS232 devices had no line: port and baud line are appended for each
-        Assert.True(KU.RS232_Messgerät_Portname_CFG_Zeile[0] > 15);
+        Assert.Equal("M R.1= G com5", zeilen[15]);
+        Assert.Equal("M R.1= G b4800", zeilen[16]);
+        Assert.Equal("com5", KU.RS232_Messgerät_Portname_[0]);
+        Assert.Equal(4800, KU.RS232_Messgerät_Baudrate_[0]);
+        // the RS232 devices 2-4 had no line: port and baud line are appended for each
+        Assert.True(KU.RS232_Messgerät_Portname_CFG_Zeile[1] > 17);
     }
 }

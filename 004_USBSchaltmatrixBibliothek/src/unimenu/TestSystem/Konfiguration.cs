@@ -451,11 +451,18 @@ namespace unimenu.TestSystem
                                     //Messgerätetyp entschlüsseln
                                     RS232_Gerätetyp_entschlüsseln(nr);
 
-                                    // Every "M R.n" line records its number here, whether it
-                                    // carries the port name or the "b" baudrate, so the later of
-                                    // the two lines for a device wins. The text after the type
-                                    // letter is not parsed here.
-                                    RS232_Messgerät_Portname_CFG_Zeile[nr] = Zeilennummer;
+                                    // "M R.n= t bBAUD" carries the baud rate, any other text after
+                                    // the type letter the port name.
+                                    if (schlüsselbuchstabe[9] == 'b')
+                                    {
+                                        RS232_Messgerät_Baudrate_CFG_Zeile[nr] = Zeilennummer;
+                                        RS232_Messgerät_Baudrate_[nr] = Convert.ToInt32(s.Substring(10));
+                                    }
+                                    else
+                                    {
+                                        RS232_Messgerät_Portname_CFG_Zeile[nr] = Zeilennummer;
+                                        RS232_Messgerät_Portname_[nr] = s.Substring(Math.Min(9, s.Length));
+                                    }
                                 }
                                 else
                                 {
