@@ -199,6 +199,13 @@ namespace USB_Schaltmatrix
                 textBox_PRF_Pfad.Text = Form_Messmodul.Messen.PRF_Pfad;
             }
 
+            // NUM:<nr> vom Programmstart in die Nummernmaske übernehmen
+            if (Form_Messmodul.Messen.Nummerierung)
+            {
+                radioButton_Nummerierung_ein.Checked = true;
+                textBox_Nummerierung.Text = Form_Messmodul.Messen.Prüfnummer;
+            }
+
             // Each load sets Messen.LaufendeNummer from the box, whose designer text is "0".
             Form_Messmodul.Messen.LaufendeNummer = Convert.ToInt16(textBox_Laufende_Nummer.Text);
         }
@@ -366,10 +373,9 @@ namespace USB_Schaltmatrix
 
         private void button_Barcode_OK_Click(object sender, EventArgs e)
         {
-            // The full path is rebuilt only when the stored one does not exist and both parts are
-            // longer than four characters. For example, "C:\PRF" and "123456.prf" give
-            // "C:\PRF\123456.prf".
-            if (!File.Exists(Form_Messmodul.Messen.PRF_mitPfad) && Form_Messmodul.Messen.PRF_Pfad.Length > 4 & Form_Messmodul.Messen.PRF_ohnePfad.Length > 4)
+            // The full path is rebuilt from the chosen name whenever both parts are longer than
+            // four characters. For example, "C:\PRF" and "123456.prf" give "C:\PRF\123456.prf".
+            if (Form_Messmodul.Messen.PRF_ohnePfad != null && Form_Messmodul.Messen.PRF_Pfad.Length > 4 & Form_Messmodul.Messen.PRF_ohnePfad.Length > 4)
             {
                 Form_Messmodul.Messen.PRF_mitPfad = Form_Messmodul.Messen.PRF_Pfad + "\\" + Form_Messmodul.Messen.PRF_ohnePfad;
             }
@@ -1009,9 +1015,9 @@ namespace USB_Schaltmatrix
 
         private void checkBox_PRK1_CheckedChanged(object sender, EventArgs e)
         {
-            // Each change of Checked flips Messen.ProtokollErweiterung and enables or disables the
-            // inspector and lot number boxes to match.
-            if (Form_Messmodul.Messen.ProtokollErweiterung)
+            // Messen.ProtokollErweiterung follows Checked and enables or disables the inspector
+            // and lot number boxes to match.
+            if (!checkBox_Protokoll_Erweiterung.Checked)
             {
                 Form_Messmodul.Messen.ProtokollErweiterung = false;
                 textBox_Prüfernummer.Enabled = false;

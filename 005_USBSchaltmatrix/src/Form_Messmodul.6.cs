@@ -45,7 +45,7 @@ namespace USB_Schaltmatrix
             public static double initMessbereich;
             public static bool MesshinweisEingeblendet = false;
             public static string PRF_Startparameter;
-            public static string PRF_Sprungziel;                   
+            public static string PRF_Sprungziel { get { return Sprungziel; } set { Sprungziel = value; } }
                      
 
         }

@@ -195,12 +195,12 @@ namespace USB_Schaltmatrix
             // 
             this.macTrackBar1.Location = new System.Drawing.Point(12, 146);
             this.macTrackBar1.Maximum = 100;
-            this.macTrackBar1.Minimum = 0;
+            this.macTrackBar1.Minimum = -100;
             this.macTrackBar1.Name = "macTrackBar1";
             this.macTrackBar1.Size = new System.Drawing.Size(798, 38);
             this.macTrackBar1.TabIndex = 11;
             this.macTrackBar1.TabStop = false;
-            this.macTrackBar1.Value = 50;
+            this.macTrackBar1.Value = 0;
             // 
             // textBox_HinweisMessung
             // 

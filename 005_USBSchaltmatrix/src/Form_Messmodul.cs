@@ -3108,7 +3108,8 @@ namespace USB_Schaltmatrix
                                                 "Messgerätes (USB, RS232) oder die GPIB-Adresse (1-F)!",
                                                 "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
 
-                                    ae = e[i].Length;
+                                    // ac is the M line; e[i] may already be the jump target of f/g.
+                                    ae = ac.Length;
                                 }
                                 else
                                 {
@@ -3593,6 +3594,7 @@ namespace USB_Schaltmatrix
                                          PRF_Startparameter != null &
                                      cl > -1)
                             {
+                                cn = ' ';
                                 foreach (char c
                                          in
                                          Form_Messmodul.Messen.
@@ -3627,7 +3629,14 @@ namespace USB_Schaltmatrix
 
                                         break;
                                     }
+                                }
 
+                                // No character of the parameter names the block: skip it.
+                                if (Convert.ToString(cn).ToLower() !=
+                                    e[i].Substring(
+                                        2
+                                    ).ToLower().Trim())
+                                {
                                     if (Program.DEBUGMODE)
                                     {
                                         MessageBox.Show(
