@@ -342,7 +342,7 @@ public class PruefmodulTests : IDisposable
     /// <summary>System.cfg: USB matrix system, all in simulation unless a line says otherwise.</summary>
     private static string Konfig(params string[] zeilen)
     {
-        List<string> alle = new List<string> { "HU", "^M 1" };
+        List<string> alle = new List<string> { "HU", "^M 1", "B 0", "A 0" };
         for (int n = 1; n <= 8; n++)
         {
             alle.Add("^U." + n + " 1");
