@@ -258,6 +258,47 @@ public class PruefmodulTests : IDisposable
         Assert.Contains("Seriennummer:       P-0043-A", protokoll);
     }
 
+    [Fact]
+    public void Abgebrochene_Programmauswahl_laesst_den_Dialog_offen()
+    {
+        File.WriteAllText(cfg, Konfig());
+        Form_Messmodul.Messen.PRF_ohnePfad = null;
+        bool auswahlAbgebrochen = false;
+        bool dialogDanachOffen = false;
+        Form_Messmodul form = new Form_Messmodul();
+        System.Windows.Forms.Timer bediener = new System.Windows.Forms.Timer();
+        bediener.Interval = 20;
+        bediener.Tick += delegate
+        {
+            foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+            {
+                if (offen.GetType().Name == "MessageBoxForm" || offen.Text == "Prüfprogramm auswählen")
+                {
+                    auswahlAbgebrochen |= offen.Text == "Prüfprogramm auswählen";
+                    offen.Close();
+                }
+                else if (offen is Form_Barcode && !auswahlAbgebrochen && offen.Tag == null)
+                {
+                    // Starten with an empty program box opens the picker; clicked after this tick
+                    offen.Tag = "gestartet";
+                    offen.BeginInvoke((MethodInvoker)Feld<Button>(offen, "button_Barcode_OK").PerformClick);
+                }
+                else if (offen is Form_Barcode && auswahlAbgebrochen)
+                {
+                    dialogDanachOffen = true;
+                    Feld<Button>(offen, "button_Barcode_Cancel").PerformClick();
+                }
+            }
+        };
+        bediener.Start();
+        form.ShowDialog();
+        bediener.Dispose();
+        form.Dispose();
+
+        Assert.True(auswahlAbgebrochen);
+        Assert.True(dialogDanachOffen);
+    }
+
     /// <summary>
     /// Writes the program (title line and a comment line first, then "(" so lines are logged) and
     /// opens the module as the main menu does; the dialog is started "laeufe" times, each time after

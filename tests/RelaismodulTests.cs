@@ -174,6 +174,17 @@ public class RelaismodulTests : IDisposable
     }
 
     [Fact]
+    public void Modul_ohne_Port_in_System_cfg_oeffnet_keinen_Port()
+    {
+        Oeffnen(matrix1.Link);
+
+        Klick("radioButton3");
+
+        Assert.False(Konfiguration.serialPort_USB_Schaltmatrix_3.IsOpen);
+        Assert.Empty(meldungen);
+    }
+
+    [Fact]
     public void Connect_von_Hand_mit_Port_und_Baudrate_aus_den_Feldern()
     {
         Oeffnen(matrix1.Link);

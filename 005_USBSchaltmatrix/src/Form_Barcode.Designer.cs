@@ -97,7 +97,6 @@ namespace USB_Schaltmatrix
             // 
             this.button_Barcode_OK.BackgroundImage = global::USB_Schaltmatrix.Properties.Resources.verlauf;
             this.button_Barcode_OK.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button_Barcode_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button_Barcode_OK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_Barcode_OK.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button_Barcode_OK.Location = new System.Drawing.Point(98, 501);

@@ -437,6 +437,12 @@ namespace USB_Schaltmatrix
                 Form_Messmodul.Messen.Prüfnummer = textBox_Barcode.Text;  
             }
 
+            // Closes the dialog with OK only when the test program exists; otherwise it stays open.
+            if (File.Exists(Form_Messmodul.Messen.PRF_mitPfad))
+            {
+                DialogResult = DialogResult.OK;
+            }
+
 
         }
 
@@ -773,9 +779,8 @@ namespace USB_Schaltmatrix
                 {
                     textBox_Prüfprogramm.AppendText(".prf");
                 }
-                // PerformClick runs button_Barcode_OK_Click and, through the button's
-                // DialogResult, closes the dialog unless that handler resets it. So Enter starts
-                // the test.
+                // PerformClick runs button_Barcode_OK_Click, which closes the dialog with OK when
+                // the test program exists. So Enter starts the test.
                 button_Barcode_OK.PerformClick();
             }
         }

@@ -366,7 +366,7 @@ namespace USB_Schaltmatrix
         /// <summary>
         /// Each module button selects its module for the byte-mode frames only when it becomes
         /// checked; the event for the button losing its check is ignored. Modules 2 to 8 get their
-        /// port from System.cfg opened here; module 1 is opened by Connect.
+        /// port opened here when System.cfg names its port and baud rate; module 1 is opened by Connect.
         /// </summary>
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
@@ -379,7 +379,7 @@ namespace USB_Schaltmatrix
             if (radioButton2.Checked)
             {
                 matrix_nr = 1;
-                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_2.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_2.Open(); }
+                try { if (Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[1] != 0 && Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[1] != 0 && !Konfiguration.serialPort_USB_Schaltmatrix_2.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_2.Open(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
@@ -389,7 +389,7 @@ namespace USB_Schaltmatrix
             if (radioButton3.Checked)
             {
                 matrix_nr = 2;
-                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_3.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_3.Open(); }
+                try { if (Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[2] != 0 && Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[2] != 0 && !Konfiguration.serialPort_USB_Schaltmatrix_3.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_3.Open(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
@@ -399,7 +399,7 @@ namespace USB_Schaltmatrix
             if (radioButton4.Checked)
             {
                 matrix_nr = 3;
-                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_4.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_4.Open(); }
+                try { if (Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[3] != 0 && Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[3] != 0 && !Konfiguration.serialPort_USB_Schaltmatrix_4.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_4.Open(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
@@ -409,7 +409,7 @@ namespace USB_Schaltmatrix
             if (radioButton5.Checked)
             {
                 matrix_nr = 4;
-                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_5.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_5.Open(); }
+                try { if (Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[4] != 0 && Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[4] != 0 && !Konfiguration.serialPort_USB_Schaltmatrix_5.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_5.Open(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
@@ -419,7 +419,7 @@ namespace USB_Schaltmatrix
             if (radioButton6.Checked)
             {
                 matrix_nr = 5;
-                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_6.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_6.Open(); }
+                try { if (Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[5] != 0 && Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[5] != 0 && !Konfiguration.serialPort_USB_Schaltmatrix_6.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_6.Open(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
@@ -429,7 +429,7 @@ namespace USB_Schaltmatrix
             if (radioButton7.Checked)
             {
                 matrix_nr = 6;
-                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_7.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_7.Open(); }
+                try { if (Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[6] != 0 && Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[6] != 0 && !Konfiguration.serialPort_USB_Schaltmatrix_7.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_7.Open(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
@@ -439,7 +439,7 @@ namespace USB_Schaltmatrix
             if (radioButton8.Checked)
             {
                 matrix_nr = 7;
-                try { if (!Konfiguration.serialPort_USB_Schaltmatrix_8.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_8.Open(); }
+                try { if (Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[7] != 0 && Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[7] != 0 && !Konfiguration.serialPort_USB_Schaltmatrix_8.IsOpen) Konfiguration.serialPort_USB_Schaltmatrix_8.Open(); }
                 catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
