@@ -39,10 +39,12 @@ namespace ChangeIOLSSecurity
                 // Modify IO Config Registry
                 reg = local.OpenSubKey( @"SOFTWARE\Agilent\IO Libraries\CurrentVersion", true );
                 ChangeRegistrySecurity( reg );
+                reg.Close();
 
                 // Modify Base Directory
                 reg = local.OpenSubKey( @"SOFTWARE\Agilent\IO Libraries Suite\CurrentVersion" );
                 baseDir = (string)reg.GetValue( "BaseDir" );
+                reg.Close();
 
                 if (!Directory.Exists(baseDir))
                 {
@@ -84,7 +86,7 @@ namespace ChangeIOLSSecurity
 
             SecurityIdentifier user = new SecurityIdentifier( WellKnownSidType.BuiltinUsersSid, null);
             RegistryAccessRule rule = new RegistryAccessRule( user
-                , RegistryRights.FullControl
+                , RegistryRights.ReadKey | RegistryRights.WriteKey | RegistryRights.Delete
                 , InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit
                 , PropagationFlags.None
                 , AccessControlType.Allow );
@@ -114,6 +116,7 @@ namespace ChangeIOLSSecurity
             {
                 RegistryKey childKey = key.OpenSubKey( child, true );
                 ChangeRegistrySecurity( childKey );
+                childKey.Close();
             }
         }
 
@@ -124,7 +127,7 @@ namespace ChangeIOLSSecurity
 
             SecurityIdentifier user = new SecurityIdentifier( WellKnownSidType.BuiltinUsersSid, null );
             FileSystemAccessRule rule = new FileSystemAccessRule( user
-                , FileSystemRights.FullControl
+                , FileSystemRights.Modify
                 , InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit
                 , PropagationFlags.None
                 , AccessControlType.Allow );
@@ -177,7 +180,7 @@ namespace ChangeIOLSSecurity
 
                     SecurityIdentifier user = new SecurityIdentifier( WellKnownSidType.BuiltinUsersSid, null );
                     FileSystemAccessRule rule = new FileSystemAccessRule( user
-                        , FileSystemRights.FullControl
+                        , FileSystemRights.Modify
                         , InheritanceFlags.None
                         , PropagationFlags.None
                         , AccessControlType.Allow );

@@ -114,6 +114,7 @@ namespace RestoreIOLibConfig
 			DataTable iODT = iODS.Tables["IORegEntries"];
 			DataTable subKeyDT = iODS.Tables["RegValueNames"];
 			DataRow iORow, subKeyRow;
+			bool restoreFailed = false;
 
 			foreach(DataRow Row in iODT.Rows)
 			{
@@ -129,6 +130,7 @@ namespace RestoreIOLibConfig
 				}
 				catch(System.Exception)
 				{
+					restoreFailed = true;
 				}
 			}
 				
@@ -149,11 +151,15 @@ namespace RestoreIOLibConfig
 				}
 				catch(System.Exception)
 				{
+					restoreFailed = true;
 				}
 			}
 
-         //Delete the backup directory
-         Directory.Delete(bakdir,true);
+         //Delete the backup directory, kept when a registry entry could not be restored
+         if(!restoreFailed)
+         {
+            Directory.Delete(bakdir,true);
+         }
 		}
 	}
 }
