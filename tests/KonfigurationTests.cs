@@ -18,17 +18,6 @@ public class KonfigurationTests : IDisposable
         Directory.Delete(ordner, true);
     }
 
-    /// <summary>
-    /// init does not reset the ^U.n line numbers nor those of matrices 5-8, so line numbers from a
-    /// file another test read would stay; start from the state of a fresh program.
-    /// </summary>
-    private static void Zeilennummern_loeschen()
-    {
-        Array.Clear(Konfiguration.Simulationsmodus_uMatrix_CFG_Zeile, 0, 8);
-        Array.Clear(Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile, 0, 8);
-        Array.Clear(Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile, 0, 8);
-    }
-
     private string Kopie(string name)
     {
         string ziel = Path.Combine(ordner, name);
@@ -120,7 +109,6 @@ public class KonfigurationTests : IDisposable
     public void Schreiben_ersetzt_bekannte_Zeilen_haengt_fehlende_an_und_init_liest_die_Aenderung()
     {
         string datei = Kopie("System.cfg");
-        Zeilennummern_loeschen();
         Konfiguration.init(datei);
         Konfiguration.Barcode_scannen = false;
         Konfiguration.Firmenname = "Neue Firma";
@@ -152,6 +140,37 @@ public class KonfigurationTests : IDisposable
         Assert.Contains("M U.4= -", zeilen);
         Assert.True(Konfiguration.USB_Messgerät_Typ_CFG_Zeile[3] > 24);
         Assert.True(Konfiguration.RS232_Messgerät_Baudrate_CFG_Zeile[3] > 24);
+    }
+
+    [Fact]
+    public void Init_liest_hohe_RS232_Baudrate_und_jedes_Oszilloskop()
+    {
+        string datei = Path.Combine(ordner, "Oszi.cfg");
+        File.WriteAllText(datei, "M R.1= G b38400\r\nO 7\r\nO 9\r\nB 1\r\n");
+
+        Konfiguration.init(datei);
+
+        Assert.Equal(38400, Konfiguration.RS232_Messgerät_Baudrate_[0]);
+        Assert.Equal(2, Konfiguration.Oszi_Anzahl_);
+        Assert.Equal('7', Konfiguration.Oszi_Adr_[0]);
+        Assert.Equal('9', Konfiguration.Oszi_Adr_[1]);
+        Assert.Equal(4, Konfiguration.Barcode_scannen_CFG_Zeile);
+    }
+
+    [Fact]
+    public void Schreiben_nach_zweitem_init_ueberschreibt_keine_Zeilen_der_alten_Datei()
+    {
+        string alt = Path.Combine(ordner, "Alt.cfg");
+        string neu = Path.Combine(ordner, "Neu.cfg");
+        File.WriteAllText(alt, "U P.5= COM5\r\nU B.5= 9600\r\n^U.5 0\r\n^M 0\r\n");
+        File.WriteAllText(neu, "B 1\r\nA 1\r\n! 1\r\n/ Kommentar\r\n");
+        Konfiguration.init(alt);
+
+        Konfiguration.init(neu);
+        Konfiguration.schreiben(neu);
+
+        string[] zeilen = File.ReadAllText(neu).Split(new string[] { "\r\n" }, StringSplitOptions.None);
+        Assert.Equal(new string[] { "B 1", "A 1", "! 1", "/ Kommentar" }, new ArraySegment<string>(zeilen, 0, 4));
     }
 
     [Fact]
@@ -231,5 +250,18 @@ public class KonfigurationTests : IDisposable
         Assert.Equal(4800, KU.RS232_Messgerät_Baudrate_[0]);
         // the RS232 devices 2-4 had no line: port and baud line are appended for each
         Assert.True(KU.RS232_Messgerät_Portname_CFG_Zeile[1] > 17);
+    }
+
+    [Fact]
+    public void Unimenu_init_zaehlt_jedes_Oszilloskop()
+    {
+        string datei = Path.Combine(ordner, "Oszi.cfg");
+        File.WriteAllText(datei, "O 7\r\nO 9\r\n");
+
+        KU.init(datei);
+
+        Assert.Equal(2, KU.Oszi_Anzahl_);
+        Assert.Equal('7', KU.Oszi_Adr_[0]);
+        Assert.Equal('9', KU.Oszi_Adr_[1]);
     }
 }

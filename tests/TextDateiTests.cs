@@ -31,6 +31,16 @@ public class TextDateiTests : IDisposable
     }
 
     [Fact]
+    public void Umlaute_kommen_unveraendert_zurueck()
+    {
+        textDatei.WriteFile(datei, "Pr\u00fcfung\r\n");
+        textDatei.WriteLine(datei, 2, "Gr\u00f6\u00dfe", true);
+
+        Assert.Equal("Pr\u00fcfung\r\nGr\u00f6\u00dfe", textDatei.ReadFile(datei));
+        Assert.Equal("Gr\u00f6\u00dfe", textDatei.ReadLine(datei, 2));
+    }
+
+    [Fact]
     public void Append_haengt_an_und_legt_die_Datei_an()
     {
         textDatei.Append(datei, "a\r\n");

@@ -134,14 +134,19 @@ namespace USB_Schaltmatrix_Bibliothek
                 Konfiguration.USB_Messgerät_Typ_[i]                  = "-";
                 Konfiguration.USB_Gerätetyp_entschlüsseln(i);
                 Konfiguration.USB_Messgerät_Typ_CFG_Zeile[i]                   = 0;
-                // This loop runs over indices 0 to 3 only, so matrix slots 4 to 7 keep whatever
-                // line numbers they already hold.
+            }
+
+            // USB-Schaltmatrizen 1-8
+            for (int i = 0; i <=  7; i++)
+            {
                 Konfiguration.arr_serialPort_USB_Schaltmatrix_PortName_CFG_Zeile[i]          = 0;
                 Konfiguration.arr_serialPort_USB_Schaltmatrix_BaudRate_CFG_Zeile[i]          = 0;
+                Konfiguration.Simulationsmodus_uMatrix_CFG_Zeile[i]                          = 0;
             }
 
             // Config-Dateizeilen ungesetzt
             TestsystemHardware_CFG_Zeile       = 0;
+            Simulationsmodus_Messgeräte_CFG_Zeile = 0;
             Barcode_scannen_CFG_Zeile          = 0;
             Nachkommastellen_CFG_Zeile         = 0;
             Nullsetzen_CFG_Zeile               = 0;
@@ -151,6 +156,7 @@ namespace USB_Schaltmatrix_Bibliothek
             Fehlerprotokoll_CFG_Zeile          = 0;
             Firmenname_CFG_Zeile               = 0;
             Prüfzeiterfassung_CFG_Zeile        = 0;
+            Oszi_Anzahl_                       = 0;
 
             // Systemkonfiguration-File lesen
             using (StreamReader sr           = File.OpenText(CFG_Datei))
@@ -251,9 +257,8 @@ namespace USB_Schaltmatrix_Bibliothek
                                     {
                                         Konfiguration.RS232_Messgerät_Baudrate_CFG_Zeile[RS232_GerätNr]  = i;
                                         // Reads from column 10, after the 'b'. "M R.1= G b9600"
-                                        // gives 9600. Only Int16 values convert, so anything above
-                                        // 32767 throws OverflowException.
-                                        Konfiguration.RS232_Messgerät_Baudrate_[RS232_GerätNr] = Convert.ToInt16(currentline.Substring(10));
+                                        // gives 9600.
+                                        Konfiguration.RS232_Messgerät_Baudrate_[RS232_GerätNr] = Convert.ToInt32(currentline.Substring(10));
                                     }
                                     else if (Konfiguration.RS232_Messgerätetyp_[RS232_GerätNr] == '-')
                                     {
@@ -317,10 +322,10 @@ namespace USB_Schaltmatrix_Bibliothek
                         case 'O':                                                                                            // Oszilloskop
                             if (buf[1] == ' ')
                             {
-                                // The GPIB address character goes into the slot at index
-                                // Oszi_Anzahl_. This file never changes that counter, so each O
-                                // line writes the same slot.
+                                // The GPIB address character goes into the next free slot, and
+                                // Oszi_Anzahl_ counts the O lines read.
                                 Konfiguration.Oszi_Adr_[Konfiguration.Oszi_Anzahl_]       = buf[2];                                 // GPIB-Adresse des Oszis
+                                Konfiguration.Oszi_Anzahl_++;
                             }
                             else
                             {
@@ -486,10 +491,9 @@ namespace USB_Schaltmatrix_Bibliothek
 
                                 switch (buf[2])
                                 {
-                                    // '0' does not assign false, so an earlier "% 1" in the same
-                                    // file stays in effect.
                                     case '0':
                                         // Fehlerprotokolle nicht speichern
+                                        Fehlerprotokoll       = false;
                                         break;
 
                                     case '1':
@@ -1077,7 +1081,7 @@ namespace USB_Schaltmatrix_Bibliothek
                 // -". On the next read that line gives a syntax error again.
                 Datei.WriteLine(CFG_Dateiname, Konfiguration.Nachkommastellen_CFG_Zeile, "K " + Convert.ToString(Konfiguration.Nachkommastellen), true);
             }
-            else
+            else if (Konfiguration.Nachkommastellen != (char)0)                                               // ohne K-Zeile gelesen: kein "K \0" anhängen
             {
                 Datei.Append(CFG_Dateiname, "\r\n/ Anzahl der Nachkommastellen\r\nK " + Convert.ToString(Konfiguration.Nachkommastellen) + "\r\n");
             }

@@ -153,21 +153,24 @@ namespace USB_Schaltmatrix_Bibliothek
             // to 7.
             if ((Matrix_Nr == 9 ? true : Matrix_Nr == 0))
             {
-                // A closed port is opened only for this frame and then closed again, so it ends
-                // closed as it was found. Only InvalidOperationException is recorded here. Any
-                // other exception from Open or Write stops the method before the later cards and
-                // before the state is cleared.
+                // A closed port is opened only for this frame and then closed again, also when
+                // the write fails, so it ends closed as it was found. Only
+                // InvalidOperationException is recorded here. Any other exception from Open or
+                // Write stops the method before the later cards and before the state is cleared.
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_1.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_1.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_1.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_1.Close();
                     }
                     catch (InvalidOperationException invalidOperationException)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[0] = invalidOperationException.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_1.Close();
                     }
                 }
                 else
@@ -185,11 +188,14 @@ namespace USB_Schaltmatrix_Bibliothek
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_2.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_2.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_2.Close();
                     }
                     catch (InvalidOperationException invalidOperationException1)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[1] = invalidOperationException1.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_2.Close();
                     }
                 }
                 else
@@ -205,11 +211,14 @@ namespace USB_Schaltmatrix_Bibliothek
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_3.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_3.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_3.Close();
                     }
                     catch (InvalidOperationException invalidOperationException2)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[2] = invalidOperationException2.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_3.Close();
                     }
                 }
                 else
@@ -225,11 +234,14 @@ namespace USB_Schaltmatrix_Bibliothek
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_4.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_4.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_4.Close();
                     }
                     catch (InvalidOperationException invalidOperationException3)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[3] = invalidOperationException3.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_4.Close();
                     }
                 }
                 else
@@ -245,11 +257,14 @@ namespace USB_Schaltmatrix_Bibliothek
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_5.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_5.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_5.Close();
                     }
                     catch (InvalidOperationException invalidOperationException4)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[4] = invalidOperationException4.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_5.Close();
                     }
                 }
                 else
@@ -265,11 +280,14 @@ namespace USB_Schaltmatrix_Bibliothek
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_6.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_6.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_6.Close();
                     }
                     catch (InvalidOperationException invalidOperationException5)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[5] = invalidOperationException5.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_6.Close();
                     }
                 }
                 else
@@ -285,11 +303,14 @@ namespace USB_Schaltmatrix_Bibliothek
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_7.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_7.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_7.Close();
                     }
                     catch (InvalidOperationException invalidOperationException6)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[6] = invalidOperationException6.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_7.Close();
                     }
                 }
                 else
@@ -305,11 +326,14 @@ namespace USB_Schaltmatrix_Bibliothek
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_8.Open();
                         Konfiguration.serialPort_USB_Schaltmatrix_8.Write(numArray, 0, 5);
-                        Konfiguration.serialPort_USB_Schaltmatrix_8.Close();
                     }
                     catch (InvalidOperationException invalidOperationException7)
                     {
                         Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[7] = invalidOperationException7.Message;
+                    }
+                    finally
+                    {
+                        Konfiguration.serialPort_USB_Schaltmatrix_8.Close();
                     }
                 }
                 else

@@ -11,15 +11,14 @@ namespace USB_Schaltmatrix_Bibliothek
 
         /// <summary>
         /// Returns the whole file as one string, or an empty string if the file does not exist. It
-        /// decodes with Encoding.Default, the system ANSI code page. WriteFile and Append write
-        /// with the StreamWriter default, UTF-8.
+        /// decodes UTF-8, which WriteFile, Append and WriteLine write (the StreamWriter default).
         /// </summary>
         public string ReadFile(string sFilename)
         {
             string str = "";
             if (File.Exists(sFilename))
             {
-                StreamReader streamReader = new StreamReader(sFilename, Encoding.Default);
+                StreamReader streamReader = new StreamReader(sFilename, Encoding.UTF8);
                 str = streamReader.ReadToEnd();
                 streamReader.Close();
             }
@@ -54,7 +53,7 @@ namespace USB_Schaltmatrix_Bibliothek
             float single = 0f;
             if (File.Exists(sFilename))
             {
-                StreamReader streamReader = new StreamReader(sFilename, Encoding.Default);
+                StreamReader streamReader = new StreamReader(sFilename, Encoding.UTF8);
                 while (!streamReader.EndOfStream && (float)iLine > single)
                 {
                     single += 1f;

@@ -147,7 +147,8 @@ namespace unimenu.TestSystem
 
         public static void init(string CFG_Datei)
         {
-            // Names and line numbers are reset so that a second call starts from an empty state.
+            // Names, line numbers and the oscilloscope count are reset so that a second call
+            // starts from an empty state.
             // The flag values themselves are not reset, so a key missing from the file keeps
             // whatever value it had before.
             for (int i = 0; i <= 15; i++)
@@ -183,6 +184,7 @@ namespace unimenu.TestSystem
             Fehlerprotokoll_CFG_Zeile = 0;
             Firmenname_CFG_Zeile = 0;
             Prüfzeiterfassung_CFG_Zeile = 0;
+            Oszi_Anzahl_ = 0;
 
             // File.OpenText throws if the file is missing. Nothing is read from it after the
             // resets above have already run.
@@ -296,12 +298,13 @@ namespace unimenu.TestSystem
                             {
                                 Fehlerprotokoll_CFG_Zeile = Zeilennummer;
 
-                                // Only '1' is handled. "% 0" leaves Fehlerprotokoll at its earlier
-                                // value, which is false unless it was set before.
                                 switch (schlüsselbuchstabe[2])
                                 {
                                     case '1':
                                         Fehlerprotokoll = true;
+                                        break;
+                                    case '0':
+                                        Fehlerprotokoll = false;
                                         break;
                                 }
                             }
@@ -604,9 +607,9 @@ namespace unimenu.TestSystem
                         case 'O':
                             if (schlüsselbuchstabe[1] == ' ')
                             {
-                                // Oszi_Anzahl_ is not changed here, so every "O" line writes the
-                                // same slot.
+                                // Each "O" line fills the next slot and is counted in Oszi_Anzahl_.
                                 Oszi_Adr_[Oszi_Anzahl_] = schlüsselbuchstabe[2];
+                                Oszi_Anzahl_++;
                             }
                             break;
 
@@ -748,8 +751,9 @@ namespace unimenu.TestSystem
                 // Writes back the stored character, so the marker '-' is saved as "K -".
                 dat1.WriteLine(CFG_Dateiname, Nachkommastellen_CFG_Zeile, "K " + Convert.ToString(Nachkommastellen), true);
             }
-            else
+            else if (Nachkommastellen != (char)0)
             {
+                // Appended only once a digit is set, so no "K \0" line is written.
                 dat1.Append(CFG_Dateiname, "\r\n/ Anzahl der Nachkommastellen\r\nK " + Convert.ToString(Nachkommastellen) + "\r\n");
             }
             // Firmenname
