@@ -231,4 +231,33 @@ public class EditorTests : IDisposable
 
         Assert.Equal(geschrieben, Zeilen);
     }
+
+    [Fact]
+    public void Doppelklick_in_den_leeren_Editor()
+    {
+        var prf = Ctl<RichTextBox>("richTextBox_PRF");
+
+        typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(prf, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+
+        Assert.Equal("1", Ctl<Label>("label_ZeileNr").Text);
+        Assert.Equal("", prf.SelectedText);
+    }
+
+    [Fact]
+    public void Geräte_Nr_außerhalb_1_bis_4_sperrt_den_Initstring()
+    {
+        KopfErstellen("radioButton_Prüfsystem_Umatrix");
+        var nr = Ctl<TextBox>("textBox_Initstring_GerätNr");
+        var initString = Ctl<TextBox>("textBox_InitString");
+
+        nr.Text = "4";
+        Assert.True(initString.Enabled);
+        Assert.Single(MitMeldungen(DialogResult.OK, () => nr.Text = "0"));
+        Assert.False(initString.Enabled);
+
+        nr.Text = "1";
+        Assert.Single(MitMeldungen(DialogResult.OK, () => nr.Text = "12"));
+        Assert.False(initString.Enabled);
+    }
 }

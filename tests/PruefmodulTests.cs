@@ -259,6 +259,74 @@ public class PruefmodulTests : IDisposable
     }
 
     [Fact]
+    public void Getippter_Programmname_mit_PRF_wird_gestartet()
+    {
+        File.WriteAllText(Path.Combine(ordner, "PRF", "ANDERES.PRF"), "Anderes\r\n/\r\n(\r\n- anderes\r\n", Encoding.UTF8);
+
+        // T.PRF, the program of the last run, still exists
+        string protokoll = Lauf(Konfig(), new[] { "- T" }, d => Feld<TextBox>(d, "textBox_Prüfprogramm").Text = "ANDERES.PRF");
+
+        Assert.Contains("-\n anderes\n-", protokoll);
+    }
+
+    [Fact]
+    public void Gewaehlte_Protokolldatei_liegt_im_gespeicherten_Ordner()
+    {
+        File.WriteAllText(Path.Combine(ordner, "PRK", "ALT.PRK"), "");
+        Form_Barcode dialog = new Form_Barcode();
+        dialog.Show();
+        System.Windows.Forms.Timer bediener = new System.Windows.Forms.Timer();
+        bediener.Interval = 20;
+        bediener.Tick += delegate
+        {
+            foreach (Form auswahl in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text == "Protokoll-Datei auswählen").ToArray())
+            {
+                // the operator types the name of a protocol in the offered folder and presses Open
+                Control[] steuerelemente = auswahl.Controls.Cast<Control>().ToArray();
+                steuerelemente.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = "ALT.PRK";
+                ((Button)auswahl.AcceptButton).PerformClick();
+            }
+        };
+        bediener.Start();
+        Aufrufen(dialog, "button_ProtokollPfad_Click");
+        bediener.Dispose();
+        dialog.Close();
+        dialog.Dispose();
+
+        // textBox_Protokoll_MouseDoubleClick opens the protocol under folder and name joined as they are
+        Assert.True(File.Exists(Form_Messmodul.Messen.ProtokollPfad + Form_Messmodul.Messen.ProtokollDateiname));
+    }
+
+    [Fact]
+    public void Schliessen_des_Debugfensters_beendet_das_Warten_auf_weiter()
+    {
+        Form_Debugausgaben debug = new Form_Debugausgaben();
+        debug.Show();
+        bool wartetNochNachDemSchliessen = false;
+        int takte = 0;
+        System.Windows.Forms.Timer bediener = new System.Windows.Forms.Timer();
+        bediener.Interval = 20;
+        bediener.Tick += delegate
+        {
+            if (++takte == 1)
+            {
+                debug.Close();
+            }
+            else if (takte == 100)
+            {
+                // still waiting two seconds after the window closed: let the test go on
+                wartetNochNachDemSchliessen = true;
+                Aufrufen(debug, "button_Weiter_Click");
+            }
+        };
+        bediener.Start();
+        debug.button_Weiter_WaitForClick();
+        bediener.Dispose();
+
+        Assert.False(wartetNochNachDemSchliessen);
+    }
+
+    [Fact]
     public void Abgebrochene_Programmauswahl_laesst_den_Dialog_offen()
     {
         File.WriteAllText(cfg, Konfig());

@@ -952,9 +952,9 @@ namespace USB_Schaltmatrix
 
         private void textBox_Prüfprogramm_TextChanged(object sender, EventArgs e)
         {
-            // The match is case-sensitive and needs the full extension. Partial names while
-            // typing, and "123456.PRF", do not overwrite PRF_ohnePfad.
-            if (textBox_Prüfprogramm.Text.EndsWith(".prf"))
+            // The match ignores case and needs the full extension, so "123456.PRF" is stored as
+            // well. Partial names while typing do not overwrite PRF_ohnePfad.
+            if (textBox_Prüfprogramm.Text.ToLower().EndsWith(".prf"))
             {
                 Form_Messmodul.Messen.PRF_ohnePfad = textBox_Prüfprogramm.Text;
             }
@@ -962,11 +962,12 @@ namespace USB_Schaltmatrix
 
         private void textBox_Schrittweite_TextChanged(object sender, EventArgs e)
         {
-            if (textBox_Schrittweite.MaxLength > 0)
+            // An empty box is skipped, so the operator can clear it to type a new step.
+            if (textBox_Schrittweite.Text.Length > 0)
             {
                 try
                 {
-                    // Empty, non-numeric or out-of-range text ends in the catch.
+                    // Non-numeric or out-of-range text ends in the catch.
                     Form_Messmodul.Messen.Schrittweite = Convert.ToInt16(textBox_Schrittweite.Text);
                 }
                 catch
@@ -1153,7 +1154,9 @@ namespace USB_Schaltmatrix
                 // Assigning the boxes below writes the same values back into Messen through their
                 // TextChanged handlers.
                 Form_Messmodul.Messen.ProtokollDateiname = ofd.SafeFileName;
-                Form_Messmodul.Messen.ProtokollPfad = ofd.FileName.Substring(0, ofd.FileName.LastIndexOf('\\'));
+                // Keeps the trailing backslash, as the first-start default "...\PRK\" does, because
+                // textBox_Protokoll_MouseDoubleClick joins folder and name without a separator.
+                Form_Messmodul.Messen.ProtokollPfad = ofd.FileName.Substring(0, ofd.FileName.LastIndexOf('\\') + 1);
                 textBox_Protokoll.Text = Form_Messmodul.Messen.ProtokollDateiname;
                 textBox_ProtokollPfad.Text = Form_Messmodul.Messen.ProtokollPfad;
 

@@ -16,8 +16,8 @@ namespace USB_Schaltmatrix
         protected internal RichTextBox richTextBox_DebugAusgabe;
         private Button button_Weiter;
         /// <summary>
-        /// Written only by the click handler and read only by the wait loop. If
-        /// button_Weiter_WaitForClick runs on the UI thread, both run on that thread, so no locking
+        /// Written only by the click handler and FormClosing, and read only by the wait loop. If
+        /// button_Weiter_WaitForClick runs on the UI thread, all run on that thread, so no locking
         /// is used.
         /// </summary>
         bool weiter;
@@ -341,6 +341,8 @@ namespace USB_Schaltmatrix
         }
         private void Form_Debugausgaben_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            // Ends a running button_Weiter_WaitForClick, whose button goes away with the window.
+            weiter = true;
             base.Dispose();
         }
     }

@@ -20,13 +20,14 @@ namespace USB_Schaltmatrix
         private void textBox_Initstring_GerätNr_TextChanged(object sender, EventArgs e)
         {
             //Gerät 1 - max. 4
-            if (textBox_Initstring_GerätNr.Text.Length > 1)
+            if (textBox_Initstring_GerätNr.Text.Length > 1 || !"1234".Contains(textBox_Initstring_GerätNr.Text))
             {
                 MessageBox.Show("Geräte-Nr darf nur 1, 2, 3 oder 4 sein!");
+                textBox_InitString.Enabled = false;
             }
             else
             {
-                // Entries of at most one character unlock the init string field.
+                // An empty box or one of the digits 1 to 4 unlocks the init string field.
                 textBox_InitString.Enabled = true;
             }
         }
@@ -58,8 +59,11 @@ namespace USB_Schaltmatrix
             label_ZeileNr.Text = (richTextBox_PRF.GetLineFromCharIndex(richTextBox_PRF.GetFirstCharIndexOfCurrentLine()) + 1).ToString();
 
             // Selects from the start of the current line over its full length, so the whole line
-            // is highlighted.
-            richTextBox_PRF.Select(richTextBox_PRF.GetFirstCharIndexOfCurrentLine(), richTextBox_PRF.Lines[richTextBox_PRF.GetLineFromCharIndex(richTextBox_PRF.GetFirstCharIndexOfCurrentLine())].Length);
+            // is highlighted. An empty box has no line to select.
+            if (richTextBox_PRF.Lines.Length > 0)
+            {
+                richTextBox_PRF.Select(richTextBox_PRF.GetFirstCharIndexOfCurrentLine(), richTextBox_PRF.Lines[richTextBox_PRF.GetLineFromCharIndex(richTextBox_PRF.GetFirstCharIndexOfCurrentLine())].Length);
+            }
         }
 
         private void richTextBox_PRF_KeyUp(object sender, KeyEventArgs e)
