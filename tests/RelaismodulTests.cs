@@ -211,6 +211,79 @@ public class RelaismodulTests : IDisposable
         Assert.False(Steuerelement<Button>("button_Relais1").Enabled);
     }
 
+    [Fact]
+    public void Connect_mit_leerer_Baudrate_oder_leerem_Port_meldet_den_Fehler()
+    {
+        Oeffnen(matrix1.Link);
+        Klick("button_Connect");
+
+        Steuerelement<TextBox>("textBox_COM_Baudrate").Text = "";
+        Klick("button_Connect");
+        Assert.False(form.connected);
+        Steuerelement<TextBox>("textBox_COM_Baudrate").Text = "115200";
+        Steuerelement<TextBox>("textBox_COM_Port").Text = "";
+        Klick("button_Connect");
+
+        Assert.False(form.connected);
+        Assert.Equal(2, meldungen.Count);
+    }
+
+    [Fact]
+    public void Moduswechsel_bei_getrennter_Matrix_bleibt_im_alten_Mode()
+    {
+        Oeffnen(matrix1.Link);
+        EchoStarten(matrix1);
+
+        Klick("button_Connect");
+        Klick("radioButton_Bytemode_aus");
+        Assert.True(Konfiguration.Bytemode);
+        Assert.True(Steuerelement<RadioButton>("radioButton_Bytemode_ein").Checked);
+        Klick("button_Connect");
+        Klick("radioButton_Bytemode_aus");
+        Klick("button_Connect");
+        Klick("radioButton_Bytemode_ein");
+
+        Assert.False(Konfiguration.Bytemode);
+        Assert.True(Steuerelement<RadioButton>("radioButton_Bytemode_aus").Checked);
+    }
+
+    [Fact]
+    public void Alle_aus_ohne_Echo_meldet_den_Fehler_und_laesst_die_Relais_an()
+    {
+        Oeffnen(matrix1.Link);
+        EchoStarten(matrix1);
+        Klick("radioButton_Bytemode_aus");
+        Klick("button_Relais25");
+        echoEnde = true;
+        echo.Join();
+        Thread spaet = new Thread(() => { Thread.Sleep(5000); matrix1.Schreiben(Encoding.ASCII.GetBytes("r")); });
+        spaet.Start();
+
+        Klick("button_Relais_aus");
+        spaet.Join();
+        echoEnde = false;
+        EchoStarten(matrix1);
+
+        Assert.Equal(System.Drawing.Color.OrangeRed, Steuerelement<Button>("button_Relais25").BackColor);
+        Assert.Equal(2, meldungen.Count);
+    }
+
+    [Fact]
+    public void Relais1_im_Befehlsmode_endet_mit_CR_LF_wie_die_anderen_Relais()
+    {
+        Oeffnen(matrix1.Link);
+        EchoStarten(matrix1);
+        Klick("radioButton_Bytemode_aus");
+        Assert.Equal(Rahmen(0xE0, 0x00, 0x00), Empfangen(5));
+        LeerenEmpfangen();
+
+        Klick("button_Relais1");
+        Klick("button_Relais1");
+
+        string erwartet = "rs1\r\n" + "rr1\r\n";
+        Assert.Equal(erwartet, Encoding.ASCII.GetString(Empfangen(erwartet.Length)));
+    }
+
     /// <summary>Writes System.cfg for matrix 1 on the given port and opens the form as the main menu does.</summary>
     private void Oeffnen(string port, params string[] weitereZeilen)
     {

@@ -37,22 +37,26 @@ namespace USB_Schaltmatrix
                 // after the if/else.
                 if (button_Relais1.BackColor == Color.Gray)
                 {
-                    // The two characters are written one after the other without reading an echo.
-                    // Any echo the card sends stays in the receive buffer for the next read.
+                    // Each character is echoed by the card before the next one is written, as for
+                    // relays 2 to 60.
                     USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.Write("r");
+                    while (USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar() != 114) { }
                     USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.Write("s");
+                    while (USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar() != 115) { }
                     button_Relais1.BackColor = Color.OrangeRed;
                 }
                 else if (button_Relais1.BackColor == Color.OrangeRed)
                 {
                     USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.Write("r");
+                    while (USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar() != 114) { }
                     USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.Write("r");
+                    while (USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar() != 114) { }
                     button_Relais1.BackColor = Color.Gray;
                 }
 
                 // The relay number always follows the "r"/"s" or "r"/"r" pair. A write that fails
                 // here leaves the button colour already changed.
-                USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.Write("1" + "\r");
+                USB_Schaltmatrix_Bibliothek.Konfiguration.serialPort_USB_Schaltmatrix_1.Write("1" + "\r\n");
             }
             else //wenn Bytemode
             {

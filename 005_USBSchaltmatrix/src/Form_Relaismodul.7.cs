@@ -10,7 +10,7 @@ namespace USB_Schaltmatrix
         /// <summary>
         /// Switches every relay off. In text mode it first does a command handshake with the
         /// device, and in both modes it then resets all tracked byte values, text boxes and button
-        /// colours to the off state.
+        /// colours to the off state; a handshake without echo leaves them as they are.
         /// </summary>
         private void button_Relais_aus_Click(object sender, EventArgs e)
         {
@@ -18,17 +18,28 @@ namespace USB_Schaltmatrix
             // below is reset.
             if (!Konfiguration.Bytemode)
             {
-                Konfiguration.serialPort_USB_Schaltmatrix_1.Write("r");
-                while (true)
+                try
                 {
-                    // Every byte that differs from the echoed "r" is read and discarded. The loop
-                    // ends only when that echo arrives, so any stale input still in the buffer is
-                    // used up before the next command.
-                    if (Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar() == 114) break;
+                    Konfiguration.serialPort_USB_Schaltmatrix_1.Write("r");
+                    while (true)
+                    {
+                        // Every byte that differs from the echoed "r" is read and discarded. The
+                        // loop ends when that echo arrives, so any stale input still in the buffer
+                        // is used up before the next command, or when the read timeout set at
+                        // Load runs out.
+                        if (Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar() == 114) break;
+                    }
+                    // In the all-off command, "n" and a carriage return come right after the
+                    // echoed "r". No group number is sent, unlike the per-group sequences.
+                    Konfiguration.serialPort_USB_Schaltmatrix_1.Write("n\r");
                 }
-                // In the all-off command, "n" and a carriage return come right after the echoed
-                // "r". No group number is sent, unlike the per-group sequences.
-                Konfiguration.serialPort_USB_Schaltmatrix_1.Write("n\r");
+                catch (TimeoutException kein_echo)
+                {
+                    // No echo: the relays were not switched off, so the buttons and fields keep
+                    // their state.
+                    MessageBox.Show(kein_echo.Message);
+                    return;
+                }
             }
             else
                 Relais.nullsetzen(matrix_nr);
@@ -145,13 +156,13 @@ namespace USB_Schaltmatrix
                 Konfiguration.serialPort_USB_Schaltmatrix_1.Close();
 
 
-                Konfiguration.serialPort_USB_Schaltmatrix_1.PortName = textBox_COM_Port.Text;
-                // The baud rate is read from the text box and must be an integer string. This
-                // conversion runs before the try block below.
-                Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate = Convert.ToInt32(textBox_COM_Baudrate.Text);
-
                 try
                 {
+                    Konfiguration.serialPort_USB_Schaltmatrix_1.PortName = textBox_COM_Port.Text;
+                    // The baud rate is read from the text box and must be an integer string. An
+                    // empty or wrong port name or baud rate is caught below.
+                    Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate = Convert.ToInt32(textBox_COM_Baudrate.Text);
+
                     // The connected flag and the UI are switched only after Open succeeds. If Open
                     // throws, the form stays disconnected.
                     Konfiguration.serialPort_USB_Schaltmatrix_1.Open();
@@ -251,6 +262,16 @@ namespace USB_Schaltmatrix
                     // Open throws UnauthorizedAccessException when another program already holds
                     // the port.
                     MessageBox.Show(access_denied.Message);
+                }
+                catch (FormatException keine_zahl)
+                {
+                    // The baud rate text is empty or not an integer.
+                    MessageBox.Show(keine_zahl.Message);
+                }
+                catch (ArgumentException falscher_wert)
+                {
+                    // The port name is empty or invalid, or the baud rate is not positive.
+                    MessageBox.Show(falscher_wert.Message);
                 }
             }
 

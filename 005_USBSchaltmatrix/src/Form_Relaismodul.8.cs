@@ -427,6 +427,8 @@ namespace USB_Schaltmatrix
                 using (StreamReader KONFIG_Datei = File.OpenText(CFG_Dateiname))
                 {
                     String Datei_Text;
+                    // The oscillographs are counted anew for each file.
+                    Oszi_Anzahl_ = 0;
 
                     while ((Datei_Text = KONFIG_Datei.ReadLine()) != null)
                     {
@@ -546,10 +548,9 @@ namespace USB_Schaltmatrix
                             ///////////////////////////////////////////////////////////////////// Auswahl Oszillograph
                             case 'O':
                             {
-                                // Stores the address character at the current Oszi_Anzahl_ index.
-                                // That index is not advanced here, so a second 'O' line overwrites
-                                // the first.
-                                Oszi_Adr_[Oszi_Anzahl_] =  Datei_Buffer[2];
+                                // Stores the address character at the current Oszi_Anzahl_ index
+                                // and counts it, so each 'O' line adds one oscillograph.
+                                Oszi_Adr_[Oszi_Anzahl_++] =  Datei_Buffer[2];
                                 break;
                             }
                             ///////////////////////////////////////////////////////////////////// Wartezeit Nullsetzen
@@ -578,9 +579,10 @@ namespace USB_Schaltmatrix
                             ///////////////////////////////////////////////////////////////////// Firmenname 
                             case 'L':
                             {
-                                // Appends to Firmenname and does not replace it, so several 'L'
-                                // lines, or loading again, join the names one after the other.
-                                for (uint i = 2; i <= Datei_Text.Length; i++)
+                                // Replaces Firmenname with the characters after "L ", up to the
+                                // end of the line.
+                                Firmenname = "";
+                                for (uint i = 2; i < Datei_Text.Length; i++)
                                 {
                                     Firmenname += Convert.ToString(Datei_Buffer[i]);
                                 }                           
@@ -698,9 +700,8 @@ namespace USB_Schaltmatrix
                                     Fehlerprotokoll = true;
                                     break;
                         
-                                    // '0' does not reset the field, so once a file has turned the
-                                    // error log on, loading another file cannot turn it off.
                                     case '0':
+                                    Fehlerprotokoll = false;
                                     break;
                         
                                     default:
@@ -739,6 +740,8 @@ namespace USB_Schaltmatrix
 
                     while ((Datei_Text = PRF_Datei.ReadLine()) != null)
                     {
+                        // The unit of an 'E' command is taken from the line as written.
+                        String Zeile = Datei_Text;
                         // Converting to upper case makes the lower-case checks in the cases below
                         // unreachable. Substring offsets still line up, because Datei_Text and the
                         // buffer hold the same characters.
@@ -789,17 +792,19 @@ namespace USB_Schaltmatrix
                                         }
                                         
                                         String dummy2;
-                                        // Takes the rest of the original line, not only this
-                                        // command, so every later token on the line is treated as
-                                        // a relay number.
+                                        // Takes the rest of the original line; the relay numbers
+                                        // end at the first token that does not start with a digit,
+                                        // which is the next command on the line.
                                         dummy2 = Datei_Text.Substring(Zeichenanzahl);
-                                        // A double space gives an empty token, and
-                                        // Convert.ToUInt16 then throws on it.
+                                        // A double or trailing space gives an empty token, which
+                                        // is skipped.
                                         Relais_Nummer = dummy2.Split(' ');
 
                                         for (uint i = 0; i < Relais_Nummer.Length; i++)
                                         {
                                             Dummy = Relais_Nummer[i];
+                                            if (Dummy == "") continue;
+                                            if (!Char.IsDigit(Dummy[0])) break;
                                             // Turns a local relay number into a matrix number, 20
                                             // relays per multiplexer. For example, mux 2 with
                                             // relay 5 sends 25, and mux 3 with relay 5 sends 45.
@@ -843,10 +848,10 @@ namespace USB_Schaltmatrix
                                 case 'W':
                                 {
                                     String dummy = "";
-                                    // Reads from two characters after 'W' up to one slot past the
-                                    // end of the line, so it picks up the '\0' padding and any
-                                    // later text on the line.
-                                    for (int i = Zeichenanzahl + 2; i <= Datei_Text.Length; i++)
+                                    // Reads from two characters after 'W' up to the next space or
+                                    // the end of the line; a later command on the line is scanned
+                                    // on its own.
+                                    for (int i = Zeichenanzahl + 2; (i < Datei_Text.Length) && (Datei_Buffer[i] != ' '); i++)
                                     {
                                         dummy += Convert.ToString(Datei_Buffer[i]);
                                     }
@@ -943,19 +948,21 @@ namespace USB_Schaltmatrix
                                 {
                                     if (Datei_Buffer[Zeichenanzahl + 1] == ':')
                                     {
-                                        // Appends the characters after "E:" to Messeinheit without
-                                        // clearing it first, so each 'E' command adds to the unit
-                                        // from earlier commands.
-                                        for (uint i = 3; i < Datei_Text.Length; i++)
+                                        // Appends the characters after "E: " up to the end of the
+                                        // line, as written, to Messeinheit without clearing it
+                                        // first, so each 'E' command adds to the unit from earlier
+                                        // commands. The unit ends the scan of this line.
+                                        for (int i = Zeichenanzahl + 3; i < Zeile.Length; i++)
                                         {
-                                            Messeinheit = Messeinheit + Datei_Buffer[Zeichenanzahl + i];
+                                            Messeinheit = Messeinheit + Zeile[i];
                                         }
+                                        Zeichenanzahl = 60;
                                     }
                                     break;
                                 }
                             }
                             // Moves past the command character. Commands that read further, except
-                            // 'R' and '/', leave their arguments to be rescanned as characters on
+                            // '/' and 'E', leave their arguments to be rescanned as characters on
                             // their own.
                             Zeichenanzahl = Zeichenanzahl + 1;
                         }

@@ -86,6 +86,9 @@ namespace USB_Schaltmatrix
                 // This assigns the port's current baud rate back to itself, so the rate that takes
                 // effect is whatever Konfiguration.init set.
                 Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate = Convert.ToInt32(Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate);  // Schnittstellenparameter übergeben
+                // Without an echo or answer, ReadChar gives up after 2 s with a TimeoutException
+                // instead of blocking the form for ever.
+                Konfiguration.serialPort_USB_Schaltmatrix_1.ReadTimeout = 2000;
 
                 try
                 {
@@ -302,7 +305,8 @@ namespace USB_Schaltmatrix
         /// <summary>
         /// CheckedChanged fires for both the radio button losing and the one gaining the check, and
         /// this handler sets both buttons itself, so it runs again for its own changes; the mode is
-        /// toggled from Konfiguration.Bytemode, not from which button is checked.
+        /// toggled from Konfiguration.Bytemode, not from which button is checked. A call in which
+        /// the checked button already shows the current mode changes nothing.
         /// </summary>
         private void radioButton_Bytemode_ein_CheckedChanged(object sender, EventArgs e)
         {
@@ -310,6 +314,8 @@ namespace USB_Schaltmatrix
 
             byte[] todo = { 255, 0, 0, 0, 255 };             // auf alle Relais aus schalten und in Befehlsmode springen
             char Statusmeldung = '\0';
+
+            if (radioButton_Bytemode_ein.Checked == Konfiguration.Bytemode) return;
 
             if (Konfiguration.Bytemode)
             {
@@ -327,14 +333,13 @@ namespace USB_Schaltmatrix
                     Konfiguration.serialPort_USB_Schaltmatrix_1.DiscardInBuffer();
                     Konfiguration.serialPort_USB_Schaltmatrix_1.Write(todo, 0, 5);          // CR wegen Bytemode nicht erforderlich
                     // ReadChar blocks until one character arrives or the port's read timeout
-                    // expires. A timeout is caught below, and the mode flag is still switched
-                    // afterwards.
+                    // expires. A timeout is caught below, and the mode stays as it was.
                     Statusmeldung = (char)Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar(); // CR, Platz, Statusmeldung0B - Error
                 }
-                catch (Exception ex) { MessageBox.Show(ex.Message); }
+                catch (Exception ex) { MessageBox.Show(ex.Message); radioButton_Bytemode_ein.Checked = true; return; }
 
-                // The flag and both buttons are updated even when the write or read failed, so the
-                // form's mode can disagree with the hardware after an error.
+                // The flag and both buttons are updated only when the write and read succeeded;
+                // after an error the byte mode stays and its button is checked again.
                 Konfiguration.Bytemode = false;
                 radioButton_Bytemode_ein.Checked = false;
                 radioButton_Bytemode_aus.Checked = true;
@@ -351,8 +356,8 @@ namespace USB_Schaltmatrix
                     Konfiguration.serialPort_USB_Schaltmatrix_1.Write("KB\r");
                     Statusmeldung = (char)Konfiguration.serialPort_USB_Schaltmatrix_1.ReadChar(); // CR, Platz, Statusmeldung0B - Error
                 }
-                catch (Exception ex) { MessageBox.Show(ex.Message); }
-                // This converts the reply character to text; it is '\0' when the read failed.
+                catch (Exception ex) { MessageBox.Show(ex.Message); radioButton_Bytemode_aus.Checked = true; return; }
+                // This converts the reply character to text.
                 String ausgabe = Convert.ToString(Statusmeldung);
 
                 // Setting Bytemode before changing the checks means the re-entrant CheckedChanged
