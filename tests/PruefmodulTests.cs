@@ -206,6 +206,41 @@ public class PruefmodulTests : IDisposable
     }
 
     [Fact]
+    public void DO_ohne_passendes_END_laeuft_den_Block()
+    {
+        Assert.Contains("-\n Block X\n Ende\n-", Lauf(Konfig(), "DO X", "- Block X", "- Ende"));
+        Assert.Equal(new[] { "Die Anzahl der DO- und END-Einträge stimmt nicht überein.\r\nBitte das Prüfprogramm noch einmal überprüfen!" }, meldungen);
+    }
+
+    [Fact]
+    public void Eingerueckte_LABEL_DO_END_und_ein_Titel_mit_Do()
+    {
+        string protokoll = Lauf(Konfig(), "Dosierventil\r\n/\r\n(\r\nGOTO L\r\n- nicht gesprungen\r\n  LABEL L\r\n  DO A\r\n- Block A\r\n  END A\r\n- Ende\r\n", null);
+
+        Assert.Contains("-\n Ende\n-", protokoll);
+        Assert.Equal(new[] { "Startparameter nicht vorhanden --> Block wird übersprungen!\r\n\nWeiter gehts in Zeile 8" }, meldungen);
+    }
+
+    [Fact]
+    public void Falsche_Kartennummer_wird_gemeldet_und_die_Zeile_uebersprungen()
+    {
+        Assert.Contains("-\n Ende\n-", Lauf(Konfig(), "R:0= 1", "R:26= 1", "- Ende"));
+        Assert.Equal(new[] { "Falsche Karten-Nr angegeben", "Falsche Karten-Nr angegeben" }, meldungen);
+    }
+
+    [Fact]
+    public void Unlesbares_Pruefprogramm_fuehrt_zurueck_in_den_Dialog()
+    {
+        FileStream gesperrt = null;
+        Assert.Throws<FileNotFoundException>(() => Lauf(Konfig(), new[] { "- x" },
+            // the program exists, but cannot be read while the dialog starts it
+            d => gesperrt = new FileStream(Path.Combine(ordner, "PRF", "T.PRF"), FileMode.Open, FileAccess.ReadWrite, FileShare.None)));
+        gesperrt.Dispose();
+        Assert.Single(meldungen);
+        Assert.StartsWith("e_prf.HelpLink", meldungen[0]);
+    }
+
+    [Fact]
     public void Relais_werden_je_Matrix_auf_die_Ports_1_2_4_8_gepackt()
     {
         Pty matrix1 = Matrix("COM3");

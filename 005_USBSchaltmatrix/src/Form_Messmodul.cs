@@ -164,14 +164,19 @@ namespace USB_Schaltmatrix
                     "\r\ne_prf.StackTrace" +
                     m.StackTrace +
                     "\r\n", "Form_Messmodul System.cfg einlesen");
+                // Without a program nothing runs: back to the start view, as at the end of a run.
+                Form_Messmodul_Shown(null, null);
+                return;
             }
             // Line 0 is taken as the title and is never executed as a command.
             label_Prüfprogramm_Bezeichnung.Text = e[0];
             // First pass: counts LABEL, DO and END lines so the lookup arrays can be sized
-            // exactly. "END IF" is excluded so it is not counted as a block end.
-            for (n = 0; n < e.Length; n++)
+            // exactly. "END IF" is excluded so it is not counted as a block end. The lines are
+            // trimmed in place, so both passes and the run see indented lines alike; the title
+            // line is not scanned.
+            for (n = 1; n < e.Length; n++)
             {
-                e[n].Trim();
+                e[n] = e[n].Trim();
                 if (e[n].ToLower().StartsWith("label"))
                 {
                     j++;
@@ -212,9 +217,8 @@ namespace USB_Schaltmatrix
 
             // Second pass fills the arrays. The name is the text after the keyword and one
             // separator: "label x" gives "x" (Substring(6)), "do x" gives "x" (Substring(3)), and
-            // "end x" gives "x" (Substring(4)). Leading spaces on the line would shift these
-            // offsets, because only the test is trimmed and not the substring.
-            for (x = 0;
+            // "end x" gives "x" (Substring(4)). The lines were trimmed by the first pass.
+            for (x = 1;
                 e.Length > (int)x;
                 x++)
             {
@@ -269,7 +273,7 @@ namespace USB_Schaltmatrix
                     i.ToString() + " - Prüfbezeichnung\t\t" + label_Prüfprogramm_Bezeichnung.Text);
                 // Debug listing of all labels and DO...END pairs, showing the line index each one
                 // resolved to. It lists DO/END by equal position, which is the same pairing the
-                // executor uses.
+                // executor uses. DOs without an END of the same position are not listed.
                 z = "VORHANDENE LABELS\n";
                 for (aa = 0;
                     (int)p.Length > (int)aa;
@@ -280,7 +284,7 @@ namespace USB_Schaltmatrix
 
                 z += "\r\n\nDO . . . END\n";
                 for (ab = 0;
-                    (int)r.Length > (int)ab;
+                    (int)r.Length > (int)ab && (int)u.Length > (int)ab;
                     ab++)
                 {
                     z = z + "\r\n(Zeile " + Convert.ToString(s[ab]) +
@@ -335,10 +339,10 @@ namespace USB_Schaltmatrix
                         textBox_Messwert.BackColor = Color.Black;
                         textBox_Messwert.ForeColor = Color.Lime;
                         // Runmode 1 is single-command mode: every non-empty line asks for
-                        // confirmation before it runs. The check "ac.Length > 1" skips empty
-                        // lines, which have only the terminator slot.
+                        // confirmation once, at its first character, before it runs. The check
+                        // "ac.Length > 1" skips empty lines, which have only the terminator slot.
                         if (1 == Program.Runmode &
-                            ac.Length > 1)
+                            ac.Length > 1 & 0 == ae)
                         {
                             MessageBox.Show(
                             "Ausführung der Befehlszeile\r\n\r\n" +
@@ -379,7 +383,7 @@ namespace USB_Schaltmatrix
                                     ai = 0;
                                     // Cards are grouped in threes per matrix module: cards 1-3 map
                                     // to module 0, 4-6 to 1, and so on up to 22-24 to 7. A number
-                                    // outside 1..24 only shows a message and leaves ai at 0.
+                                    // outside 1..24 shows a message and skips the rest of the line.
                                     if (ag >=
                                             1 & ag <=
                                                    3)
@@ -432,6 +436,8 @@ namespace USB_Schaltmatrix
                                     {
                                         MessageBox.Show(
                                             "Falsche Karten-Nr angegeben", "FEHLER");
+                                        // The line ends here; no card is indexed or written.
+                                        break;
                                     }
 
                                     // aj is the card's position (1..3) inside its module. For
@@ -3549,6 +3555,7 @@ namespace USB_Schaltmatrix
                             {
                             } while (CheckIfAProcessIsRunning(
                                          ck.ProcessName));
+                            ck.Dispose();
 
                             BringToFront();
                             ae = e[i].Length;
@@ -3612,16 +3619,16 @@ namespace USB_Schaltmatrix
                                                 "BLOCK NR " +
                                                 Convert.ToString(
                                                     cl) + " WIRD AUSGEFÜHRT" +
-                                                "\r\n\n" + "DoName = " + r +
+                                                "\r\n\n" + "DoName = " + r[cl] +
                                                 "\r\n" + "DoNr = " +
-                                                Convert.ToString(t) +
+                                                Convert.ToString(cl) +
                                                 "DoZeile = " +
                                                 Convert.ToString(
                                                     s[cl]) +
                                                 "\r\n" + "..." +
-                                                "\r\n" + "EndName = " + u +
+                                                "\r\n" + "EndName = " + u[cl] +
                                                 "\r\n" + "EndNr = " +
-                                                Convert.ToString(w) +
+                                                Convert.ToString(cl) +
                                                 "\r\n" + "EndZeile = " +
                                                 Convert.ToString(v[cl])
                                             );
@@ -3643,16 +3650,16 @@ namespace USB_Schaltmatrix
                                             "BLOCK NR " +
                                             Convert.ToString(
                                                 cl) + " WIRD ÜBERSPRUNGEN" +
-                                            "\r\n\n" + "DoName = " + r +
+                                            "\r\n\n" + "DoName = " + r[cl] +
                                             "\r\n" + "DoNr = " +
-                                            Convert.ToString(t) +
+                                            Convert.ToString(cl) +
                                             "DoZeile = " +
                                             Convert.ToString(
                                                 s[cl]) +
                                             "\r\n" + "..." +
-                                            "\r\n" + "EndName = " + u +
+                                            "\r\n" + "EndName = " + u[cl] +
                                             "\r\n" + "EndNr = " +
-                                            Convert.ToString(w) +
+                                            Convert.ToString(cl) +
                                             "\r\n" + "EndZeile = " +
                                             Convert.ToString(v[cl])
                                         );
@@ -3662,7 +3669,7 @@ namespace USB_Schaltmatrix
                                     cl = -1;
                                 }
                             }
-                            else
+                            else if (cl > -1)
                             {
                                 MessageBox.Show(
                                     "Startparameter nicht vorhanden --> Block wird übersprungen!\r\n\nWeiter gehts in Zeile " +
