@@ -257,6 +257,53 @@ public class PruefmodulTests : IDisposable
     }
 
     [Fact]
+    public void Balken_steht_ausserhalb_der_Toleranz_am_Rand_und_folgt_grossen_Werten()
+    {
+        Form_Messmodul form = new Form_Messmodul();
+        List<int> stellungen = new List<int>();
+        // SollwertMin, Sollwert, SollwertMax, Messwert; the third and fourth with a limit equal to the set-point
+        foreach (double[] w in new[] { new[] { 4, 5, 6, 7.0 }, new[] { 450, 500, 550, 502.0 }, new[] { 4, 5, 5, 5.5 }, new[] { 5, 5, 6, 4.5 } })
+        {
+            Form_Messmodul.Messen.SollwertMin = w[0];
+            Form_Messmodul.Messen.Sollwert = w[1];
+            Form_Messmodul.Messen.SollwertMax = w[2];
+            Form_Messmodul.Messen.Messwert = w[3];
+            form.MesswertAnzeige(0);
+            stellungen.Add(Feld<EConTech.Windows.MACUI.MACTrackBar>(form, "macTrackBar1").Value);
+        }
+        form.Dispose();
+
+        Assert.Equal(new[] { 100, 4, 100, -100 }, stellungen);
+    }
+
+    [Fact]
+    public void GPIB_Antwort_zu_kurz_oder_keine_Antwort_ist_fehlerhaft()
+    {
+        Eingabe("GPIB5.in", "1.5\n");
+
+        string protokoll = Lauf(Konfig("^M 0", "M 5  B", "M 6  A"), "* Zu kurz", "M:Q.5= 1 1.5 2 e", "* Keine Antwort", "M:Q.6= -1 0 1 e");
+
+        Assert.Contains("\n!!! FEHLERHAFTE MESSUNG !!!\n"
+            + "Zu kurz....................................................:        1,000 1000000000      2,000 V\n"
+            + "!!! FEHLERHAFTE MESSUNG !!!\n\n"
+            + "\n!!! FEHLERHAFTE MESSUNG !!!\n"
+            + "Keine Antwort..............................................:       -1,000 1000000000      1,000 V\n"
+            + "!!! FEHLERHAFTE MESSUNG !!!\n", protokoll);
+        Assert.Contains("Keithley DMM 199", meldungen);
+    }
+
+    [Fact]
+    public void Matrix_deren_Port_nicht_aufgeht_schliesst_das_Modul_ohne_Lauf()
+    {
+        Eingabe(Path.Combine("PRK", "T.PRK"), "");
+
+        string protokoll = Lauf(Konfig("^U.2 0", "U P.2= " + Path.Combine(ordner, "COM9"), "U B.2= 115200"), "- Kommentar");
+
+        Assert.Equal("", protokoll);
+        Assert.Single(meldungen);
+    }
+
+    [Fact]
     public void Protokoll_Kommentare_Ein_Aus_lange_Namen_und_negative_Werte()
     {
         Eingabe("USBInstrument1.in", "X\n2\n-12.5\n123456\n");

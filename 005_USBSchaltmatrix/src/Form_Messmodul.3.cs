@@ -131,18 +131,19 @@ namespace USB_Schaltmatrix
             // the minus sign gives a positive factor. Example: SollwertMin 4, Sollwert 5 gives
             // -100 / -1 = 100, so Messwert 4.5 (Analog -0.5) puts the bar at -50.
             MesswertGrenze = -100 / MesswertGrenze;
-            // The bar only moves when Messwert differs from Sollwert and the raw Messwert lies
-            // strictly inside the track bar's Minimum/Maximum. Otherwise, including Messwert equal
-            // to Sollwert, it keeps its previous position.
-            if (((Messen.Messwert > Messen.Sollwert) & (Messen.Messwert < macTrackBar1.Maximum)))
+            // The bar moves when Messwert differs from Sollwert: above it to the right, below it
+            // to the left, and beyond a tolerance limit it stops at the track bar's Maximum or
+            // Minimum. A limit equal to Sollwert gives an infinite factor, which puts the bar at
+            // the end as well. With Messwert equal to Sollwert it keeps its previous position.
+            if (Messen.Messwert > Messen.Sollwert)
             {
                 // Convert.ToInt32 rounds to the nearest integer, and a .5 tie goes to the even
                 // value.
-                macTrackBar1.Value = Convert.ToInt32(Analog * Faktor); //Trackbar in Höhe der gemessenen Abweichung anzeigen
+                macTrackBar1.Value = Convert.ToInt32(Math.Min(Math.Abs(Analog * Faktor), macTrackBar1.Maximum)); //Trackbar in Höhe der gemessenen Abweichung anzeigen
             }
-            else if ((Messen.Messwert < Messen.Sollwert) & ((Messen.Messwert > macTrackBar1.Minimum)))
+            else if (Messen.Messwert < Messen.Sollwert)
             {
-                macTrackBar1.Value = Convert.ToInt32(Analog * MesswertGrenze); //Trackbar in Höhe der gemessenen Abweichung anzeigen
+                macTrackBar1.Value = Convert.ToInt32(Math.Max(-Math.Abs(Analog * MesswertGrenze), macTrackBar1.Minimum)); //Trackbar in Höhe der gemessenen Abweichung anzeigen
             }
             // Refresh redraws synchronously, so the new colours and bar appear even while the
             // caller keeps the UI thread busy.

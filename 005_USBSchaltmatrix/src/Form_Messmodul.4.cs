@@ -118,6 +118,9 @@ namespace USB_Schaltmatrix
                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile("\tSollMax: " + Form_Messmodul.Messen.SollwertMax + Form_Messmodul.Messen.Messeinheit);
             }
 
+            // Until a reading arrives the value is 1e9, out of every tolerance, so a failed or
+            // skipped reading is not judged on the previous measurement.
+            Messen.Messwert = 1e9;
 
             // READ? gets a pause via wait.s1() between write and read; every other measuring
             // command is read at once.
@@ -129,7 +132,7 @@ namespace USB_Schaltmatrix
                     {
                         // Messwert = instrument reading × Messfaktor, e.g. 0.0123 read with
                         // Messfaktor 1000 gives 12.3. When IO is null, nothing is sent and
-                        // Messwert keeps its previous value.
+                        // Messwert stays 1e9.
                         case 0: if (USBInstrument1_VisaFormattedIO488.IO != null) { USBInstrument1_VisaFormattedIO488.WriteString(messString[0]); wait.s1(); Messen.Messwert = (double)USBInstrument1_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
                         case 1: if (USBInstrument2_VisaFormattedIO488.IO != null) { USBInstrument2_VisaFormattedIO488.WriteString(messString[1]); wait.s1(); Messen.Messwert = (double)USBInstrument2_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
                         case 2: if (USBInstrument3_VisaFormattedIO488.IO != null) { USBInstrument3_VisaFormattedIO488.WriteString(messString[2]); wait.s1(); Messen.Messwert = (double)USBInstrument3_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
@@ -139,8 +142,7 @@ namespace USB_Schaltmatrix
                 catch (Exception ex)
                 {
                     // A failing write or read, or a reply that cannot be parsed as a number, ends
-                    // up here; Messwert then keeps its previous value and the measurement returns
-                    // normally.
+                    // up here; Messwert then stays 1e9 and the measurement returns normally.
                     MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "Messung mit USB-Gerät " + Convert.ToString(Nr));
                 }
             }

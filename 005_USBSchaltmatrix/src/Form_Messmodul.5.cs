@@ -16,21 +16,30 @@ namespace USB_Schaltmatrix
 			{
 				Debug_Form_Messmodul.Debug_Ausgabe_Zeile("\n\nSTART DER MESSUNG MIT RS232 GerätNr "+Nr.ToString());
 			}
+			// Until a reading arrives the value is 1e9, out of every tolerance, so a failed or
+			// skipped reading is not judged on the previous measurement.
+			Messen.Messwert = 1e9;
 			
 			// The device type letter is matched in both cases. A type with no matching branch
-			// leaves Messen.Messwert unchanged, so the caller sees the previous reading. Nr must
-			// be a valid index into RS232_Messgerätetyp_, or this line throws.
+			// leaves Messen.Messwert at 1e9. Nr must be a valid index into RS232_Messgerätetyp_,
+			// or this line throws.
 			if ((Konfiguration.RS232_Messgerätetyp_[Nr] == 'V') || (Konfiguration.RS232_Messgerätetyp_[Nr] == 'v')) //wenn das Messgerät RS232-Fluke45 ist
 			{
 				string x = "";
 				string Messwert_string = "";
 				System.IO.Ports.SerialPort serialPort1 = new System.IO.Ports.SerialPort("COM254", 2400, System.IO.Ports.Parity.None, 8);
 				serialPort1.Open();
-				// The first line is read and thrown away, and only the second line is parsed. A
-				// port opened in the middle of a transmission can return a partial line first.
-				serialPort1.ReadLine();
-				x = serialPort1.ReadLine();
-				serialPort1.Close();
+				try
+				{
+					// The first line is read and thrown away, and only the second line is parsed. A
+					// port opened in the middle of a transmission can return a partial line first.
+					serialPort1.ReadLine();
+					x = serialPort1.ReadLine();
+				}
+				finally
+				{
+					serialPort1.Close();
+				}
 				
 				// A '?' in the first digit position stores the fixed value 1e9 instead of a
 				// reading. The divisor and sign handling below are then skipped.
@@ -78,8 +87,8 @@ namespace USB_Schaltmatrix
 				switch (Nr)
 				{
 					case 0:
-						// Only device 1 catches a failed write. The read after it still runs, so a
-						// failed write is followed by a read that can block or throw.
+						// Only device 1 catches a failed write. It then ends the measurement without
+						// a read, and Messwert stays 1e9.
 						try
 						{
 							ASRLInstrument1_VisaFormattedIO488.IO.WriteString("MEAS?\r\n");
@@ -87,6 +96,7 @@ namespace USB_Schaltmatrix
 						catch
 						{
 							MessageBox.Show("Messung_RS232_Gerät(Nr 1, Kanal 1", "USB_Schaltmatrix.Form_Messmodul");
+							return;
 						}
 						
 						// ReadNumber parses the reply as a double. It is then multiplied by
@@ -198,8 +208,7 @@ namespace USB_Schaltmatrix
 				}
 				else if (Messen.Messeinheit.ToLower() == " mv")
 				{
-					// The mV and mA branches set nothing, so Messwert keeps its previous value for
-					// these units.
+					// The mV and mA branches set nothing, so Messwert stays 1e9 for these units.
 					switch (Kanal)
 					{
 						case 1:
@@ -258,8 +267,8 @@ namespace USB_Schaltmatrix
 					case 0:
 						ASRLInstrument1_VisaFormattedIO488.IO.WriteString("S?\r");
 						// One byte is read and checked before the number. The number is read only
-						// if that byte is 19. A second byte is read and checked afterwards, even
-						// if the first check failed.
+						// if that byte is 19, else Messwert stays 1e9. A second byte is read and
+						// checked afterwards, even if the first check failed.
 						byte[] txtoutput1_byte = ASRLInstrument1_VisaFormattedIO488.IO.Read(1);
 						if (txtoutput1_byte[0] == 19) //19 --> $13
 						{
@@ -436,8 +445,20 @@ namespace USB_Schaltmatrix
 				}
 			}
 			
-			// Close the USB Interface
-			if (!Konfiguration.Simulationsmodus_Messgeräte) //SimulationsmodusMessgeräte
+			// The matrix ports are closed as at the end of a run, also when a port that failed to
+			// open ended the module before the run.
+			Konfiguration.serialPort_USB_Schaltmatrix_1.Close();
+			Konfiguration.serialPort_USB_Schaltmatrix_2.Close();
+			Konfiguration.serialPort_USB_Schaltmatrix_3.Close();
+			Konfiguration.serialPort_USB_Schaltmatrix_4.Close();
+			Konfiguration.serialPort_USB_Schaltmatrix_5.Close();
+			Konfiguration.serialPort_USB_Schaltmatrix_6.Close();
+			Konfiguration.serialPort_USB_Schaltmatrix_7.Close();
+			Konfiguration.serialPort_USB_Schaltmatrix_8.Close();
+			
+			// Close the USB Interface. The instruments were opened at Load unless simulation mode
+			// was already set then; answering Yes to its question there sets it afterwards.
+			if (USBInstrument1_VisaFormattedIO488 != null) //Messgeräte beim Laden geöffnet
 			{
 				// Each close is wrapped separately. A failure shows a message and then moves on to
 				// the next device, so the form still closes.

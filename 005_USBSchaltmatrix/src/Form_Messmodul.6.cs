@@ -190,7 +190,8 @@ namespace USB_Schaltmatrix
             /// <summary>
             /// Reads one value from the instrument at the given bus address. The instrument type
             /// picks the timeout, an optional trigger/query string and how many leading characters
-            /// to skip in the reply. If no card can be opened, the result is 0.
+            /// to skip in the reply. If no card can be opened, the instrument does not answer or
+            /// the reply holds no number, the result is 1e9, so the measurement fails.
             /// </summary>
             public static double GPIB_messen(int GPIB_Adresse)
             {
@@ -203,7 +204,7 @@ namespace USB_Schaltmatrix
 
                 int position_Messwert = 0;
                 string ZeichenKette = "";
-                double Messwert = 0;
+                double Messwert = 1e9; //kein Messwert: außerhalb jeder Toleranz, wie bei '?' in Messung_RS232_Gerät
 
                 switch (Konfiguration.Messgerät_Typ_[GPIB_Adresse])
                 {
@@ -316,8 +317,9 @@ namespace USB_Schaltmatrix
                     Antwort = qlib.qlib32.QAPIExtReadString(Handle, (uint)GPIB_Adresse, Puffer, (uint)(Puffer.Capacity - 1), 0);
 
                     // A zero result from the first read is retried once with the same arguments.
-                    // If the second read also returns zero, the value stays 0 and no message is
-                    // shown, so a silent zero can mean "no answer".
+                    // If the second read also returns zero, the value stays 1e9, so the measurement
+                    // shows as failed. No message box is shown, since a continuous measurement
+                    // would show it again on every reading.
                     if (Antwort == 0)
                     {
                         Antwort = qlib.qlib32.QAPIExtReadString(Handle, (uint)GPIB_Adresse, Puffer, (uint)(Puffer.Capacity - 1), 0);
@@ -330,10 +332,10 @@ namespace USB_Schaltmatrix
 
 
                         // Skips the device-specific prefix before the number. For type 'B' and 'L'
-                        // the first 4 characters are dropped, for 'E' the first 3. If the reply is
-                        // shorter than this offset, Substring throws ArgumentOutOfRangeException,
-                        // which the FormatException handler does not catch.
-                        Zeichenkette = Zeichenkette.Substring(position_Messwert);
+                        // the first 4 characters are dropped, for 'E' the first 3. A reply shorter
+                        // than this offset leaves an empty string, which the FormatException
+                        // handler reports.
+                        Zeichenkette = Zeichenkette.Substring(Math.Min(position_Messwert, Zeichenkette.Length));
                         Zeichenkette = Zeichenkette.Replace(".", ",");//für amerikanische Messgeräte 10.000E-03
                         try
                         {
@@ -420,7 +422,8 @@ namespace USB_Schaltmatrix
                 {
                     // An already open port is closed and reopened so the connection starts from a
                     // fresh state. A failure while closing is only reported, and the reopen is
-                    // still attempted.
+                    // still attempted. A failed open closes the form without running the
+                    // program; FormClosing then closes the ports already opened.
                     if (Konfiguration.serialPort_USB_Schaltmatrix_1.IsOpen)
                     {
                         try
@@ -440,8 +443,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     // Resets the relays of this matrix right after opening, so no contacts stay
                     // switched from an earlier run.
@@ -469,8 +472,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     Relais.nullsetzen(1);
                 }
@@ -496,8 +499,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     Relais.nullsetzen(2);
                 }
@@ -525,8 +528,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     Relais.nullsetzen(3);
                 }
@@ -554,8 +557,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     Relais.nullsetzen(4);
                 }
@@ -583,8 +586,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     Relais.nullsetzen(5);
                 }
@@ -613,8 +616,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     Relais.nullsetzen(6);
                 }
@@ -643,8 +646,8 @@ namespace USB_Schaltmatrix
                     catch (Exception FEHLER1)
                     {
                         MessageBox.Show(FEHLER1.Message);
-                        this.Dispose();
                         this.Close();
+                        return;
                     }
                     Relais.nullsetzen(7);
                 }

@@ -90,15 +90,18 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception2)
                     {
-                        // The Yes/No result of this dialog is not evaluated here. Startup
-                        // continues with the next instrument either way.
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        // Yes switches all instruments to simulation mode until System.cfg is
+                        // read again at the next start. Startup continues with the next
+                        // instrument either way.
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception2.Message, "\r\nSource: ", exception2.Source, "\r\nGetBaseException() = ", exception2.GetBaseException() }), "USB Messgerät 1 öffnen");
                         }
-                        // A null IO marks this instrument as not opened. Later code that talks to
-                        // this instrument has to test IO for null.
+                        // A session that opened but did not answer is closed. A null IO marks
+                        // this instrument as not opened. Later code that talks to this instrument
+                        // has to test IO for null.
+                        this.USBInstrument1_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument1_VisaFormattedIO488.IO = null;
                     }
                 }
@@ -112,11 +115,12 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception3)
                     {
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception3.Message, "\r\nSource: ", exception3.Source, "\r\nGetBaseException() = ", exception3.GetBaseException() }), "USB Messgerät 2 öffnen");
                         }
+                        this.USBInstrument2_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument2_VisaFormattedIO488.IO = null;
                     }
                 }
@@ -130,11 +134,12 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception4)
                     {
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception4.Message, "\r\nSource: ", exception4.Source, "\r\nGetBaseException() = ", exception4.GetBaseException() }), "USB Messgerät 3 öffnen");
                         }
+                        this.USBInstrument3_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument3_VisaFormattedIO488.IO = null;
                     }
                 }
@@ -148,11 +153,12 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception5)
                     {
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception5.Message, "\r\nSource: ", exception5.Source, "\r\nGetBaseException() = ", exception5.GetBaseException() }), "USB Messgerät 4 öffnen");
                         }
+                        this.USBInstrument4_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument4_VisaFormattedIO488.IO = null;
                     }
                 }
@@ -182,7 +188,7 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception6)
                     {
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception6.Message, "\r\nSource: ", exception6.Source, "\r\nGetBaseException() = ", exception6.GetBaseException() }), "RS232 Messgerät 1 öffnen");
@@ -329,7 +335,7 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception8)
                     {
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception8.Message, "\r\nSource: ", exception8.Source, "\r\nGetBaseException() = ", exception8.GetBaseException() }), "RS232 Messgerät 2 öffnen");
@@ -434,7 +440,7 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception10)
                     {
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception10.Message, "\r\nSource: ", exception10.Source, "\r\nGetBaseException() = ", exception10.GetBaseException() }), "RS232 Messgerät 3 öffnen");
@@ -539,7 +545,7 @@ namespace USB_Schaltmatrix
                     }
                     catch (SystemException exception12)
                     {
-                        MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                        Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
                             MessageBox.Show(string.Concat(new object[] { "Message: ", exception12.Message, "\r\nSource: ", exception12.Source, "\r\nGetBaseException() = ", exception12.GetBaseException() }), "RS232 Messgerät 4 öffnen");
