@@ -3311,8 +3311,8 @@ namespace USB_Schaltmatrix
 
                                         try
                                         {
-                                            // Text that does not parse is only reported, and the
-                                            // previous measured value is kept for the check.
+                                            // Text that does not parse is reported, and the value
+                                            // 1e9 fails the check instead of the previous one.
                                             Form_Messmodul.Messen.Messwert = Convert.ToDouble(
                                                 textBox_Messwert.Text);
                                         }
@@ -3320,6 +3320,7 @@ namespace USB_Schaltmatrix
                                         {
                                             MessageBox.Show(ex.Message,
                                                 "Simulationsmessung - Fehler");
+                                            Form_Messmodul.Messen.Messwert = 1e9;
                                         }
 
                                         Debug_Form_Messmodul
