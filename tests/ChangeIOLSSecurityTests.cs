@@ -4,7 +4,7 @@ using System.IO;
 using Xunit;
 
 /// <summary>
-/// 001_ChangeIOLSSecurity, started as "mono ChangeIOLSSecurity.exe [arg]" with its own registry
+/// ChangeIOLSSecurity, started as "mono ChangeIOLSSecurity.exe [arg]" with its own registry
 /// folder (MONO_REGISTRY_PATH).
 /// </summary>
 public class ChangeIOLSSecurityTests : IDisposable

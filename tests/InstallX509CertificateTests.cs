@@ -5,7 +5,7 @@ using System.Security.Cryptography.X509Certificates;
 using Xunit;
 
 /// <summary>
-/// 003_InstallX509Certificate, started as "mono InstallX509Certificate.exe" in a working folder.
+/// InstallX509Certificate, started as "mono InstallX509Certificate.exe" in a working folder.
 /// Mono keeps the LocalMachine stores under /usr/share/.mono/certs (CommonApplicationData is fixed,
 /// no environment variable moves it), so the test removes the certificate again afterwards.
 /// </summary>

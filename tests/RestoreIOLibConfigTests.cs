@@ -5,7 +5,7 @@ using System.Xml;
 using Xunit;
 
 /// <summary>
-/// 002_RestoreIOLibConfig, started as "mono RestoreIOLibConfig.exe" with its own registry folder
+/// RestoreIOLibConfig, started as "mono RestoreIOLibConfig.exe" with its own registry folder
 /// (MONO_REGISTRY_PATH) and its own home: Mono's ApplicationData is $HOME/.config (or
 /// $XDG_CONFIG_HOME), so the backup is $HOME/.config/agtIOInfo. Mono's CommonApplicationData is
 /// always /usr/share, so the common etc folder is /usr/share/Agilent/Agilent IO Libraries/VXI/etc;
