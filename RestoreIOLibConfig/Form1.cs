@@ -113,12 +113,10 @@ namespace RestoreIOLibConfig
 						
 			DataTable iODT = iODS.Tables["IORegEntries"];
 			DataTable subKeyDT = iODS.Tables["RegValueNames"];
-			DataRow iORow, subKeyRow;
 			bool restoreFailed = false;
 
-			foreach(DataRow Row in iODT.Rows)
+			foreach(DataRow iORow in iODT.Rows)
 			{
-				iORow = Row;
 				string regEntries = iORow["RegEntries"].ToString();
 				try
 				{
@@ -134,9 +132,8 @@ namespace RestoreIOLibConfig
 				}
 			}
 				
-			foreach(DataRow Row in subKeyDT.Rows)
+			foreach(DataRow subKeyRow in subKeyDT.Rows)
 			{
-				subKeyRow = Row;
 				string subKeyName = subKeyRow["SubKeyName"].ToString();
 				string valuename = subKeyRow["ValueName"].ToString();
 				string value = subKeyRow["Value"].ToString();
