@@ -285,7 +285,7 @@ namespace USB_Schaltmatrix
             this.checkBox_Protokoll_Erweiterung.TabIndex = 12;
             this.checkBox_Protokoll_Erweiterung.Text = "erweitertes Protokoll";
             this.checkBox_Protokoll_Erweiterung.UseVisualStyleBackColor = true;
-            this.checkBox_Protokoll_Erweiterung.CheckedChanged += new System.EventHandler(this.checkBox_PRK1_CheckedChanged);
+            this.checkBox_Protokoll_Erweiterung.CheckedChanged += new System.EventHandler(this.checkBox_Protokoll_Erweiterung_CheckedChanged);
             // 
             // textBox_Prüflosnummer
             // 

@@ -134,10 +134,10 @@ namespace USB_Schaltmatrix
 
 
             // Windows-Ordnernamen für Protokolle und Prüfprogramme aus Datei lesen
-            if (File.Exists((Application.StartupPath + "\\CFG\\ordner.cfg").ToString()))
+            if (File.Exists(Application.StartupPath + "\\CFG\\ordner.cfg"))
             {
                 // Wenn Datei existiert, Ordnernamen aus Datei lesen.
-                using (StreamReader OrdnerDatei = File.OpenText((Application.StartupPath + "\\CFG\\ordner.cfg").ToString()))
+                using (StreamReader OrdnerDatei = File.OpenText(Application.StartupPath + "\\CFG\\ordner.cfg"))
                 {
                     // Prüfprotokoll-Verzeichnis
                     textBox_ProtokollPfad.Text = OrdnerDatei.ReadLine();
@@ -1019,7 +1019,7 @@ namespace USB_Schaltmatrix
             }
         }
 
-        private void checkBox_PRK1_CheckedChanged(object sender, EventArgs e)
+        private void checkBox_Protokoll_Erweiterung_CheckedChanged(object sender, EventArgs e)
         {
             // Messen.ProtokollErweiterung follows Checked and enables or disables the inspector
             // and lot number boxes to match.
@@ -1109,7 +1109,7 @@ namespace USB_Schaltmatrix
                 {
                     // Through textBox_Protokoll_TextChanged, this also stores the chosen name in
                     // Messen.ProtokollDateiname.
-                    textBox_Protokoll.Text = ofd.SafeFileName; ;
+                    textBox_Protokoll.Text = ofd.SafeFileName;
 
                     System.Diagnostics.Process.Start(Editor, "\"" + ofd.FileName + "\"");
                 }
