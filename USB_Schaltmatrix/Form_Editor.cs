@@ -414,10 +414,10 @@ namespace USB_Schaltmatrix
                 //Kartennummer einlesen
                 DummyKartennummer = Convert.ToUInt16(textBox_RelaisKarte.Text);
             }
-            catch (System.Exception Text)
+            catch (System.Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(
-                    Text.Message + "\r\n\r\nBitte eine Zahl von 1...256 eingeben!",
+                    ex.Message + "\r\n\r\nBitte eine Zahl von 1...256 eingeben!",
                     "Karten-Nummer fehlerhaft!", System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
                 DummyKartennummer = 0;
