@@ -10,27 +10,27 @@ namespace USB_Schaltmatrix_Bibliothek
     {
         public static void ms(int X)
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
 
             // The first call only tests whether a performance counter is available. If it returns
             // zero, the method returns at once with no delay.
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
                 // Elapsed ms = ticks / frequency * 1000. For example, at 10,000,000 ticks per
                 // second, 250,000 ticks give 25 ms. The division runs in double, so the tick
                 // difference is not truncated.
-                wait.QueryPerformanceFrequency(ref num2);
+                wait.QueryPerformanceFrequency(ref frequenz);
                 // The start is read again here, so the availability check and the frequency query
                 // are not counted in the delay.
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
                 // An X of zero or less ends the loop at the first test.
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 < (double)X)
+                while ((double)(jetzt - start) / frequenz * 1000 < X)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
@@ -40,54 +40,54 @@ namespace USB_Schaltmatrix_Bibliothek
         /// </summary>
         public static void ms1()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 < 1)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz * 1000 < 1)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void ms10()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 < 10)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz * 1000 < 10)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void ms100()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 < 100)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz * 1000 < 100)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
@@ -107,72 +107,72 @@ namespace USB_Schaltmatrix_Bibliothek
         /// </summary>
         public static void s(int X)
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) < (double)X)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz < X)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void s1()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) < 1)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz < 1)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void s10()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) < 10)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz < 10)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void s100()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) < 100)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz < 100)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
@@ -184,72 +184,72 @@ namespace USB_Schaltmatrix_Bibliothek
         /// </summary>
         public static void us(int X)
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 * 1000 < (double)X)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz * 1000 * 1000 < X)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void us1()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 * 1000 < 1)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz * 1000 * 1000 < 1)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void us10()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 * 1000 < 10)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz * 1000 * 1000 < 10)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
 
         public static void us100()
         {
-            long num = (long)0;
-            long num1 = (long)0;
-            long num2 = (long)0;
-            if (wait.QueryPerformanceCounter(ref num) != 0)
+            long start = 0;
+            long jetzt = 0;
+            long frequenz = 0;
+            if (wait.QueryPerformanceCounter(ref start) != 0)
             {
-                wait.QueryPerformanceFrequency(ref num2);
-                wait.QueryPerformanceCounter(ref num);
-                wait.QueryPerformanceCounter(ref num1);
-                while ((double)(num1 - num) * 1 / ((double)num2) * 1000 * 1000 < 100)
+                wait.QueryPerformanceFrequency(ref frequenz);
+                wait.QueryPerformanceCounter(ref start);
+                wait.QueryPerformanceCounter(ref jetzt);
+                while ((double)(jetzt - start) / frequenz * 1000 * 1000 < 100)
                 {
-                    num1 = (long)0;
-                    wait.QueryPerformanceCounter(ref num1);
+                    jetzt = 0;
+                    wait.QueryPerformanceCounter(ref jetzt);
                 }
             }
         }
