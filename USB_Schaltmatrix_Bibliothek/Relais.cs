@@ -66,13 +66,13 @@ namespace USB_Schaltmatrix_Bibliothek
         public static void Karte_ansteuern(byte Matrix_Nr, byte Gruppe_Nr, byte H_Byte, byte L_Byte)
         {
             // The first and last bytes stay 255. Only indices 1 to 3 are filled in below.
-            byte[] numArray = new byte[] { 255, 0, 0, 0, 255 };
-            numArray[1] = Gruppe_Nr;
+            byte[] Rahmen = new byte[] { 255, 0, 0, 0, 255 };
+            Rahmen[1] = Gruppe_Nr;
             // Bit 4 is always set in the group byte. For example, group 2 gives 2 | 16 = 18
             // (0x12). A group number that already has bit 4 set keeps its value, so 17 stays 17.
-            numArray[1] |= 16;
-            numArray[2] = H_Byte;
-            numArray[3] = L_Byte;
+            Rahmen[1] |= 16;
+            Rahmen[2] = H_Byte;
+            Rahmen[3] = L_Byte;
 
             // A write failure stores its message in the card's slot of
             // arr_err_USB_Schaltmatrix_SerialPort instead of throwing. Only these three exception
@@ -84,57 +84,57 @@ namespace USB_Schaltmatrix_Bibliothek
                 {
                     case 0:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_1.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_1.Write(Rahmen, 0, 5);
                             break;
                         }
                     case 1:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_2.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_2.Write(Rahmen, 0, 5);
                             break;
                         }
                     case 2:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_3.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_3.Write(Rahmen, 0, 5);
                             break;
                         }
                     case 3:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_4.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_4.Write(Rahmen, 0, 5);
                             break;
                         }
                     case 4:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_5.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_5.Write(Rahmen, 0, 5);
                             break;
                         }
                     case 5:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_6.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_6.Write(Rahmen, 0, 5);
                             break;
                         }
                     case 6:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_7.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_7.Write(Rahmen, 0, 5);
                             break;
                         }
                     case 7:
                         {
-                            Konfiguration.serialPort_USB_Schaltmatrix_8.Write(numArray, 0, 5);
+                            Konfiguration.serialPort_USB_Schaltmatrix_8.Write(Rahmen, 0, 5);
                             break;
                         }
                 }
             }
-            catch (InvalidOperationException invalidOperationException)
+            catch (InvalidOperationException ex)
             {
-                Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[Matrix_Nr] = invalidOperationException.Message;
+                Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[Matrix_Nr] = ex.Message;
             }
-            catch (System.IO.IOException iOException)
+            catch (System.IO.IOException ex)
             {
-                Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[Matrix_Nr] = iOException.Message;
+                Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[Matrix_Nr] = ex.Message;
             }
-            catch (UnauthorizedAccessException unauthorizedAccessException)
+            catch (UnauthorizedAccessException ex)
             {
-                Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[Matrix_Nr] = unauthorizedAccessException.Message;
+                Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[Matrix_Nr] = ex.Message;
             }
         }
 
@@ -147,11 +147,11 @@ namespace USB_Schaltmatrix_Bibliothek
         {
             // 31 is 15 | 16, the same group byte Karte_ansteuern builds for group 15, followed by
             // two zero data bytes.
-            byte[] numArray = new byte[] { 255, 31, 0, 0, 255 };
+            byte[] Rahmen = new byte[] { 255, 31, 0, 0, 255 };
 
             // Each block tests for 9 on its own, so a reset of all cards reaches them in order 0
             // to 7.
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 0))
+            if (Matrix_Nr == 9 || Matrix_Nr == 0)
             {
                 // A closed port is opened only for this frame and then closed again, also when
                 // the write fails, so it ends closed as it was found. Only
@@ -162,11 +162,11 @@ namespace USB_Schaltmatrix_Bibliothek
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_1.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_1.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_1.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[0] = invalidOperationException.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[0] = ex.Message;
                     }
                     finally
                     {
@@ -177,21 +177,21 @@ namespace USB_Schaltmatrix_Bibliothek
                 {
                     // An already open port stays open. A failure in this write is not caught, so
                     // the later cards are not reset and the state is not cleared.
-                    Konfiguration.serialPort_USB_Schaltmatrix_1.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_1.Write(Rahmen, 0, 5);
                 }
             }
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 1))
+            if (Matrix_Nr == 9 || Matrix_Nr == 1)
             {
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_2.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_2.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_2.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_2.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException1)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[1] = invalidOperationException1.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[1] = ex.Message;
                     }
                     finally
                     {
@@ -200,21 +200,21 @@ namespace USB_Schaltmatrix_Bibliothek
                 }
                 else
                 {
-                    Konfiguration.serialPort_USB_Schaltmatrix_2.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_2.Write(Rahmen, 0, 5);
                 }
             }
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 2))
+            if (Matrix_Nr == 9 || Matrix_Nr == 2)
             {
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_3.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_3.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_3.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_3.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException2)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[2] = invalidOperationException2.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[2] = ex.Message;
                     }
                     finally
                     {
@@ -223,21 +223,21 @@ namespace USB_Schaltmatrix_Bibliothek
                 }
                 else
                 {
-                    Konfiguration.serialPort_USB_Schaltmatrix_3.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_3.Write(Rahmen, 0, 5);
                 }
             }
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 3))
+            if (Matrix_Nr == 9 || Matrix_Nr == 3)
             {
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_4.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_4.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_4.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_4.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException3)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[3] = invalidOperationException3.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[3] = ex.Message;
                     }
                     finally
                     {
@@ -246,21 +246,21 @@ namespace USB_Schaltmatrix_Bibliothek
                 }
                 else
                 {
-                    Konfiguration.serialPort_USB_Schaltmatrix_4.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_4.Write(Rahmen, 0, 5);
                 }
             }
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 4))
+            if (Matrix_Nr == 9 || Matrix_Nr == 4)
             {
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_5.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_5.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_5.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_5.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException4)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[4] = invalidOperationException4.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[4] = ex.Message;
                     }
                     finally
                     {
@@ -269,21 +269,21 @@ namespace USB_Schaltmatrix_Bibliothek
                 }
                 else
                 {
-                    Konfiguration.serialPort_USB_Schaltmatrix_5.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_5.Write(Rahmen, 0, 5);
                 }
             }
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 5))
+            if (Matrix_Nr == 9 || Matrix_Nr == 5)
             {
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_6.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_6.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_6.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_6.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException5)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[5] = invalidOperationException5.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[5] = ex.Message;
                     }
                     finally
                     {
@@ -292,21 +292,21 @@ namespace USB_Schaltmatrix_Bibliothek
                 }
                 else
                 {
-                    Konfiguration.serialPort_USB_Schaltmatrix_6.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_6.Write(Rahmen, 0, 5);
                 }
             }
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 6))
+            if (Matrix_Nr == 9 || Matrix_Nr == 6)
             {
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_7.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_7.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_7.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_7.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException6)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[6] = invalidOperationException6.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[6] = ex.Message;
                     }
                     finally
                     {
@@ -315,21 +315,21 @@ namespace USB_Schaltmatrix_Bibliothek
                 }
                 else
                 {
-                    Konfiguration.serialPort_USB_Schaltmatrix_7.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_7.Write(Rahmen, 0, 5);
                 }
             }
-            if ((Matrix_Nr == 9 ? true : Matrix_Nr == 7))
+            if (Matrix_Nr == 9 || Matrix_Nr == 7)
             {
                 if (!Konfiguration.serialPort_USB_Schaltmatrix_8.IsOpen)
                 {
                     try
                     {
                         Konfiguration.serialPort_USB_Schaltmatrix_8.Open();
-                        Konfiguration.serialPort_USB_Schaltmatrix_8.Write(numArray, 0, 5);
+                        Konfiguration.serialPort_USB_Schaltmatrix_8.Write(Rahmen, 0, 5);
                     }
-                    catch (InvalidOperationException invalidOperationException7)
+                    catch (InvalidOperationException ex)
                     {
-                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[7] = invalidOperationException7.Message;
+                        Fehlermeldung.arr_err_USB_Schaltmatrix_SerialPort[7] = ex.Message;
                     }
                     finally
                     {
@@ -338,7 +338,7 @@ namespace USB_Schaltmatrix_Bibliothek
                 }
                 else
                 {
-                    Konfiguration.serialPort_USB_Schaltmatrix_8.Write(numArray, 0, 5);
+                    Konfiguration.serialPort_USB_Schaltmatrix_8.Write(Rahmen, 0, 5);
                 }
             }
             for (int i = 0; i < 3; i++)
