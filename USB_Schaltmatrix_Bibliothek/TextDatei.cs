@@ -50,18 +50,18 @@ namespace USB_Schaltmatrix_Bibliothek
         public string ReadLine(string sFilename, int iLine)
         {
             string str = "";
-            float single = 0f;
+            float fLinesRead = 0f;
             if (File.Exists(sFilename))
             {
                 StreamReader streamReader = new StreamReader(sFilename, Encoding.UTF8);
-                while (!streamReader.EndOfStream && (float)iLine > single)
+                while (!streamReader.EndOfStream && iLine > fLinesRead)
                 {
-                    single += 1f;
+                    fLinesRead += 1f;
                     str = streamReader.ReadLine();
                 }
                 streamReader.Close();
                 // When the file ran out before line iLine, the last line read is discarded.
-                if ((float)iLine > single)
+                if (iLine > fLinesRead)
                 {
                     str = "";
                 }
@@ -76,8 +76,7 @@ namespace USB_Schaltmatrix_Bibliothek
         public void WriteLine(string sFilename, int iLine, string sLines, bool bReplace)
         {
             StreamReader streamReader = null;
-            string[] strArrays = new string[] { "\r\n" };
-            string[] strArrays1 = strArrays;
+            string[] arrSeparator = new string[] { "\r\n" };
             string str = "";
             if (File.Exists(sFilename))
             {
@@ -85,31 +84,31 @@ namespace USB_Schaltmatrix_Bibliothek
                 str = streamReader.ReadToEnd();
                 streamReader.Close();
             }
-            string[] strArrays2 = str.Split(strArrays1, StringSplitOptions.None);
+            string[] arrLines = str.Split(arrSeparator, StringSplitOptions.None);
             // Example for the content "a\r\nb" and sLines "X". iLine 2 with bReplace false gives
             // "a\r\nX\r\nb". With bReplace true it gives "a\r\nX".
-            if ((int)strArrays2.Length >= iLine)
+            if (arrLines.Length >= iLine)
             {
                 if (!bReplace)
                 {
-                    strArrays2[iLine - 1] = string.Concat(sLines, "\r\n", strArrays2[iLine - 1]);
+                    arrLines[iLine - 1] = string.Concat(sLines, "\r\n", arrLines[iLine - 1]);
                 }
                 else
                 {
-                    strArrays2[iLine - 1] = sLines;
+                    arrLines[iLine - 1] = sLines;
                 }
                 str = "";
-                for (int i = 0; i < (int)strArrays2.Length - 1; i++)
+                for (int i = 0; i < arrLines.Length - 1; i++)
                 {
-                    str = string.Concat(str, strArrays2[i], "\r\n");
+                    str = string.Concat(str, arrLines[i], "\r\n");
                 }
-                str = string.Concat(str, strArrays2[(int)strArrays2.Length - 1]);
+                str = string.Concat(str, arrLines[arrLines.Length - 1]);
             }
             else
             {
                 // Pads with line breaks so that sLines lands on line iLine. A missing file splits
                 // into one empty line, so iLine 3 gives two line breaks followed by sLines.
-                for (int j = 0; j < iLine - (int)strArrays2.Length; j++)
+                for (int j = 0; j < iLine - arrLines.Length; j++)
                 {
                     str = string.Concat(str, "\r\n");
                 }
