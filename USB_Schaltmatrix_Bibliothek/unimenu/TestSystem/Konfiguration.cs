@@ -134,12 +134,12 @@ namespace unimenu.TestSystem
         /// <summary>
         /// Carriage return.
         /// </summary>
-        public static char Befehlsende = (char)13;
+        public static char Befehlsende = '\r';
 
         /// <summary>
         /// Form feed.
         /// </summary>
-        public static char Protokollende = (char)12;
+        public static char Protokollende = '\u000C';
 
         // --------------------
         // Methoden, Funktionen
@@ -206,7 +206,7 @@ namespace unimenu.TestSystem
                     StringReader st1 = new StringReader(s);
                     st1.Read(schlüsselbuchstabe, 0, 60);
 
-                    int nr, nr1;
+                    int RS232_GerätNr, USB_GerätNr;
 
                     switch (schlüsselbuchstabe[0])
                     {
@@ -447,24 +447,24 @@ namespace unimenu.TestSystem
                                 // 1 to 4 makes the array access throw.
                                 if (((schlüsselbuchstabe[2] == 'R') || (schlüsselbuchstabe[2] == 'r')) && (schlüsselbuchstabe[3] == '.'))
                                 {
-                                    nr = Convert.ToInt16(schlüsselbuchstabe[4].ToString()) - 1;
+                                    RS232_GerätNr = Convert.ToInt16(schlüsselbuchstabe[4].ToString()) - 1;
 
                                     //Messgerätetyp
-                                    RS232_Messgerätetyp_[nr] = schlüsselbuchstabe[7];
+                                    RS232_Messgerätetyp_[RS232_GerätNr] = schlüsselbuchstabe[7];
                                     //Messgerätetyp entschlüsseln
-                                    RS232_Gerätetyp_entschlüsseln(nr);
+                                    RS232_Gerätetyp_entschlüsseln(RS232_GerätNr);
 
                                     // "M R.n= t bBAUD" carries the baud rate, any other text after
                                     // the type letter the port name.
                                     if (schlüsselbuchstabe[9] == 'b')
                                     {
-                                        RS232_Messgerät_Baudrate_CFG_Zeile[nr] = Zeilennummer;
-                                        RS232_Messgerät_Baudrate_[nr] = Convert.ToInt32(s.Substring(10));
+                                        RS232_Messgerät_Baudrate_CFG_Zeile[RS232_GerätNr] = Zeilennummer;
+                                        RS232_Messgerät_Baudrate_[RS232_GerätNr] = Convert.ToInt32(s.Substring(10));
                                     }
                                     else
                                     {
-                                        RS232_Messgerät_Portname_CFG_Zeile[nr] = Zeilennummer;
-                                        RS232_Messgerät_Portname_[nr] = s.Substring(Math.Min(9, s.Length));
+                                        RS232_Messgerät_Portname_CFG_Zeile[RS232_GerätNr] = Zeilennummer;
+                                        RS232_Messgerät_Portname_[RS232_GerätNr] = s.Substring(Math.Min(9, s.Length));
                                     }
                                 }
                                 else
@@ -474,11 +474,11 @@ namespace unimenu.TestSystem
                                         // Same column layout as the RS232 line, e.g. "M U.1= A".
                                         // The type letter is read from s, not from the buffer, so
                                         // a line shorter than 8 characters throws here.
-                                        nr1 = Convert.ToInt16(schlüsselbuchstabe[4].ToString()) - 1;
+                                        USB_GerätNr = Convert.ToInt16(schlüsselbuchstabe[4].ToString()) - 1;
 
-                                        USB_Messgerät_Typ_CFG_Zeile[nr1] = Zeilennummer;
-                                        USB_Messgerät_Typ_[nr1] = s[7];
-                                        USB_Gerätetyp_entschlüsseln(nr1);
+                                        USB_Messgerät_Typ_CFG_Zeile[USB_GerätNr] = Zeilennummer;
+                                        USB_Messgerät_Typ_[USB_GerätNr] = s[7];
+                                        USB_Gerätetyp_entschlüsseln(USB_GerätNr);
                                     }
                                     else
                                     {
@@ -822,8 +822,7 @@ namespace unimenu.TestSystem
             }
 
             // USB-Messgeräte Typ
-            int i;
-            for (i = 0; i < 4; i++)
+            for (int i = 0; i < 4; i++)
             {
                 if (USB_Messgerät_Typ_CFG_Zeile[i] > 0)
                 {
@@ -845,8 +844,7 @@ namespace unimenu.TestSystem
                     }
                 }
             }
-            int j;
-            for (j = 0; j < 4; j++)
+            for (int j = 0; j < 4; j++)
             {
                 if (RS232_Messgerät_Portname_CFG_Zeile[j] > 0)
                 {
@@ -860,8 +858,7 @@ namespace unimenu.TestSystem
                     dat1.Append(CFG_Dateiname, "/ RS232-Messgeraet Nr " + Convert.ToString(j + 1) + " - Baudrate\r\nM R." + Convert.ToString(j + 1) + "= " + Convert.ToString(RS232_Messgerätetyp_[j]) + " b" + Convert.ToString(RS232_Messgerät_Baudrate_[j]) + "\r\n");
                 }
             }
-            int k;
-            for (k = 0; k < 4; k++)
+            for (int k = 0; k < 4; k++)
             {
                 // Only devices with a recorded baudrate line are rewritten here. Appending was
                 // already done in the loop above.
