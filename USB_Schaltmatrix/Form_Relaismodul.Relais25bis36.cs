@@ -59,12 +59,12 @@ namespace USB_Schaltmatrix
                     // Plain addition is correct only because a Gray button means bit 1 is clear.
                     // StatusGruppe2h must stay equal to the sum of the weights of the OrangeRed
                     // buttons in this group, or adding and subtracting here drift away from it.
-                    StatusGruppe2h = StatusGruppe2h + 1; ;
+                    StatusGruppe2h = StatusGruppe2h + 1;
                 }
                 else if (button_Relais25.BackColor == Color.OrangeRed)
                 {
                     button_Relais25.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 1; ;
+                    StatusGruppe2h = StatusGruppe2h - 1;
                 }
                 // Runs after the bit and colour change, whichever way the button was flipped.
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
@@ -119,12 +119,12 @@ namespace USB_Schaltmatrix
                     button_Relais26.BackColor = Color.OrangeRed;
                     // Relays 25 to 32 take weights 1 to 128 in order, so each relay owns one bit
                     // and the sum never exceeds 255 while the colours and the value agree.
-                    StatusGruppe2h = StatusGruppe2h + 2; ;
+                    StatusGruppe2h = StatusGruppe2h + 2;
                 }
                 else if (button_Relais26.BackColor == Color.OrangeRed)
                 {
                     button_Relais26.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 2; ;
+                    StatusGruppe2h = StatusGruppe2h - 2;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
@@ -172,12 +172,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais27.BackColor == Color.Gray)
                 {
                     button_Relais27.BackColor = Color.OrangeRed;
-                    StatusGruppe2h = StatusGruppe2h + 4; ;
+                    StatusGruppe2h = StatusGruppe2h + 4;
                 }
                 else if (button_Relais27.BackColor == Color.OrangeRed)
                 {
                     button_Relais27.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 4; ;
+                    StatusGruppe2h = StatusGruppe2h - 4;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
@@ -225,12 +225,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais28.BackColor == Color.Gray)
                 {
                     button_Relais28.BackColor = Color.OrangeRed;
-                    StatusGruppe2h = StatusGruppe2h + 8; ;
+                    StatusGruppe2h = StatusGruppe2h + 8;
                 }
                 else if (button_Relais28.BackColor == Color.OrangeRed)
                 {
                     button_Relais28.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 8; ;
+                    StatusGruppe2h = StatusGruppe2h - 8;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
@@ -277,12 +277,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais29.BackColor == Color.Gray)
                 {
                     button_Relais29.BackColor = Color.OrangeRed;
-                    StatusGruppe2h = StatusGruppe2h + 16; ;
+                    StatusGruppe2h = StatusGruppe2h + 16;
                 }
                 else if (button_Relais29.BackColor == Color.OrangeRed)
                 {
                     button_Relais29.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 16; ;
+                    StatusGruppe2h = StatusGruppe2h - 16;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
@@ -329,12 +329,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais30.BackColor == Color.Gray)
                 {
                     button_Relais30.BackColor = Color.OrangeRed;
-                    StatusGruppe2h = StatusGruppe2h + 32; ;
+                    StatusGruppe2h = StatusGruppe2h + 32;
                 }
                 else if (button_Relais30.BackColor == Color.OrangeRed)
                 {
                     button_Relais30.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 32; ;
+                    StatusGruppe2h = StatusGruppe2h - 32;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
@@ -381,12 +381,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais31.BackColor == Color.Gray)
                 {
                     button_Relais31.BackColor = Color.OrangeRed;
-                    StatusGruppe2h = StatusGruppe2h + 64; ;
+                    StatusGruppe2h = StatusGruppe2h + 64;
                 }
                 else if (button_Relais31.BackColor == Color.OrangeRed)
                 {
                     button_Relais31.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 64; ;
+                    StatusGruppe2h = StatusGruppe2h - 64;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
@@ -435,12 +435,12 @@ namespace USB_Schaltmatrix
                     button_Relais32.BackColor = Color.OrangeRed;
                     // Weight 128 is the top bit; with the other seven on, the value goes from 127
                     // to 255 and marks button_Gruppe4.
-                    StatusGruppe2h = StatusGruppe2h + 128; ;
+                    StatusGruppe2h = StatusGruppe2h + 128;
                 }
                 else if (button_Relais32.BackColor == Color.OrangeRed)
                 {
                     button_Relais32.BackColor = Color.Gray;
-                    StatusGruppe2h = StatusGruppe2h - 128; ;
+                    StatusGruppe2h = StatusGruppe2h - 128;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 2, (byte)StatusGruppe2h, (byte)StatusGruppe2l);
                 textBox_Gruppe2h.Text = StatusGruppe2h.ToString();
@@ -489,12 +489,12 @@ namespace USB_Schaltmatrix
                     button_Relais33.BackColor = Color.OrangeRed;
                     // Same rule as group 2: a Gray button means weight 1 is clear in
                     // StatusGruppe3l, so adding cannot carry into another relay's bit.
-                    StatusGruppe3l = StatusGruppe3l + 1; ;
+                    StatusGruppe3l = StatusGruppe3l + 1;
                 }
                 else if (button_Relais33.BackColor == Color.OrangeRed)
                 {
                     button_Relais33.BackColor = Color.Gray;
-                    StatusGruppe3l = StatusGruppe3l - 1; ;
+                    StatusGruppe3l = StatusGruppe3l - 1;
                 }
                 // Same call as for relays 25 to 32, with 4 and the status bytes of group 3.
                 Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
@@ -544,12 +544,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais34.BackColor == Color.Gray)
                 {
                     button_Relais34.BackColor = Color.OrangeRed;
-                    StatusGruppe3l = StatusGruppe3l + 2; ;
+                    StatusGruppe3l = StatusGruppe3l + 2;
                 }
                 else if (button_Relais34.BackColor == Color.OrangeRed)
                 {
                     button_Relais34.BackColor = Color.Gray;
-                    StatusGruppe3l = StatusGruppe3l - 2; ;
+                    StatusGruppe3l = StatusGruppe3l - 2;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
                 textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
@@ -596,12 +596,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais35.BackColor == Color.Gray)
                 {
                     button_Relais35.BackColor = Color.OrangeRed;
-                    StatusGruppe3l = StatusGruppe3l + 4; ;
+                    StatusGruppe3l = StatusGruppe3l + 4;
                 }
                 else if (button_Relais35.BackColor == Color.OrangeRed)
                 {
                     button_Relais35.BackColor = Color.Gray;
-                    StatusGruppe3l = StatusGruppe3l - 4; ;
+                    StatusGruppe3l = StatusGruppe3l - 4;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
                 textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
@@ -648,12 +648,12 @@ namespace USB_Schaltmatrix
                 if (button_Relais36.BackColor == Color.Gray)
                 {
                     button_Relais36.BackColor = Color.OrangeRed;
-                    StatusGruppe3l = StatusGruppe3l + 8; ;
+                    StatusGruppe3l = StatusGruppe3l + 8;
                 }
                 else if (button_Relais36.BackColor == Color.OrangeRed)
                 {
                     button_Relais36.BackColor = Color.Gray;
-                    StatusGruppe3l = StatusGruppe3l - 8; ;
+                    StatusGruppe3l = StatusGruppe3l - 8;
                 }
                 Relais.Karte_ansteuern(matrix_nr, 4, (byte)StatusGruppe3h, (byte)StatusGruppe3l);
                 textBox_Gruppe3l.Text = StatusGruppe3l.ToString();
