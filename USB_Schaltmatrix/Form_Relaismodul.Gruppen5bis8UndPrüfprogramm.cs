@@ -404,7 +404,7 @@ namespace USB_Schaltmatrix
             {
                 // The overload with a file name checks that the file exists again and opens the
                 // dialog again if it does not.
-                init(Convert.ToString(CFG_Datei.FileName));
+                init(CFG_Datei.FileName);
             }
         }
 

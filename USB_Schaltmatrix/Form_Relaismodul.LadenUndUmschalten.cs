@@ -85,7 +85,7 @@ namespace USB_Schaltmatrix
                 
                 // This assigns the port's current baud rate back to itself, so the rate that takes
                 // effect is whatever Konfiguration.init set.
-                Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate = Convert.ToInt32(Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate);  // Schnittstellenparameter übergeben
+                Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate = Konfiguration.serialPort_USB_Schaltmatrix_1.BaudRate;  // Schnittstellenparameter übergeben
                 // Without an echo or answer, ReadChar gives up after 2 s with a TimeoutException
                 // instead of blocking the form for ever.
                 Konfiguration.serialPort_USB_Schaltmatrix_1.ReadTimeout = 2000;
@@ -324,7 +324,7 @@ namespace USB_Schaltmatrix
                 // Only the second byte changes, giving the packet 255, 224, 0, 0, 255. Its other
                 // payload bytes stay 0, matching the existing comment that all relays are switched
                 // off.
-                todo[1] = Convert.ToByte(224);                  // Dezimalwert in Bytearray schreiben
+                todo[1] = 224;               // Dezimalwert in Bytearray schreiben
 
                 try
                 {
