@@ -634,7 +634,7 @@ namespace USB_Schaltmatrix
                                 }
                                 break;
                             }
-                            ///////////////////////////////////////////////////////////////////// Ausw?hlbare Nummerierungsart
+                            ///////////////////////////////////////////////////////////////////// Auswählbare Nummerierungsart
                             case 'A':
                             {
                                 switch (Datei_Buffer[2])
