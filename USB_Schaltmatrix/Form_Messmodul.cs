@@ -62,33 +62,33 @@ namespace USB_Schaltmatrix
             // This starts as false and is set to true only at the very end, so any early exit from
             // the run leaves the test marked as not passed.
             Form_Messmodul.Messen.PrüfungErfolgreich = false;
-            string[] e = null;
+            string[] Prüfprogramm_Zeile = null;
             uint i = 0;
             int j = 0;
             int k = 0;
             int l = 0;
             int n;
-            string[] o;
-            uint[] p;
-            int q;
-            string[] r;
-            uint[] s;
-            int t;
-            string[] u;
-            uint[] v;
-            int w;
+            string[] LabelName;
+            uint[] LabelZeile;
+            int LabelNr;
+            string[] DoName;
+            uint[] DoZeile;
+            int DoNr;
+            string[] EndName;
+            uint[] EndZeile;
+            int EndNr;
             uint x;
-            string z;
+            string Auflistung;
             uint aa;
             uint ab;
             char[] ac;
             System.IO.StringReader ad;
             int ae;
-            string[] af;
-            int ag;
-            string[] ah;
-            int ai;
-            int aj;
+            string[] Befehlsteile;
+            int Karte_Nr;
+            string[] Relais_Liste;
+            int Modul_Nr;
+            int Karte_im_Modul;
             byte al;
             byte am;
             byte an;
@@ -105,27 +105,27 @@ namespace USB_Schaltmatrix
             int az;
             int ba;
             int bb;
-            string bc;
+            string Wartezeit;
             int bd;
-            int bf;
-            char bg;
-            string bh;
+            int Gerät_Nr;
+            char Kanalzeichen;
+            string Wert;
             int bi;
             int bj;
             int bk;
             int bl;
-            int bm;
-            string bn;
+            int GPIB_Adresse;
+            string Sprungmarke;
             int bo;
             int bp;
-            int bq;
-            int br;
-            int bs;
+            int USB_Gerät_Nr;
+            int RS232_Gerät_Nr;
+            int Kanal;
             int bt;
-            string bu;
-            int bv;
-            string bw;
-            string[] bx;
+            string Sprungziel;
+            int Parameter_Start;
+            string mess;
+            string[] MessParameter;
             int by;
             double bz;
             int ca;
@@ -136,21 +136,21 @@ namespace USB_Schaltmatrix
             int cg;
             int ch;
             int ci;
-            string cj;
-            System.Diagnostics.Process ck;
-            int cl;
+            string Programmname;
+            System.Diagnostics.Process Prozess;
+            int BlockNr;
             int cm;
             char cn;
-            string co;
-            int cp;
-            string cq;
-            int cr;
-            string cs;
+            string Wartefenster_Titel;
+            int Wartefenster;
+            string Fenstertitel;
+            int Fenster;
+            string Tasten;
             try
             {
                 // The whole step file is read into memory once. Jumps, labels and DO blocks all
                 // work with indexes into this array, so the file must not change during a run.
-                e = System.IO.File.ReadAllLines(PRF_Dateiname, System.Text.Encoding.UTF8);
+                Prüfprogramm_Zeile = System.IO.File.ReadAllLines(PRF_Dateiname, System.Text.Encoding.UTF8);
             }
             catch (SystemException m)
             {
@@ -169,45 +169,45 @@ namespace USB_Schaltmatrix
                 return;
             }
             // Line 0 is taken as the title and is never executed as a command.
-            label_Prüfprogramm_Bezeichnung.Text = e[0];
+            label_Prüfprogramm_Bezeichnung.Text = Prüfprogramm_Zeile[0];
             // First pass: counts LABEL, DO and END lines so the lookup arrays can be sized
             // exactly. "END IF" is excluded so it is not counted as a block end. The lines are
             // trimmed in place, so both passes and the run see indented lines alike; the title
             // line is not scanned.
-            for (n = 1; n < e.Length; n++)
+            for (n = 1; n < Prüfprogramm_Zeile.Length; n++)
             {
-                e[n] = e[n].Trim();
-                if (e[n].ToLower().StartsWith("label"))
+                Prüfprogramm_Zeile[n] = Prüfprogramm_Zeile[n].Trim();
+                if (Prüfprogramm_Zeile[n].ToLower().StartsWith("label"))
                 {
                     j++;
                 }
 
-                if (e[n].ToLower().StartsWith("do"))
+                if (Prüfprogramm_Zeile[n].ToLower().StartsWith("do"))
                 {
                     k++;
                 }
 
-                if (e[n].ToLower().StartsWith("end") && !e[n].ToLower().StartsWith("end if"))
+                if (Prüfprogramm_Zeile[n].ToLower().StartsWith("end") && !Prüfprogramm_Zeile[n].ToLower().StartsWith("end if"))
                 {
                     l++;
                 }
             }
 
-            // o/p hold label names and their line indexes. r/s hold DO names and lines, and u/v
-            // hold END names and lines. The n-th DO is paired with the n-th END by position only,
-            // not by nesting.
-            o = new string[j];
-            p = new uint[j];
-            q = 0;
-            r = new string[k];
-            s = new uint[k];
-            t = 0;
-            u = new string[l];
-            v = new uint[l];
-            w = 0;
+            // LabelName/LabelZeile hold label names and their line indexes, DoName/DoZeile the DO
+            // names and lines, and EndName/EndZeile the END names and lines. The n-th DO is paired
+            // with the n-th END by position only, not by nesting.
+            LabelName = new string[j];
+            LabelZeile = new uint[j];
+            LabelNr = 0;
+            DoName = new string[k];
+            DoZeile = new uint[k];
+            DoNr = 0;
+            EndName = new string[l];
+            EndZeile = new uint[l];
+            EndNr = 0;
             // A DO/END count mismatch is only reported and the run continues. Block lookups later
-            // index v with the END position, so the two counts must match for block skipping to
-            // land on the right line.
+            // index EndZeile with the END position, so the two counts must match for block
+            // skipping to land on the right line.
             if (k != l)
             {
                 MessageBox.Show(
@@ -219,18 +219,18 @@ namespace USB_Schaltmatrix
             // separator: "label x" gives "x" (Substring(6)), "do x" gives "x" (Substring(3)), and
             // "end x" gives "x" (Substring(4)). The lines were trimmed by the first pass.
             for (x = 1;
-                e.Length > (int)x;
+                Prüfprogramm_Zeile.Length > (int)x;
                 x++)
             {
                 // A LABEL line with no name (shorter than 6 characters) throws in Substring. The
                 // message is shown and scanning continues, with that slot left unfilled.
                 try
                 {
-                    if (e[x].Trim().ToLower().StartsWith("label"))
+                    if (Prüfprogramm_Zeile[x].Trim().ToLower().StartsWith("label"))
                     {
-                        o[q] = e[x].Substring(6);
-                        p[q] = x;
-                        q++;
+                        LabelName[LabelNr] = Prüfprogramm_Zeile[x].Substring(6);
+                        LabelZeile[LabelNr] = x;
+                        LabelNr++;
                     }
                 }
                 catch (SystemException y)
@@ -239,21 +239,21 @@ namespace USB_Schaltmatrix
                         y.Message + "\r\nsysEx.Source: " + y.Source + "\r\nsysEx.BaseException: " + y.GetBaseException() + "\r\nsysEx.InnerException: " + y.InnerException + "\r\nsysEx.TargetSite: " + y.TargetSite + "\r\nsysEx.StackTrace: " + y.StackTrace + "\r\n", "Form_Messmodul System.cfg einlesen");
                 }
 
-                if (e[x].Trim().ToLower().StartsWith("do"))
+                if (Prüfprogramm_Zeile[x].Trim().ToLower().StartsWith("do"))
                 {
-                    r[t] = e[x].Substring(3);
-                    s[t] = x;
-                    t++;
+                    DoName[DoNr] = Prüfprogramm_Zeile[x].Substring(3);
+                    DoZeile[DoNr] = x;
+                    DoNr++;
                 }
 
                 // Checking for "end if" is needed because plain StartsWith("end") would also count
                 // END IF lines as block ends and break the DO/END pairing.
-                if (e[x].Trim().ToLower().StartsWith("end") &&
-                    !e[x].Trim().ToLower().StartsWith("end if"))
+                if (Prüfprogramm_Zeile[x].Trim().ToLower().StartsWith("end") &&
+                    !Prüfprogramm_Zeile[x].Trim().ToLower().StartsWith("end if"))
                 {
-                    u[w] = e[x].Substring(4);
-                    v[w] = x;
-                    w++;
+                    EndName[EndNr] = Prüfprogramm_Zeile[x].Substring(4);
+                    EndZeile[EndNr] = x;
+                    EndNr++;
                 }
             }
 
@@ -266,33 +266,31 @@ namespace USB_Schaltmatrix
                         ZeitStartDerPrüfung) + " - PRF in Zeilen-Array speichern\r\n");
                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile("PRF_Dateiname:\t\t" + PRF_Dateiname);
                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile("Name des Arrays:\t\tPrüfprogramm_Zeile");
-                Form_Debugausgaben debug_Form_Messmodul = Debug_Form_Messmodul;
-                int num = e.Length;
-                debug_Form_Messmodul.Debug_Ausgabe_Zeile("Anzahl der Zeilen:\t\t" + num.ToString() + "\r\n");
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile("Anzahl der Zeilen:\t\t" + Prüfprogramm_Zeile.Length.ToString() + "\r\n");
                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                     i.ToString() + " - Prüfbezeichnung\t\t" + label_Prüfprogramm_Bezeichnung.Text);
                 // Debug listing of all labels and DO...END pairs, showing the line index each one
                 // resolved to. It lists DO/END by equal position, which is the same pairing the
                 // executor uses. DOs without an END of the same position are not listed.
-                z = "VORHANDENE LABELS\n";
+                Auflistung = "VORHANDENE LABELS\n";
                 for (aa = 0;
-                    (int)p.Length > (int)aa;
+                    LabelZeile.Length > (int)aa;
                     aa++)
                 {
-                    z = z + "\r\nZeile " + Convert.ToString(p[aa]) + " - LABEL " + o[aa];
+                    Auflistung = Auflistung + "\r\nZeile " + Convert.ToString(LabelZeile[aa]) + " - LABEL " + LabelName[aa];
                 }
 
-                z += "\r\n\nDO . . . END\n";
+                Auflistung += "\r\n\nDO . . . END\n";
                 for (ab = 0;
-                    (int)r.Length > (int)ab && (int)u.Length > (int)ab;
+                    DoName.Length > (int)ab && EndName.Length > (int)ab;
                     ab++)
                 {
-                    z = z + "\r\n(Zeile " + Convert.ToString(s[ab]) +
-                        " DO " + r[ab] + " . . . END " + u[ab] + " (Zeile " +
-                        Convert.ToString(v[ab]) + ")";
+                    Auflistung = Auflistung + "\r\n(Zeile " + Convert.ToString(DoZeile[ab]) +
+                        " DO " + DoName[ab] + " . . . END " + EndName[ab] + " (Zeile " +
+                        Convert.ToString(EndZeile[ab]) + ")";
                 }
 
-                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(z);
+                Debug_Form_Messmodul.Debug_Ausgabe_Zeile(Auflistung);
             }
 
             // The report file name falls back to "Protokoll.prk" when none was set before the run.
@@ -306,17 +304,18 @@ namespace USB_Schaltmatrix
             // first command aborts.
             Protokollkopf();
             // Main loop. i is incremented first, so a jump that sets i to a label's line index
-            // resumes at the line after that label. The last index processed is e.Length - 1.
-            while (e.Length - 1 > (int)i)
+            // resumes at the line after that label. The last index processed is
+            // Prüfprogramm_Zeile.Length - 1.
+            while (Prüfprogramm_Zeile.Length - 1 > (int)i)
             {
                 i++;
                 label_Zeile.Text = i.ToString();
                 // The buffer is one character longer than the line, so its last slot stays '\0'.
                 // This lets lookahead such as ac[ae + 1] on a one-character command read the
                 // terminator instead of running past the array.
-                ac = new char[e[i].Length + 1];
-                ad = new System.IO.StringReader(e[i]);
-                ad.Read(ac, 0, e[i].Length);
+                ac = new char[Prüfprogramm_Zeile[i].Length + 1];
+                ad = new System.IO.StringReader(Prüfprogramm_Zeile[i]);
+                ad.Read(ac, 0, Prüfprogramm_Zeile[i].Length);
                 // ae is the scan position within the line. Characters that match no command are
                 // stepped over one at a time, so leading spaces are skipped before the command
                 // letter is found.
@@ -346,7 +345,7 @@ namespace USB_Schaltmatrix
                         {
                             MessageBox.Show(
                             "Ausführung der Befehlszeile\r\n\r\n" +
-                            e[i] + "\r\n\r\nbestätigen!", "Einzelbefehlsausführung");
+                            Prüfprogramm_Zeile[i] + "\r\n\r\nbestätigen!", "Einzelbefehlsausführung");
                         }
 
                         // R:n=a b c sets relay card n so that exactly relays a, b, c are closed.
@@ -362,14 +361,14 @@ namespace USB_Schaltmatrix
                             {
                                 if (':' == ac[ae + 1])
                                 {
-                                    af = e[i].Split(
+                                    Befehlsteile = Prüfprogramm_Zeile[i].Split(
                                         '='
                                     );
                                     // The card number is the text between "R:" and "=".
                                     // Convert.ToUInt16 rejects negative or non-numeric text with
                                     // an exception, and that exception is not caught here.
-                                    ag = Convert.ToUInt16(
-                                        af[0].TrimEnd(
+                                    Karte_Nr = Convert.ToUInt16(
+                                        Befehlsteile[0].TrimEnd(
                                             '='
                                         ).TrimStart(
                                             'R',
@@ -377,60 +376,60 @@ namespace USB_Schaltmatrix
                                             ':'
                                         )
                                     );
-                                    ah = af[1].Trim().Split(
+                                    Relais_Liste = Befehlsteile[1].Trim().Split(
                                         ' '
                                     );
-                                    ai = 0;
+                                    Modul_Nr = 0;
                                     // Cards are grouped in threes per matrix module: cards 1-3 map
                                     // to module 0, 4-6 to 1, and so on up to 22-24 to 7. A number
                                     // outside 1..24 shows a message and skips the rest of the line.
-                                    if (ag >=
-                                            1 & ag <=
+                                    if (Karte_Nr >=
+                                            1 & Karte_Nr <=
                                                    3)
                                     {
-                                        ai = 0;
+                                        Modul_Nr = 0;
                                     }
-                                    else if (ag >=
-                                                 4 & ag <=
+                                    else if (Karte_Nr >=
+                                                 4 & Karte_Nr <=
                                                         6)
                                     {
-                                        ai = 1;
+                                        Modul_Nr = 1;
                                     }
-                                    else if (ag >=
-                                                 7 & ag <=
+                                    else if (Karte_Nr >=
+                                                 7 & Karte_Nr <=
                                                         9)
                                     {
-                                        ai = 2;
+                                        Modul_Nr = 2;
                                     }
-                                    else if (ag >=
-                                                 10 & ag <=
+                                    else if (Karte_Nr >=
+                                                 10 & Karte_Nr <=
                                                         12)
                                     {
-                                        ai = 3;
+                                        Modul_Nr = 3;
                                     }
-                                    else if (ag >=
-                                                 13 & ag <=
+                                    else if (Karte_Nr >=
+                                                 13 & Karte_Nr <=
                                                         15)
                                     {
-                                        ai = 4;
+                                        Modul_Nr = 4;
                                     }
-                                    else if (ag >=
-                                                 16 & ag <=
+                                    else if (Karte_Nr >=
+                                                 16 & Karte_Nr <=
                                                         18)
                                     {
-                                        ai = 5;
+                                        Modul_Nr = 5;
                                     }
-                                    else if (ag >=
-                                                 19 & ag <=
+                                    else if (Karte_Nr >=
+                                                 19 & Karte_Nr <=
                                                         21)
                                     {
-                                        ai = 6;
+                                        Modul_Nr = 6;
                                     }
-                                    else if (ag >=
-                                                 22 & ag <=
+                                    else if (Karte_Nr >=
+                                                 22 & Karte_Nr <=
                                                         24)
                                     {
-                                        ai = 7;
+                                        Modul_Nr = 7;
                                     }
                                     else
                                     {
@@ -440,36 +439,35 @@ namespace USB_Schaltmatrix
                                         break;
                                     }
 
-                                    // aj is the card's position (1..3) inside its module. For
-                                    // example, card 8 gives ai = 2 and aj = 8 - 6 = 2.
-                                    aj = ag - ai * 3;
-                                    arr_StatusALT_KarteNr[ag - 1] = arr_StatusNEU_KarteNr[ag - 1];
-                                    arr_StatusNEU_KarteNr[ag - 1] = 0;
+                                    // Karte_im_Modul is the card's position (1..3) inside its
+                                    // module. For example, card 8 gives Modul_Nr = 2 and
+                                    // Karte_im_Modul = 8 - 6 = 2.
+                                    Karte_im_Modul = Karte_Nr - Modul_Nr * 3;
+                                    arr_StatusALT_KarteNr[Karte_Nr - 1] = arr_StatusNEU_KarteNr[Karte_Nr - 1];
+                                    arr_StatusNEU_KarteNr[Karte_Nr - 1] = 0;
                                     // The new state is rebuilt from zero and never OR-ed into the
                                     // old one, so relays not listed on the line are opened.
-                                    if ("0" == af[1].Trim())
+                                    if ("0" == Befehlsteile[1].Trim())
                                     {
-                                        Relais_Simulation(ag, 0);
+                                        Relais_Simulation(Karte_Nr, 0);
                                     }
                                     else
                                     {
-                                        string[] array = ah;
-                                        for (int m = 0; m < array.Length; m++)
+                                        foreach (string Relais_Nr in Relais_Liste)
                                         {
-                                            string text = array[m];
                                             // Each listed relay number n adds arr_RelaisWert[n -
                                             // 1]. Relay numbers start at 1. Listing the same relay
                                             // twice adds its value twice instead of setting one
                                             // bit.
-                                            arr_StatusNEU_KarteNr[ag - 1] +=
+                                            arr_StatusNEU_KarteNr[Karte_Nr - 1] +=
                                                 this.arr_RelaisWert[
-                                                    Convert.ToInt32(text) - 1];
+                                                    Convert.ToInt32(Relais_Nr) - 1];
                                         }
                                     }
 
                                     // Only modules not marked as simulated get real port writes.
                                     // The simulation display below is updated in both cases.
-                                    if (!Konfiguration.Simulationsmodus_uMatrix[ai])
+                                    if (!Konfiguration.Simulationsmodus_uMatrix[Modul_Nr])
                                     {
                                         al = 0;
                                         am = 0;
@@ -487,7 +485,7 @@ namespace USB_Schaltmatrix
                                         // 3 bits 8-19. For this reason, writing one card must also
                                         // rewrite the ports it shares with its neighbour, using
                                         // the neighbour's current state.
-                                        switch (aj)
+                                        switch (Karte_im_Modul)
                                         {
                                             case 1:
                                                 // Card 1 of the module: port 1 takes bits 0-15
@@ -495,20 +493,20 @@ namespace USB_Schaltmatrix
                                                 // 0x45 and al = 0x23. The remaining nibble 0x1 goes
                                                 // into port 2 together with the low 12 bits of card
                                                 // 2, shifted up by 4.
-                                                am = (byte)(arr_StatusNEU_KarteNr[ag - 1] &
+                                                am = (byte)(arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                     255);
-                                                al = (byte)((arr_StatusNEU_KarteNr[ag - 1] &
+                                                al = (byte)((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                      65280) / 256);
                                                 ao = (byte)((
-                                                         ((arr_StatusNEU_KarteNr[ag - 1] & 983040) / 65536)
+                                                         ((arr_StatusNEU_KarteNr[Karte_Nr - 1] & 983040) / 65536)
                                                           +
-                                                         ((arr_StatusNEU_KarteNr[ag] & 4095) * 16)) &
+                                                         ((arr_StatusNEU_KarteNr[Karte_Nr] & 4095) * 16)) &
                                                     255);
-                                                an = (byte)((((arr_StatusNEU_KarteNr[ag - 1] &
+                                                an = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                      983040) /
                                                           65536 +
                                                           ((arr_StatusNEU_KarteNr[
-                                                            ag] &
+                                                            Karte_Nr] &
                                                              4095) * 16)) &
                                                       65280) / 256);
                                                 // High byte is passed before low byte. The 1 ms
@@ -516,54 +514,54 @@ namespace USB_Schaltmatrix
                                                 // path that writes two ports.
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)ai, 1, al, am);
+                                                        byte)Modul_Nr, 1, al, am);
                                                 wait.ms1();
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)ai, 2, an, ao);
+                                                        byte)Modul_Nr, 2, an, ao);
                                                 break;
 
                                             // Card 2 of the module touches port 2 (shared with
                                             // card 1) and port 4 (shared with card 3), so both
                                             // neighbours' states are read here.
                                             case 2:
-                                                ao = (byte)(((arr_StatusNEU_KarteNr[ag - 2] &
+                                                ao = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                       983040) /
                                                            65536 +
                                                            ((arr_StatusNEU_KarteNr[
-                                                               ag -
+                                                               Karte_Nr -
                                                              1] & 4095) * 16)) &
                                                        255);
-                                                an = (byte)((((arr_StatusNEU_KarteNr[ag - 2] &
+                                                an = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                      983040) /
                                                           65536 +
                                                           ((arr_StatusNEU_KarteNr[
-                                                            ag -
+                                                            Karte_Nr -
                                                             1] & 4095) * 16)) &
                                                       65280) / 256);
                                                 // Port 4 is card 2 bits 12-19, moved down to bits
                                                 // 0-7 by dividing by 4096, plus card 3 bits 0-7
                                                 // moved up to bits 8-15.
-                                                aq = (byte)(((arr_StatusNEU_KarteNr[ag - 1] &
+                                                aq = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                       1044480) / 4096 +
                                                            ((arr_StatusNEU_KarteNr[
-                                                               ag] & 255) *
+                                                               Karte_Nr] & 255) *
                                                             256)) &
                                                         255);
-                                                ap = (byte)((((arr_StatusNEU_KarteNr[ag - 1] &
+                                                ap = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                      1044480) /
                                                           4096 +
                                                           ((arr_StatusNEU_KarteNr[
-                                                            ag] &
+                                                            Karte_Nr] &
                                                              255) * 256)) &
                                                       65280) / 256);
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)ai, 2, an, ao);
+                                                        byte)Modul_Nr, 2, an, ao);
                                                 wait.ms1();
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)ai, 4, ap, aq);
+                                                        byte)Modul_Nr, 4, ap, aq);
                                                 break;
 
                                             // Card 3 of the module: port 4 is shared with card 2.
@@ -571,41 +569,41 @@ namespace USB_Schaltmatrix
                                             // its high byte uses only its low nibble (mask 3840
                                             // after the shift).
                                             case 3:
-                                                aq = (byte)(((arr_StatusNEU_KarteNr[ag - 2] &
+                                                aq = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                       1044480) / 4096 +
                                                            ((arr_StatusNEU_KarteNr[
-                                                               ag -
+                                                               Karte_Nr -
                                                              1] & 255) *
                                                             256)) &
                                                         255);
-                                                ap = (byte)((((arr_StatusNEU_KarteNr[ag - 2] &
+                                                ap = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                      1044480) /
                                                           4096 +
                                                           ((arr_StatusNEU_KarteNr[
-                                                            ag -
+                                                            Karte_Nr -
                                                             1] & 255) *
                                                            256)) &
                                                       65280) / 256);
-                                                @as = (byte)(((arr_StatusNEU_KarteNr[ag - 1] &
+                                                @as = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                       1048320) / 256) &
                                                          255);
-                                                ar = (byte)((((arr_StatusNEU_KarteNr[ag - 1] &
+                                                ar = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                        1048320) / 256) &
                                                        3840) / 256);
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)ai, 4, ap, aq);
+                                                        byte)Modul_Nr, 4, ap, aq);
                                                 wait.ms1();
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)ai, 8, ar, @as);
+                                                        byte)Modul_Nr, 8, ar, @as);
                                                 break;
                                         }
                                     }
 
                                     // The on-screen relay view is updated with the new state
                                     // whether or not real hardware was written.
-                                    Relais_Simulation(ag, arr_StatusNEU_KarteNr[ag - 1]);
+                                    Relais_Simulation(Karte_Nr, arr_StatusNEU_KarteNr[Karte_Nr - 1]);
                                 }
                                 else
                                 {
@@ -617,11 +615,11 @@ namespace USB_Schaltmatrix
                                 // Ends the line after an R command, including after a syntax
                                 // error, so the rest of the text is not scanned as further
                                 // commands.
-                                ae = e[i].Length;
+                                ae = Prüfprogramm_Zeile[i].Length;
                             }
                             else if (':' == ac[ae + 1])
                             {
-                                at = e[i].Split(
+                                at = Prüfprogramm_Zeile[i].Split(
                                     '='
                                 );
                                 au = Convert.ToUInt16(
@@ -652,13 +650,11 @@ namespace USB_Schaltmatrix
                                 arr_StatusNEU_KarteNr[au - 1] = 0;
                                 if (at[1].Trim() != "0")
                                 {
-                                    string[] array2 = av;
-                                    for (int num2 = 0; num2 < array2.Length; num2++)
+                                    foreach (string Relais_Nr in av)
                                     {
-                                        string text2 = array2[num2];
                                         arr_StatusNEU_KarteNr[au - 1] +=
                                             this.arr_RelaisWert[
-                                                Convert.ToInt32(text2) - 1];
+                                                Convert.ToInt32(Relais_Nr) - 1];
                                     }
                                 }
 
@@ -702,27 +698,27 @@ namespace USB_Schaltmatrix
                                     }
                                 }
 
-                                ae = e[i].Length;
+                                ae = Prüfprogramm_Zeile[i].Length;
                             }
                             else
                             {
                                 MessageBox.Show(
                                     "Auf den Befehl R folgt ein Doppelpunkt!",
                                     "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
-                                ae = e[i].Length;
+                                ae = Prüfprogramm_Zeile[i].Length;
                             }
                         }
-                        else if (e[i].ToLower().StartsWith("w "))
+                        else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("w "))
                         {
                             // "w n" waits n milliseconds. "w 0" instead waits for the operator to
                             // press OK. The text after the "w " prefix is collected up to and
                             // including the '\0' slot, then trimmed before parsing.
-                            bc = "";
+                            Wartezeit = "";
                             for (bd = ae + 2;
-                                 e[i].Length >= bd;
+                                 Prüfprogramm_Zeile[i].Length >= bd;
                                  bd++)
                             {
-                                bc += Convert.ToString(ac[bd]);
+                                Wartezeit += Convert.ToString(ac[bd]);
                             }
 
                             // A time that does not parse is reported and the line is skipped. The
@@ -730,7 +726,7 @@ namespace USB_Schaltmatrix
                             try
                             {
                                 if (0 == Convert.ToInt32(
-                                            bc.Trim()
+                                            Wartezeit.Trim()
                                         ))
                                 {
                                     if (Program.DEBUGMODE)
@@ -746,7 +742,7 @@ namespace USB_Schaltmatrix
                                 else
                                     wait.ms(
                                         Convert.ToInt32(
-                                            bc.Trim()
+                                            Wartezeit.Trim()
                                         ));
                             }
                             catch (SystemException be)
@@ -756,40 +752,40 @@ namespace USB_Schaltmatrix
                                     "Wartebefehl, Zeitangabe fehlerhaft!");
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('*' == ac[ae])
                         {
                             if (Program.DEBUGMODE)
                             {
                                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
-                                    "\n\n" + e[i]);
+                                    "\n\n" + Prüfprogramm_Zeile[i]);
                             }
 
                             if (2 == Program.Runmode)
                             {
-                                MessageBox.Show("Ausführung des Prüfschrittes\r\n\r\n" + e[i] + "\r\n\r\nbestätigen!",
+                                MessageBox.Show("Ausführung des Prüfschrittes\r\n\r\n" + Prüfprogramm_Zeile[i] + "\r\n\r\nbestätigen!",
                                     "Einzelprüfschrittausführung");
                             }
 
-                            textBox_Prüfschritt.Text = e[i].Substring(
+                            textBox_Prüfschritt.Text = Prüfprogramm_Zeile[i].Substring(
                                 ae + 1
                             ).TrimStart();
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('/' == ac[ae])
                         {
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('-' == ac[ae])
                         {
                             if (Form_Messmodul.Messen.Protokoll &
                                 Form_Messmodul.Messen.ProtokollEin)
                             {
-                                Protokollkommentar(e[i].Substring(ae + 1));
+                                Protokollkommentar(Prüfprogramm_Zeile[i].Substring(ae + 1));
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('#' == ac[ae])
                         {
@@ -840,17 +836,17 @@ namespace USB_Schaltmatrix
                                 LowLevel.WR.Nullsetzen();
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('(' == ac[ae])
                         {
                             Form_Messmodul.Messen.ProtokollEin = true;
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (')' == ac[ae])
                         {
                             Form_Messmodul.Messen.ProtokollEin = false;
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (ac[ae] == 'N' ||
                                  ac[ae] == 'n')
@@ -869,21 +865,21 @@ namespace USB_Schaltmatrix
                                         // The device digit is 1-based in the file and 0-based in
                                         // the configuration arrays. Only a single digit is read,
                                         // so at most devices 1..9 can be addressed.
-                                        bf = Convert.ToInt16(
+                                        Gerät_Nr = Convert.ToInt16(
                                                 ac[ae + 4].ToString()) -
                                             1;
-                                        bg = ac[ae + 6];
-                                        bh = e[i].Substring(
+                                        Kanalzeichen = ac[ae + 6];
+                                        Wert = Prüfprogramm_Zeile[i].Substring(
                                             9
                                         ).Trim();
                                         // Only devices configured as type 'S' accept this command.
                                         // For any other type the line is silently ignored.
                                         if ('S' == Konfiguration.
-                                                RS232_Messgerätetyp_[bf] ||
+                                                RS232_Messgerätetyp_[Gerät_Nr] ||
                                             's' == Konfiguration.
-                                                RS232_Messgerätetyp_[bf])
+                                                RS232_Messgerätetyp_[Gerät_Nr])
                                         {
-                                            switch (bf)
+                                            switch (Gerät_Nr)
                                             {
                                                 case 0:
                                                     // The channel is selected first with "SEL", then the
@@ -893,7 +889,7 @@ namespace USB_Schaltmatrix
                                                     // write also keeps replies from piling up for the
                                                     // next command.
                                                     ASRLInstrument1_VisaFormattedIO488.WriteString(
-                                                        "SEL " + bg + "\r",
+                                                        "SEL " + Kanalzeichen + "\r",
                                                         true);
                                                     if (ASRLInstrument1_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -902,7 +898,7 @@ namespace USB_Schaltmatrix
                                                     }
 
                                                     ASRLInstrument1_VisaFormattedIO488.WriteString(
-                                                        "SET " + bh + "\r",
+                                                        "SET " + Wert + "\r",
                                                         true);
                                                     if (!ASRLInstrument1_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -915,7 +911,7 @@ namespace USB_Schaltmatrix
 
                                                 case 1:
                                                     ASRLInstrument2_VisaFormattedIO488.WriteString(
-                                                        "SEL " + bg + "\r",
+                                                        "SEL " + Kanalzeichen + "\r",
                                                         true);
                                                     if (ASRLInstrument2_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -924,7 +920,7 @@ namespace USB_Schaltmatrix
                                                     }
 
                                                     ASRLInstrument2_VisaFormattedIO488.WriteString(
-                                                        "SET " + bh + "\r",
+                                                        "SET " + Wert + "\r",
                                                         true);
                                                     if (!ASRLInstrument2_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -937,7 +933,7 @@ namespace USB_Schaltmatrix
 
                                                 case 2:
                                                     ASRLInstrument3_VisaFormattedIO488.WriteString(
-                                                        "SEL " + bg + "\r",
+                                                        "SEL " + Kanalzeichen + "\r",
                                                         true);
                                                     if (ASRLInstrument3_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -946,7 +942,7 @@ namespace USB_Schaltmatrix
                                                     }
 
                                                     ASRLInstrument3_VisaFormattedIO488.WriteString(
-                                                        "SET " + bh + "\r",
+                                                        "SET " + Wert + "\r",
                                                         true);
                                                     if (!ASRLInstrument3_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -959,7 +955,7 @@ namespace USB_Schaltmatrix
 
                                                 case 3:
                                                     ASRLInstrument4_VisaFormattedIO488.WriteString(
-                                                        "SEL " + bg + "\r",
+                                                        "SEL " + Kanalzeichen + "\r",
                                                         true);
                                                     if (ASRLInstrument4_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -968,7 +964,7 @@ namespace USB_Schaltmatrix
                                                     }
 
                                                     ASRLInstrument4_VisaFormattedIO488.WriteString(
-                                                        "SET " + bh + "\r",
+                                                        "SET " + Wert + "\r",
                                                         true);
                                                     if (!ASRLInstrument4_VisaFormattedIO488.ReadString().Contains(
                                                             "!"))
@@ -1003,7 +999,7 @@ namespace USB_Schaltmatrix
                                         {
                                             bi = Convert.ToInt16(
                                                 Convert.ToDouble(
-                                                    e[i].Substring(
+                                                    Prüfprogramm_Zeile[i].Substring(
                                                         ae + 7).Replace(
                                                         '.',
                                                         ',')) * 10.0);
@@ -1039,7 +1035,7 @@ namespace USB_Schaltmatrix
                                         {
                                             bj = Convert.ToInt16(
                                                 Convert.ToDouble(
-                                                    e[i].Substring(
+                                                    Prüfprogramm_Zeile[i].Substring(
                                                         ae + 7).Replace(
                                                         '.',
                                                         ',')) * 10.0);
@@ -1071,7 +1067,7 @@ namespace USB_Schaltmatrix
                                 }
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (ac[ae] == 'I' ||
                                  ac[ae] == 'i')
@@ -1096,7 +1092,7 @@ namespace USB_Schaltmatrix
                                                 "A" ==
                                                     Konfiguration.USB_Messgerät_Typ_[bk])
                                             {
-                                                initString = e[i].Substring(
+                                                initString = Prüfprogramm_Zeile[i].Substring(
                                                     7).Trim();
                                                 InitUSBgerät(bk);
                                             }
@@ -1156,7 +1152,7 @@ namespace USB_Schaltmatrix
                                             }
                                             else
                                             {
-                                                initString = e[i].Substring(
+                                                initString = Prüfprogramm_Zeile[i].Substring(
                                                     7).Trim();
                                                 InitRS232gerät(bl);
                                             }
@@ -1174,90 +1170,90 @@ namespace USB_Schaltmatrix
                                         // addresses 1..15 are possible. The decoding gives 0 only
                                         // if no digit matched, which the outer check already
                                         // prevents.
-                                        bm = 0;
+                                        GPIB_Adresse = 0;
                                         if (ac[ae + 2] == '1')
                                         {
-                                            bm = 1;
+                                            GPIB_Adresse = 1;
                                         }
 
                                         if (ac[ae + 2] == '2')
                                         {
-                                            bm = 2;
+                                            GPIB_Adresse = 2;
                                         }
 
                                         if (ac[ae + 2] == '3')
                                         {
-                                            bm = 3;
+                                            GPIB_Adresse = 3;
                                         }
 
                                         if (ac[ae + 2] == '4')
                                         {
-                                            bm = 4;
+                                            GPIB_Adresse = 4;
                                         }
 
                                         if (ac[ae + 2] == '5')
                                         {
-                                            bm = 5;
+                                            GPIB_Adresse = 5;
                                         }
 
                                         if (ac[ae + 2] == '6')
                                         {
-                                            bm = 6;
+                                            GPIB_Adresse = 6;
                                         }
 
                                         if (ac[ae + 2] == '7')
                                         {
-                                            bm = 7;
+                                            GPIB_Adresse = 7;
                                         }
 
                                         if (ac[ae + 2] == '8')
                                         {
-                                            bm = 8;
+                                            GPIB_Adresse = 8;
                                         }
 
                                         if (ac[ae + 2] == '9')
                                         {
-                                            bm = 9;
+                                            GPIB_Adresse = 9;
                                         }
 
                                         if (ac[ae + 2] == 'A' ||
                                             ac[ae + 2] == 'a')
                                         {
-                                            bm = 10;
+                                            GPIB_Adresse = 10;
                                         }
 
                                         if (ac[ae + 2] == 'B' ||
                                             ac[ae + 2] == 'b')
                                         {
-                                            bm = 11;
+                                            GPIB_Adresse = 11;
                                         }
 
                                         if (ac[ae + 2] == 'C' ||
                                             ac[ae + 2] == 'c')
                                         {
-                                            bm = 12;
+                                            GPIB_Adresse = 12;
                                         }
 
                                         if (ac[ae + 2] == 'D' ||
                                             ac[ae + 2] == 'd')
                                         {
-                                            bm = 13;
+                                            GPIB_Adresse = 13;
                                         }
 
                                         if (ac[ae + 2] == 'E' ||
                                             ac[ae + 2] == 'e')
                                         {
-                                            bm = 14;
+                                            GPIB_Adresse = 14;
                                         }
 
                                         if (ac[ae + 2] == 'F' ||
                                             ac[ae + 2] == 'f')
                                         {
-                                            bm = 15;
+                                            GPIB_Adresse = 15;
                                         }
 
                                         Form_Messmodul.IEEE.GPIB_init(
-                                            bm, e[i].Substring(
+                                            GPIB_Adresse, Prüfprogramm_Zeile[i].Substring(
                                                 5).Trim());
                                     }
                                 }
@@ -1273,40 +1269,40 @@ namespace USB_Schaltmatrix
                                     "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (e[i].ToLower().Trim().StartsWith("goto"))
+                        else if (Prüfprogramm_Zeile[i].ToLower().Trim().StartsWith("goto"))
                         {
-                            bn = e[i].Trim().Substring(
+                            Sprungmarke = Prüfprogramm_Zeile[i].Trim().Substring(
                                 5).Trim();
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                             // "GOTO **" jumps to the label held in Messen.Sprungziel, which is set
                             // outside this method. If no target is set, the line does nothing.
                             if (Form_Messmodul.Messen.Sprungziel != null &
-                                "**" == bn)
+                                "**" == Sprungmarke)
                             {
                                 for (bo = 0;
-                                     o.Length > bo;
+                                     LabelName.Length > bo;
                                      bo++)
                                 {
-                                    if (o[bo] ==
+                                    if (LabelName[bo] ==
                                             Form_Messmodul.Messen.Sprungziel)
                                     {
-                                        i = p[bo];
+                                        i = LabelZeile[bo];
                                     }
                                 }
                             }
                             else
                             {
-                                if ("**" != bn)
+                                if ("**" != Sprungmarke)
                                 {
                                     for (bp = 0;
-                                         o.Length > bp;
+                                         LabelName.Length > bp;
                                          bp++)
                                     {
-                                        if (o[bp] == bn)
+                                        if (LabelName[bp] == Sprungmarke)
                                         {
-                                            i = p[bp];
+                                            i = LabelZeile[bp];
                                         }
                                     }
                                 }
@@ -1329,29 +1325,29 @@ namespace USB_Schaltmatrix
                             if (':' == ac[ae + 1])
                             {
                                 BringToFront();
-                                bq = 0;
-                                br = 0;
-                                bs = 0;
+                                USB_Gerät_Nr = 0;
+                                RS232_Gerät_Nr = 0;
+                                Kanal = 0;
                                 bt = 0;
-                                bu = null;
+                                Sprungziel = null;
                                 if (!Konfiguration.
                                         Simulationsmodus_Messgeräte)
                                 {
                                     label6.Text = "Messwert";
                                     // The offset of the parameter text depends on the prefix form.
                                     // "M:U.1=" and "M:R.1=" use 6, "M:R.1.2=" (a multi-channel
-                                    // device) uses 8 with the channel digit in bs, "M:5.1=" (GPIB
+                                    // device) uses 8 with the channel digit in Kanal, "M:5.1=" (GPIB
                                     // with a channel) uses 6, and "M:5=" (plain GPIB) uses 4.
                                     if ('.' == ac[ae + 3] ||
                                         '=' == ac[ae + 3])
                                     {
-                                        bv = 0;
+                                        Parameter_Start = 0;
                                         if ('.' == ac[ae + 5])
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  USB/RS232-Messgerät mit mehreren Kanälen");
-                                            bv = 8;
-                                            bs = Convert.ToInt16(
+                                            Parameter_Start = 8;
+                                            Kanal = Convert.ToInt16(
                                                 ac[ae + 6].ToString());
                                         }
                                         else if (ac[ae + 2] ==
@@ -1360,13 +1356,13 @@ namespace USB_Schaltmatrix
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  USB/RS232-Messgerät mit einem Kanal");
-                                            bv = 6;
+                                            Parameter_Start = 6;
                                         }
                                         else if ('.' == ac[ae + 3])
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  GPIB-Messgerät mit mehreren Kanälen");
-                                            bv = 6;
+                                            Parameter_Start = 6;
                                             Convert.ToInt16(
                                                 ac[ae + 4].ToString());
                                         }
@@ -1374,30 +1370,30 @@ namespace USB_Schaltmatrix
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  GPIB-Messgerät mit einem Kanal");
-                                            bv = 4;
+                                            Parameter_Start = 4;
                                         }
 
-                                        bw = e[i].Substring(ae + bv);
+                                        mess = Prüfprogramm_Zeile[i].Substring(ae + Parameter_Start);
                                         // The text is split on single spaces, and the part before
                                         // the first space is the unused field 0. For example, "=
                                         // 1,0 2,0 3,0 e" gives 5 fields: "", min, nominal, max and
                                         // mode. Double spaces create empty fields and change the
                                         // count.
-                                        bx = bw.Split(
+                                        MessParameter = mess.Split(
                                             ' '
                                         );
                                         if (Program.DEBUGMODE)
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
-                                                "\r\n    string mess = " + bw);
+                                                "\r\n    string mess = " + mess);
                                             for (by = 0;
-                                                 bx.Length > by;
+                                                 MessParameter.Length > by;
                                                  by++)
                                             {
                                                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                     "      string MessParameter[" +
                                                     by +
-                                                    "] = " + bx[by]);
+                                                    "] = " + MessParameter[by]);
                                             }
                                         }
 
@@ -1407,9 +1403,9 @@ namespace USB_Schaltmatrix
                                         // (mode f/g). With 7 fields it is min nom max factor mode
                                         // label.
                                         if (5 <=
-                                                bx.Length &
+                                                MessParameter.Length &
                                                 7 >=
-                                                    bx.Length)
+                                                    MessParameter.Length)
                                         {
                                             if (Program.DEBUGMODE)
                                             {
@@ -1420,48 +1416,48 @@ namespace USB_Schaltmatrix
                                             // Only the first character of the mode field is used,
                                             // so the mode must be a single letter. Convert.ToChar
                                             // throws on longer text.
-                                            if (bx.Length == 5)
+                                            if (MessParameter.Length == 5)
                                             {
                                                 Form_Messmodul.Messen.Messart =
                                                     Convert.ToChar(
-                                                        bx[4]);
+                                                        MessParameter[4]);
                                                 Form_Messmodul.Messen.Messfaktor = 1.0;
-                                                bu = null;
+                                                Sprungziel = null;
                                             }
-                                            else if (bx.Length == 6)
+                                            else if (MessParameter.Length == 6)
                                             {
                                                 // With 6 fields the meaning is decided by content.
                                                 // If field 5 is e, d or w, then field 4 is the
                                                 // factor. If field 4 is f or g, then field 5 is the
                                                 // jump label.
                                                 if ("e" ==
-                                                        bx[5].ToLower() ||
+                                                        MessParameter[5].ToLower() ||
                                                     "d" ==
-                                                        bx[5].ToLower() ||
+                                                        MessParameter[5].ToLower() ||
                                                     "w" ==
-                                                        bx[5].ToLower())
+                                                        MessParameter[5].ToLower())
                                                 {
                                                     Form_Messmodul.Messen.Messart =
                                                         Convert.ToChar(
-                                                            bx[5]);
+                                                            MessParameter[5]);
                                                     Form_Messmodul.Messen.Messfaktor =
                                                         Convert.ToDouble(
-                                                            bx[4].Replace(
+                                                            MessParameter[4].Replace(
                                                                 '.',
                                                                 ','));
-                                                    bu = null;
+                                                    Sprungziel = null;
                                                 }
                                                 else if ("f" ==
-                                                             bx[4].ToLower() ||
+                                                             MessParameter[4].ToLower() ||
                                                          "g" ==
-                                                             bx[4].ToLower()
+                                                             MessParameter[4].ToLower()
                                                 )
                                                 {
                                                     Form_Messmodul.Messen.Messart =
                                                         Convert.ToChar(
-                                                            bx[4]);
+                                                            MessParameter[4]);
                                                     Form_Messmodul.Messen.Messfaktor = 1.0;
-                                                    bu = bx[5];
+                                                    Sprungziel = MessParameter[5];
                                                 }
                                                 else
                                                 {
@@ -1469,17 +1465,17 @@ namespace USB_Schaltmatrix
                                                         "Syntaxfehler in Zeile " + i);
                                                 }
                                             }
-                                            else if (bx.Length == 7)
+                                            else if (MessParameter.Length == 7)
                                             {
                                                 Form_Messmodul.Messen.Messart =
                                                     Convert.ToChar(
-                                                        bx[5]);
+                                                        MessParameter[5]);
                                                 Form_Messmodul.Messen.Messfaktor =
                                                     Convert.ToDouble(
-                                                        bx[4].Replace(
+                                                        MessParameter[4].Replace(
                                                             '.',
                                                             ','));
-                                                bu = bx[6];
+                                                Sprungziel = MessParameter[6];
                                             }
 
                                             if (Program.DEBUGMODE)
@@ -1497,11 +1493,11 @@ namespace USB_Schaltmatrix
                                             }
 
                                             if (Program.DEBUGMODE &&
-                                                bu != null)
+                                                Sprungziel != null)
                                             {
                                                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                     "  Sprungziel = " +
-                                                    bu);
+                                                    Sprungziel);
                                             }
 
                                             if (Program.DEBUGMODE)
@@ -1511,15 +1507,15 @@ namespace USB_Schaltmatrix
                                             }
 
                                             Form_Messmodul.Messen.SollwertMin = Convert.ToDouble(
-                                                bx[1].Replace(
+                                                MessParameter[1].Replace(
                                                     '.',
                                                     ','));
                                             Form_Messmodul.Messen.Sollwert = Convert.ToDouble(
-                                                bx[2].Replace(
+                                                MessParameter[2].Replace(
                                                     '.',
                                                     ','));
                                             Form_Messmodul.Messen.SollwertMax = Convert.ToDouble(
-                                                bx[3].Replace(
+                                                MessParameter[3].Replace(
                                                     '.',
                                                     ','));
                                             // Limits given in reverse order are swapped, so the
@@ -1714,20 +1710,20 @@ namespace USB_Schaltmatrix
                                                         'R' ||
                                                     ac[ae + 2] == 'r')
                                                 {
-                                                    br = Convert.ToInt16(
+                                                    RS232_Gerät_Nr = Convert.ToInt16(
                                                             ac[ae + 4].ToString()) -
                                                         1;
-                                                    Messung_RS232_Gerät(br, bs);
+                                                    Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                 }
                                                 else if (ac[ae + 2] ==
                                                              'U' ||
                                                          ac[ae + 2] ==
                                                              'u')
                                                 {
-                                                    bq = Convert.ToInt16(
+                                                    USB_Gerät_Nr = Convert.ToInt16(
                                                             ac[ae + 4].ToString()) -
                                                         1;
-                                                    Messung_USB_Gerät(bq);
+                                                    Messung_USB_Gerät(USB_Gerät_Nr);
                                                 }
                                                 else if (ac[ae + 2] == 'Q' ||
                                                          ac[ae + 2] ==
@@ -1989,20 +1985,20 @@ namespace USB_Schaltmatrix
                                                         ac[ae + 2] ==
                                                             'u')
                                                     {
-                                                        bq = Convert.ToInt16(
+                                                        USB_Gerät_Nr = Convert.ToInt16(
                                                                 ac[ae + 4].ToString()) -
                                                             1;
-                                                        Messung_USB_Gerät(bq);
+                                                        Messung_USB_Gerät(USB_Gerät_Nr);
                                                     }
                                                     else if (ac[ae + 2] ==
                                                                  'R' ||
                                                              ac[ae + 2] ==
                                                                  'r')
                                                     {
-                                                        br = Convert.ToInt16(
+                                                        RS232_Gerät_Nr = Convert.ToInt16(
                                                                 ac[ae + 4].ToString()) -
                                                             1;
-                                                        Messung_RS232_Gerät(br, bs);
+                                                        Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                     }
                                                     else if (ac[ae + 2] ==
                                                                  'Q' ||
@@ -2285,20 +2281,20 @@ namespace USB_Schaltmatrix
                                                         ac[ae + 2] ==
                                                             'u')
                                                     {
-                                                        bq = Convert.ToInt16(
+                                                        USB_Gerät_Nr = Convert.ToInt16(
                                                                 ac[ae + 4].ToString()) -
                                                             1;
-                                                        Messung_USB_Gerät(bq);
+                                                        Messung_USB_Gerät(USB_Gerät_Nr);
                                                     }
                                                     else if (ac[ae + 2] ==
                                                                  'R' ||
                                                              ac[ae + 2] ==
                                                                  'r')
                                                     {
-                                                        br = Convert.ToInt16(
+                                                        RS232_Gerät_Nr = Convert.ToInt16(
                                                                 ac[ae + 4].ToString()) -
                                                             1;
-                                                        Messung_RS232_Gerät(br, bs);
+                                                        Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                     }
                                                     else if (ac[ae + 2] ==
                                                                  'Q' ||
@@ -2563,20 +2559,20 @@ namespace USB_Schaltmatrix
                                                 if (ac[ae + 2] == 'R' ||
                                                     ac[ae + 2] == 'r')
                                                 {
-                                                    br = Convert.ToInt16(
+                                                    RS232_Gerät_Nr = Convert.ToInt16(
                                                             ac[ae + 4].ToString()) -
                                                         1;
-                                                    Messung_RS232_Gerät(br, bs);
+                                                    Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                 }
                                                 else if (ac[ae + 2] ==
                                                              'U' ||
                                                          ac[ae + 2] ==
                                                              'u')
                                                 {
-                                                    bq = Convert.ToInt16(
+                                                    USB_Gerät_Nr = Convert.ToInt16(
                                                             ac[ae + 4].ToString()) -
                                                         1;
-                                                    Messung_USB_Gerät(bq);
+                                                    Messung_USB_Gerät(USB_Gerät_Nr);
                                                 }
                                                 else if (ac[ae + 2] == 'Q' ||
                                                          ac[ae + 2] ==
@@ -2794,12 +2790,12 @@ namespace USB_Schaltmatrix
                                                     // missing because no label field was given, there is
                                                     // no jump.
                                                     for (ca = 0;
-                                                         o.Length > ca;
+                                                         LabelName.Length > ca;
                                                          ca++)
                                                     {
-                                                        if (o[ca] == bu)
+                                                        if (LabelName[ca] == Sprungziel)
                                                         {
-                                                            i = p[ca];
+                                                            i = LabelZeile[ca];
                                                         }
                                                     }
 
@@ -2834,20 +2830,20 @@ namespace USB_Schaltmatrix
                                                 if (ac[ae + 2] == 'R' ||
                                                     ac[ae + 2] == 'r')
                                                 {
-                                                    br = Convert.ToInt16(
+                                                    RS232_Gerät_Nr = Convert.ToInt16(
                                                             ac[ae + 4].ToString()) -
                                                         1;
-                                                    Messung_RS232_Gerät(br, bs);
+                                                    Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                 }
                                                 else if (ac[ae + 2] ==
                                                              'U' ||
                                                          ac[ae + 2] ==
                                                              'u')
                                                 {
-                                                    bq = Convert.ToInt16(
+                                                    USB_Gerät_Nr = Convert.ToInt16(
                                                             ac[ae + 4].ToString()) -
                                                         1;
-                                                    Messung_USB_Gerät(bq);
+                                                    Messung_USB_Gerät(USB_Gerät_Nr);
                                                 }
                                                 else if (ac[ae + 2] == 'Q' ||
                                                          ac[ae + 2] ==
@@ -3058,12 +3054,12 @@ namespace USB_Schaltmatrix
                                                     // On a pass in g mode only the jump is made. The
                                                     // pass display is not updated for this reading.
                                                     for (cb = 0;
-                                                         o.Length > cb;
+                                                         LabelName.Length > cb;
                                                          cb++)
                                                     {
-                                                        if (o[cb] == bu)
+                                                        if (LabelName[cb] == Sprungziel)
                                                         {
-                                                            i = p[cb];
+                                                            i = LabelZeile[cb];
                                                         }
                                                     }
                                                 }
@@ -3114,7 +3110,7 @@ namespace USB_Schaltmatrix
                                                 "Messgerätes (USB, RS232) oder die GPIB-Adresse (1-F)!",
                                                 "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
 
-                                    // ac is the M line; e[i] may already be the jump target of f/g.
+                                    // ac is the M line; Prüfprogramm_Zeile[i] may already be the jump target of f/g.
                                     ae = ac.Length;
                                 }
                                 else
@@ -3127,7 +3123,7 @@ namespace USB_Schaltmatrix
                                         = "Messwert bitte eingeben!";
                                     textBox_Messwert.ReadOnly = false;
                                     textBox_Messwert.Focus();
-                                    cc = e[i].Substring(ae + 6);
+                                    cc = Prüfprogramm_Zeile[i].Substring(ae + 6);
                                     cd = cc.Split(
                                         ' '
                                     );
@@ -3142,7 +3138,7 @@ namespace USB_Schaltmatrix
                                                 Convert.ToChar(
                                                     cd[4]);
                                             Form_Messmodul.Messen.Messfaktor = 1.0;
-                                            bu = null;
+                                            Sprungziel = null;
                                         }
                                         else if (cd.Length == 6)
                                         {
@@ -3161,7 +3157,7 @@ namespace USB_Schaltmatrix
                                                         cd[4].Replace(
                                                             '.',
                                                             ','));
-                                                bu = null;
+                                                Sprungziel = null;
                                             }
                                             else if ("f" ==
                                                          cd[4].ToLower() ||
@@ -3173,7 +3169,7 @@ namespace USB_Schaltmatrix
                                                     Convert.ToChar(
                                                         cd[4]);
                                                 Form_Messmodul.Messen.Messfaktor = 1.0;
-                                                bu = cd[5];
+                                                Sprungziel = cd[5];
                                             }
                                             else
                                             {
@@ -3191,7 +3187,7 @@ namespace USB_Schaltmatrix
                                                     cd[4].Replace(
                                                         '.',
                                                         ','));
-                                            bu = cd[6];
+                                            Sprungziel = cd[6];
                                         }
 
                                         Form_Messmodul.Messen.SollwertMin = Convert.ToDouble(
@@ -3351,13 +3347,13 @@ namespace USB_Schaltmatrix
                                                 Form_Messmodul.Messen.Messart);
                                         Debug_Form_Messmodul
                                             .Debug_Ausgabe_Zeile(
-                                                "Sprungziel:\t" + bu);
+                                                "Sprungziel:\t" + Sprungziel);
                                         Debug_Form_Messmodul
                                             .Debug_Ausgabe_Zeile(
                                                 "Messwert:\t\t" +
                                                 Form_Messmodul.Messen.Messwert);
                                         Messwert_formatieren();
-                                        ae = e[i].Length;
+                                        ae = Prüfprogramm_Zeile[i].Length;
                                         if (Form_Messmodul.Messen.Messwert >=
                                                 Form_Messmodul.Messen.SollwertMin &
                                             (Form_Messmodul.Messen.Messwert <=
@@ -3373,12 +3369,12 @@ namespace USB_Schaltmatrix
                                                 'G' == Form_Messmodul.Messen.Messart)
                                             {
                                                 for (cg = 0;
-                                                     o.Length > cg;
+                                                     LabelName.Length > cg;
                                                      cg++)
                                                 {
-                                                    if (o[cg] == bu)
+                                                    if (LabelName[cg] == Sprungziel)
                                                     {
-                                                        i = p[cg];
+                                                        i = LabelZeile[cg];
                                                         break;
                                                     }
                                                 }
@@ -3401,12 +3397,12 @@ namespace USB_Schaltmatrix
                                                         Form_Messmodul.Messen.Messart)
                                                 {
                                                     for (ch = 0;
-                                                         o.Length > ch;
+                                                         LabelName.Length > ch;
                                                          ch++)
                                                     {
-                                                        if (o[ch] == bu)
+                                                        if (LabelName[ch] == Sprungziel)
                                                         {
-                                                            i = p[ch];
+                                                            i = LabelZeile[ch];
                                                             break;
                                                         }
                                                     }
@@ -3438,12 +3434,12 @@ namespace USB_Schaltmatrix
                                                         Form_Messmodul.Messen.Messart)
                                                 {
                                                     for (ci = 0;
-                                                         o.Length > ci;
+                                                         LabelName.Length > ci;
                                                          ci++)
                                                     {
-                                                        if (o[ci] == bu)
+                                                        if (LabelName[ci] == Sprungziel)
                                                         {
-                                                            i = p[ci];
+                                                            i = LabelZeile[ci];
                                                             break;
                                                         }
                                                     }
@@ -3490,7 +3486,7 @@ namespace USB_Schaltmatrix
                                                 Form_Messmodul.Messen.Messart);
                                         Debug_Form_Messmodul
                                             .Debug_Ausgabe_Zeile(
-                                                "Sprungziel:\t" + bu);
+                                                "Sprungziel:\t" + Sprungziel);
                                         Debug_Form_Messmodul
                                             .Debug_Ausgabe_Zeile(
                                                 "Messwert:\t\t" +
@@ -3515,92 +3511,92 @@ namespace USB_Schaltmatrix
                         else if (ac[ae] == 'H' ||
                                  ac[ae] == 'h')
                         {
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (ac[ae] == 'A' ||
                                  ac[ae] == 'a')
                         {
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('$' == ac[ae])
                         {
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('+' == ac[ae])
                         {
                             BringToFront();
-                            textBox_HinweisMessung.Text = e[i].Substring(
+                            textBox_HinweisMessung.Text = Prüfprogramm_Zeile[i].Substring(
                                 ae + 1
                             );
                             Form_Messmodul.Messen.MesshinweisEingeblendet = true;
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('%' == ac[ae])
                         {
                             MessageBox.Show(
-                                e[i].Substring(
+                                Prüfprogramm_Zeile[i].Substring(
                                     2), "Benutzer-Hinweis", MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if ('P' == ac[ae] ||
                                  'p' == ac[ae])
                         {
-                            cj = e[i].Substring(
+                            Programmname = Prüfprogramm_Zeile[i].Substring(
                                 2
                             );
-                            ck = new System.Diagnostics.Process();
-                            ck.StartInfo.FileName = cj;
-                            ck.Start();
+                            Prozess = new System.Diagnostics.Process();
+                            Prozess.StartInfo.FileName = Programmname;
+                            Prozess.Start();
                             do
                             {
                             } while (CheckIfAProcessIsRunning(
-                                         ck.ProcessName));
-                            ck.Dispose();
+                                         Prozess.ProcessName));
+                            Prozess.Dispose();
 
                             BringToFront();
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (e[i].ToLower().StartsWith("do "))
+                        else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("do "))
                         {
-                            cl = -1;
+                            BlockNr = -1;
                             for (cm = 0;
-                                 u.Length > cm;
+                                 EndName.Length > cm;
                                  cm++)
                             {
-                                if (u[cm].ToLower() ==
-                                    e[i].Substring(
+                                if (EndName[cm].ToLower() ==
+                                    Prüfprogramm_Zeile[i].Substring(
                                         2
                                     ).ToLower().Trim())
                                 {
-                                    cl = cm;
+                                    BlockNr = cm;
                                     break;
                                 }
 
-                                cl = -1;
+                                BlockNr = -1;
                             }
 
                             // Blockmode 1 asks the operator for each block. Answering No jumps to
                             // the END line, and the next pass continues after it.
                             if (1 ==
                                     Program.Blockmode &
-                                    cl > -1)
+                                    BlockNr > -1)
                             {
                                 if (MessageBox.Show(
                                         "DO-Block Nr " +
-                                        cl +
+                                        BlockNr +
                                         "ausführen?",
                                         "Blockausführung DO..END",
                                         MessageBoxButtons.YesNo) ==
                                     DialogResult.No)
                                 {
-                                    i = v[cl];
-                                    cl = -1;
+                                    i = EndZeile[BlockNr];
+                                    BlockNr = -1;
                                 }
                             }
                             else if (Form_Messmodul.Messen.
                                          PRF_Startparameter != null &
-                                     cl > -1)
+                                     BlockNr > -1)
                             {
                                 cn = ' ';
                                 foreach (char c
@@ -3610,7 +3606,7 @@ namespace USB_Schaltmatrix
                                 {
                                     cn = c;
                                     if (Convert.ToString(cn).ToLower() ==
-                                        e[i].Substring(
+                                        Prüfprogramm_Zeile[i].Substring(
                                             2
                                         ).ToLower().Trim())
                                     {
@@ -3619,19 +3615,19 @@ namespace USB_Schaltmatrix
                                             MessageBox.Show(
                                                 "BLOCK NR " +
                                                 Convert.ToString(
-                                                    cl) + " WIRD AUSGEFÜHRT" +
-                                                "\r\n\n" + "DoName = " + r[cl] +
+                                                    BlockNr) + " WIRD AUSGEFÜHRT" +
+                                                "\r\n\n" + "DoName = " + DoName[BlockNr] +
                                                 "\r\n" + "DoNr = " +
-                                                Convert.ToString(cl) +
+                                                Convert.ToString(BlockNr) +
                                                 "DoZeile = " +
                                                 Convert.ToString(
-                                                    s[cl]) +
+                                                    DoZeile[BlockNr]) +
                                                 "\r\n" + "..." +
-                                                "\r\n" + "EndName = " + u[cl] +
+                                                "\r\n" + "EndName = " + EndName[BlockNr] +
                                                 "\r\n" + "EndNr = " +
-                                                Convert.ToString(cl) +
+                                                Convert.ToString(BlockNr) +
                                                 "\r\n" + "EndZeile = " +
-                                                Convert.ToString(v[cl])
+                                                Convert.ToString(EndZeile[BlockNr])
                                             );
                                         }
 
@@ -3641,7 +3637,7 @@ namespace USB_Schaltmatrix
 
                                 // No character of the parameter names the block: skip it.
                                 if (Convert.ToString(cn).ToLower() !=
-                                    e[i].Substring(
+                                    Prüfprogramm_Zeile[i].Substring(
                                         2
                                     ).ToLower().Trim())
                                 {
@@ -3650,43 +3646,43 @@ namespace USB_Schaltmatrix
                                         MessageBox.Show(
                                             "BLOCK NR " +
                                             Convert.ToString(
-                                                cl) + " WIRD ÜBERSPRUNGEN" +
-                                            "\r\n\n" + "DoName = " + r[cl] +
+                                                BlockNr) + " WIRD ÜBERSPRUNGEN" +
+                                            "\r\n\n" + "DoName = " + DoName[BlockNr] +
                                             "\r\n" + "DoNr = " +
-                                            Convert.ToString(cl) +
+                                            Convert.ToString(BlockNr) +
                                             "DoZeile = " +
                                             Convert.ToString(
-                                                s[cl]) +
+                                                DoZeile[BlockNr]) +
                                             "\r\n" + "..." +
-                                            "\r\n" + "EndName = " + u[cl] +
+                                            "\r\n" + "EndName = " + EndName[BlockNr] +
                                             "\r\n" + "EndNr = " +
-                                            Convert.ToString(cl) +
+                                            Convert.ToString(BlockNr) +
                                             "\r\n" + "EndZeile = " +
-                                            Convert.ToString(v[cl])
+                                            Convert.ToString(EndZeile[BlockNr])
                                         );
                                     }
 
-                                    i = v[cl];
-                                    cl = -1;
+                                    i = EndZeile[BlockNr];
+                                    BlockNr = -1;
                                 }
                             }
-                            else if (cl > -1)
+                            else if (BlockNr > -1)
                             {
                                 MessageBox.Show(
                                     "Startparameter nicht vorhanden --> Block wird übersprungen!\r\n\nWeiter gehts in Zeile " +
                                     Convert.ToString(
-                                        v[cl]));
-                                i = v[cl];
+                                        EndZeile[BlockNr]));
+                                i = EndZeile[BlockNr];
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (ac[ae] == 'E' ||
                                  ac[ae] == 'e')
                         {
                             if (':' == ac[ae + 1])
                             {
-                                Form_Messmodul.Messen.Messeinheit = e[i].Substring(
+                                Form_Messmodul.Messen.Messeinheit = Prüfprogramm_Zeile[i].Substring(
                                     ae + 2
                                 );
                                 if (1 ==
@@ -3698,8 +3694,8 @@ namespace USB_Schaltmatrix
 
                                 textBox_Messeinheit.Text = Form_Messmodul.Messen.Messeinheit;
                             }
-                            else if (!e[i].ToLower().StartsWith("end if") &&
-                                     !e[i].ToLower().StartsWith(
+                            else if (!Prüfprogramm_Zeile[i].ToLower().StartsWith("end if") &&
+                                     !Prüfprogramm_Zeile[i].ToLower().StartsWith(
                                          "end"))
                             {
                                 MessageBox.Show(
@@ -3710,28 +3706,28 @@ namespace USB_Schaltmatrix
                                     "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (e[i].ToLower().StartsWith("winwait"))
+                        else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("winwait"))
                         {
-                            co = e[i].Substring(
+                            Wartefenster_Titel = Prüfprogramm_Zeile[i].Substring(
                                 8
                             ).Trim();
-                            cp = FindWindow(
-                                null, co);
-                            if (0 == cp)
+                            Wartefenster = FindWindow(
+                                null, Wartefenster_Titel);
+                            if (0 == Wartefenster)
                             {
                                 MessageBox.Show(
-                                    "Fenster\r\n\n" + co +
+                                    "Fenster\r\n\n" + Wartefenster_Titel +
                                     "\r\n\nnicht vorhanden!");
                             }
                             else if (0 ==
                                      SwitchToThisWindow(
-                                         cp,
+                                         Wartefenster,
                                          true))
                             {
                                 MessageBox.Show(
-                                    "SwitchToThisWindow(" + cp +
+                                    "SwitchToThisWindow(" + Wartefenster +
                                     ", true)", "FEHLER");
                             }
                             else
@@ -3748,46 +3744,46 @@ namespace USB_Schaltmatrix
 
                                 do
                                 {
-                                } while (cp == GetForegroundWindow());
+                                } while (Wartefenster == GetForegroundWindow());
                             }
 
                             BringToFront();
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (e[i].ToLower().StartsWith("win"))
+                        else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("win"))
                         {
-                            cq = e[i].Substring(
+                            Fenstertitel = Prüfprogramm_Zeile[i].Substring(
                                 4
                             ).Trim();
-                            cr = FindWindow(
-                                null, cq);
-                            if (0 == cr)
+                            Fenster = FindWindow(
+                                null, Fenstertitel);
+                            if (0 == Fenster)
                             {
                                 MessageBox.Show(
-                                    "Fenster\r\n\n" + cq +
+                                    "Fenster\r\n\n" + Fenstertitel +
                                     "\r\n\nnicht vorhanden!");
                             }
                             else if (0 ==
                                      SwitchToThisWindow(
-                                         cr,
+                                         Fenster,
                                          true))
                             {
                                 MessageBox.Show(
-                                    "SwitchToThisWindow(" + cr +
+                                    "SwitchToThisWindow(" + Fenster +
                                     ", true)", "FEHLER");
                             }
 
                             BringToFront();
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (e[i].ToLower().StartsWith("sendkeys"))
+                        else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("sendkeys"))
                         {
-                            cs = e[i].Substring(
+                            Tasten = Prüfprogramm_Zeile[i].Substring(
                                 9
                             ).TrimEnd();
                             try
                             {
-                                SendKeys.Send(cs);
+                                SendKeys.Send(Tasten);
                             }
                             catch (SystemException ct)
                             {
@@ -3795,7 +3791,7 @@ namespace USB_Schaltmatrix
                                     ct.Message, "Befehl SendKeys");
                             }
 
-                            ae = e[i].Length;
+                            ae = Prüfprogramm_Zeile[i].Length;
                         }
 
                         // Moves past the handled command. For a command this ends the line,
@@ -3805,7 +3801,7 @@ namespace USB_Schaltmatrix
                         // the current line, while still writing the footer below.
                         if (Form_Messmodul.Messen.abbruch)
                         {
-                            i = (uint)(e.Length - 1);
+                            i = (uint)(Prüfprogramm_Zeile.Length - 1);
                         }
 
                         Application.DoEvents();
