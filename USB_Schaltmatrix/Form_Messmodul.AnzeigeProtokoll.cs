@@ -184,8 +184,8 @@ namespace USB_Schaltmatrix
                 prüfMax = String.Format("{0,11}", textBox_Sollwert_Max.Text);
                 String mess = String.Format("{0,11}", textBox_Messwert.Text);
                 // The tolerance check includes both limits, so a value exactly at SollwertMin or
-                // SollwertMax counts as good. This is the same inclusive rule as line 157, and the
-                // two together frame a failed line with marker lines above and below.
+                // SollwertMax counts as good. The check after the result line repeats this rule, and
+                // the two together frame a failed line with marker lines above and below.
                 if (!((Messen.Messwert >= Messen.SollwertMin) & (Messen.Messwert <= Messen.SollwertMax)))
                 {
                     sw.WriteLine();

@@ -1,9 +1,6 @@
 namespace USB_Schaltmatrix
 {
     using System;
-    using System.Drawing.Printing;
-    using System.IO.Ports;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using unimenu.LowLevel;
     using USB_Schaltmatrix_Bibliothek;

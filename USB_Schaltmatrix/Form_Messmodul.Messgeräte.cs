@@ -136,7 +136,7 @@ namespace USB_Schaltmatrix
                         case 0: if (USBInstrument1_VisaFormattedIO488.IO != null) { USBInstrument1_VisaFormattedIO488.WriteString(messString[0]); wait.s1(); Messen.Messwert = (double)USBInstrument1_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
                         case 1: if (USBInstrument2_VisaFormattedIO488.IO != null) { USBInstrument2_VisaFormattedIO488.WriteString(messString[1]); wait.s1(); Messen.Messwert = (double)USBInstrument2_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
                         case 2: if (USBInstrument3_VisaFormattedIO488.IO != null) { USBInstrument3_VisaFormattedIO488.WriteString(messString[2]); wait.s1(); Messen.Messwert = (double)USBInstrument3_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
-                        case 3: if (USBInstrument4_VisaFormattedIO488.IO != null) { USBInstrument4_VisaFormattedIO488.WriteString(messString[3]); wait.s1();; Messen.Messwert = (double)USBInstrument4_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
+                        case 3: if (USBInstrument4_VisaFormattedIO488.IO != null) { USBInstrument4_VisaFormattedIO488.WriteString(messString[3]); wait.s1(); Messen.Messwert = (double)USBInstrument4_VisaFormattedIO488.ReadNumber(IEEEASCIIType.ASCIIType_R8) * Messen.Messfaktor; } break;
                     }
                 }
                 catch (Exception ex)
