@@ -43,7 +43,7 @@ namespace USB_Schaltmatrix
             }
             catch (SystemException exception)
             {
-                MessageBox.Show(string.Concat(new object[] { "e_cfg.HelpLink", exception.HelpLink, "\r\ne_cfg.Message", exception.Message, "\r\ne_cfg.Source", exception.Source, "\r\ne_cfg.StackTrace", exception.StackTrace, "\r\n" }), "Form_Messmodul System.cfg einlesen");
+                MessageBox.Show("e_cfg.HelpLink" + exception.HelpLink + "\r\ne_cfg.Message" + exception.Message + "\r\ne_cfg.Source" + exception.Source + "\r\ne_cfg.StackTrace" + exception.StackTrace + "\r\n", "Form_Messmodul System.cfg einlesen");
             }
             // When the hardware flag is false, the supply is switched off, zeroed and switched on
             // again, with a one-second wait between steps. The order keeps the zeroing from being
@@ -93,7 +93,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception2.Message, "\r\nSource: ", exception2.Source, "\r\nGetBaseException() = ", exception2.GetBaseException() }), "USB Messgerät 1 öffnen");
+                            MessageBox.Show("Message: " + exception2.Message + "\r\nSource: " + exception2.Source + "\r\nGetBaseException() = " + exception2.GetBaseException(), "USB Messgerät 1 öffnen");
                         }
                         // A session that opened but did not answer is closed. A null IO marks
                         // this instrument as not opened. Later code that talks to this instrument
@@ -115,7 +115,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception3.Message, "\r\nSource: ", exception3.Source, "\r\nGetBaseException() = ", exception3.GetBaseException() }), "USB Messgerät 2 öffnen");
+                            MessageBox.Show("Message: " + exception3.Message + "\r\nSource: " + exception3.Source + "\r\nGetBaseException() = " + exception3.GetBaseException(), "USB Messgerät 2 öffnen");
                         }
                         this.USBInstrument2_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument2_VisaFormattedIO488.IO = null;
@@ -134,7 +134,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception4.Message, "\r\nSource: ", exception4.Source, "\r\nGetBaseException() = ", exception4.GetBaseException() }), "USB Messgerät 3 öffnen");
+                            MessageBox.Show("Message: " + exception4.Message + "\r\nSource: " + exception4.Source + "\r\nGetBaseException() = " + exception4.GetBaseException(), "USB Messgerät 3 öffnen");
                         }
                         this.USBInstrument3_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument3_VisaFormattedIO488.IO = null;
@@ -153,7 +153,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception5.Message, "\r\nSource: ", exception5.Source, "\r\nGetBaseException() = ", exception5.GetBaseException() }), "USB Messgerät 4 öffnen");
+                            MessageBox.Show("Message: " + exception5.Message + "\r\nSource: " + exception5.Source + "\r\nGetBaseException() = " + exception5.GetBaseException(), "USB Messgerät 4 öffnen");
                         }
                         this.USBInstrument4_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument4_VisaFormattedIO488.IO = null;
@@ -188,7 +188,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception6.Message, "\r\nSource: ", exception6.Source, "\r\nGetBaseException() = ", exception6.GetBaseException() }), "RS232 Messgerät 1 öffnen");
+                            MessageBox.Show("Message: " + exception6.Message + "\r\nSource: " + exception6.Source + "\r\nGetBaseException() = " + exception6.GetBaseException(), "RS232 Messgerät 1 öffnen");
                         }
                         this.ASRLInstrument1_VisaFormattedIO488.IO = null;
                     }
@@ -335,7 +335,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception8.Message, "\r\nSource: ", exception8.Source, "\r\nGetBaseException() = ", exception8.GetBaseException() }), "RS232 Messgerät 2 öffnen");
+                            MessageBox.Show("Message: " + exception8.Message + "\r\nSource: " + exception8.Source + "\r\nGetBaseException() = " + exception8.GetBaseException(), "RS232 Messgerät 2 öffnen");
                         }
                         this.ASRLInstrument2_VisaFormattedIO488.IO = null;
                     }
@@ -440,7 +440,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception10.Message, "\r\nSource: ", exception10.Source, "\r\nGetBaseException() = ", exception10.GetBaseException() }), "RS232 Messgerät 3 öffnen");
+                            MessageBox.Show("Message: " + exception10.Message + "\r\nSource: " + exception10.Source + "\r\nGetBaseException() = " + exception10.GetBaseException(), "RS232 Messgerät 3 öffnen");
                         }
                         this.ASRLInstrument3_VisaFormattedIO488.IO = null;
                     }
@@ -545,7 +545,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show(string.Concat(new object[] { "Message: ", exception12.Message, "\r\nSource: ", exception12.Source, "\r\nGetBaseException() = ", exception12.GetBaseException() }), "RS232 Messgerät 4 öffnen");
+                            MessageBox.Show("Message: " + exception12.Message + "\r\nSource: " + exception12.Source + "\r\nGetBaseException() = " + exception12.GetBaseException(), "RS232 Messgerät 4 öffnen");
                         }
                         this.ASRLInstrument4_VisaFormattedIO488.IO = null;
                     }
