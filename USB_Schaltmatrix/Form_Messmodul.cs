@@ -79,45 +79,45 @@ namespace USB_Schaltmatrix
             int EndNr;
             uint x;
             string Auflistung;
-            uint aa;
-            uint ab;
-            char[] ac;
-            System.IO.StringReader ad;
-            int ae;
+            uint LabelNr_Auflistung;
+            uint BlockNr_Auflistung;
+            char[] Zeichen;
+            System.IO.StringReader Zeilenleser;
+            int Position;
             string[] Befehlsteile;
             int Karte_Nr;
             string[] Relais_Liste;
             int Modul_Nr;
             int Karte_im_Modul;
-            byte al;
-            byte am;
-            byte an;
-            byte ao;
-            byte ap;
-            byte aq;
-            byte ar;
-            byte @as;
-            string[] at;
-            int au;
-            string[] av;
-            string aw;
-            int ax;
-            int az;
-            int ba;
-            int bb;
+            byte StatusGruppe1h;
+            byte StatusGruppe1l;
+            byte StatusGruppe2h;
+            byte StatusGruppe2l;
+            byte StatusGruppe3h;
+            byte StatusGruppe3l;
+            byte StatusGruppe4h;
+            byte StatusGruppe4l;
+            string[] LowLevel_Befehlsteile;
+            int LowLevel_Karte_Nr;
+            string[] LowLevel_Relais_Liste;
+            string LowLevel_Relais_Text;
+            int LowLevel_Relais_Index;
+            int Byte_0bis7;
+            int Byte_8bis15;
+            int Byte_16bis23;
             string Wartezeit;
-            int bd;
+            int Wartezeit_Zeichen_Nr;
             int Gerät_Nr;
             char Kanalzeichen;
             string Wert;
-            int bi;
-            int bj;
-            int bk;
-            int bl;
+            int Zehntelwert_Gruppe1;
+            int Zehntelwert_Gruppe2;
+            int Init_USB_Gerät_Nr;
+            int Init_RS232_Gerät_Nr;
             int GPIB_Adresse;
             string Sprungmarke;
-            int bo;
-            int bp;
+            int LabelNr_Sprungziel;
+            int LabelNr_Sprungmarke;
             int USB_Gerät_Nr;
             int RS232_Gerät_Nr;
             int Kanal;
@@ -126,21 +126,21 @@ namespace USB_Schaltmatrix
             int Parameter_Start;
             string mess;
             string[] MessParameter;
-            int by;
-            double bz;
-            int ca;
-            int cb;
-            string cc;
-            string[] cd;
-            double ce;
-            int cg;
-            int ch;
-            int ci;
+            int Parameter_Nr;
+            double Tauschwert;
+            int LabelNr_Fehlermessung;
+            int LabelNr_Gutmessung;
+            string Sim_mess;
+            string[] Sim_MessParameter;
+            double Sim_Tauschwert;
+            int LabelNr_Sim_Gut;
+            int LabelNr_Sim_Unter;
+            int LabelNr_Sim_Über;
             string Programmname;
             System.Diagnostics.Process Prozess;
             int BlockNr;
-            int cm;
-            char cn;
+            int EndName_Nr;
+            char Startparameter_Zeichen;
             string Wartefenster_Titel;
             int Wartefenster;
             string Fenstertitel;
@@ -152,17 +152,17 @@ namespace USB_Schaltmatrix
                 // work with indexes into this array, so the file must not change during a run.
                 Prüfprogramm_Zeile = System.IO.File.ReadAllLines(PRF_Dateiname, System.Text.Encoding.UTF8);
             }
-            catch (SystemException m)
+            catch (SystemException ex)
             {
                 MessageBox.Show(
                     "e_prf.HelpLink" +
-                    m.HelpLink +
+                    ex.HelpLink +
                     "\r\ne_prf.Message" +
-                    m.Message +
+                    ex.Message +
                     "\r\ne_prf.Source" +
-                    m.Source +
+                    ex.Source +
                     "\r\ne_prf.StackTrace" +
-                    m.StackTrace +
+                    ex.StackTrace +
                     "\r\n", "Form_Messmodul System.cfg einlesen");
                 // Without a program nothing runs: back to the start view, as at the end of a run.
                 Form_Messmodul_Shown(null, null);
@@ -233,10 +233,10 @@ namespace USB_Schaltmatrix
                         LabelNr++;
                     }
                 }
-                catch (SystemException y)
+                catch (SystemException ex)
                 {
                     MessageBox.Show("sysEx.Message: " +
-                        y.Message + "\r\nsysEx.Source: " + y.Source + "\r\nsysEx.BaseException: " + y.GetBaseException() + "\r\nsysEx.InnerException: " + y.InnerException + "\r\nsysEx.TargetSite: " + y.TargetSite + "\r\nsysEx.StackTrace: " + y.StackTrace + "\r\n", "Form_Messmodul System.cfg einlesen");
+                        ex.Message + "\r\nsysEx.Source: " + ex.Source + "\r\nsysEx.BaseException: " + ex.GetBaseException() + "\r\nsysEx.InnerException: " + ex.InnerException + "\r\nsysEx.TargetSite: " + ex.TargetSite + "\r\nsysEx.StackTrace: " + ex.StackTrace + "\r\n", "Form_Messmodul System.cfg einlesen");
                 }
 
                 if (Prüfprogramm_Zeile[x].Trim().ToLower().StartsWith("do"))
@@ -273,21 +273,21 @@ namespace USB_Schaltmatrix
                 // resolved to. It lists DO/END by equal position, which is the same pairing the
                 // executor uses. DOs without an END of the same position are not listed.
                 Auflistung = "VORHANDENE LABELS\n";
-                for (aa = 0;
-                    LabelZeile.Length > (int)aa;
-                    aa++)
+                for (LabelNr_Auflistung = 0;
+                    LabelZeile.Length > (int)LabelNr_Auflistung;
+                    LabelNr_Auflistung++)
                 {
-                    Auflistung = Auflistung + "\r\nZeile " + Convert.ToString(LabelZeile[aa]) + " - LABEL " + LabelName[aa];
+                    Auflistung = Auflistung + "\r\nZeile " + Convert.ToString(LabelZeile[LabelNr_Auflistung]) + " - LABEL " + LabelName[LabelNr_Auflistung];
                 }
 
                 Auflistung += "\r\n\nDO . . . END\n";
-                for (ab = 0;
-                    DoName.Length > (int)ab && EndName.Length > (int)ab;
-                    ab++)
+                for (BlockNr_Auflistung = 0;
+                    DoName.Length > (int)BlockNr_Auflistung && EndName.Length > (int)BlockNr_Auflistung;
+                    BlockNr_Auflistung++)
                 {
-                    Auflistung = Auflistung + "\r\n(Zeile " + Convert.ToString(DoZeile[ab]) +
-                        " DO " + DoName[ab] + " . . . END " + EndName[ab] + " (Zeile " +
-                        Convert.ToString(EndZeile[ab]) + ")";
+                    Auflistung = Auflistung + "\r\n(Zeile " + Convert.ToString(DoZeile[BlockNr_Auflistung]) +
+                        " DO " + DoName[BlockNr_Auflistung] + " . . . END " + EndName[BlockNr_Auflistung] + " (Zeile " +
+                        Convert.ToString(EndZeile[BlockNr_Auflistung]) + ")";
                 }
 
                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile(Auflistung);
@@ -311,21 +311,21 @@ namespace USB_Schaltmatrix
                 i++;
                 label_Zeile.Text = i.ToString();
                 // The buffer is one character longer than the line, so its last slot stays '\0'.
-                // This lets lookahead such as ac[ae + 1] on a one-character command read the
+                // This lets lookahead such as Zeichen[Position + 1] on a one-character command read the
                 // terminator instead of running past the array.
-                ac = new char[Prüfprogramm_Zeile[i].Length + 1];
-                ad = new System.IO.StringReader(Prüfprogramm_Zeile[i]);
-                ad.Read(ac, 0, Prüfprogramm_Zeile[i].Length);
-                // ae is the scan position within the line. Characters that match no command are
+                Zeichen = new char[Prüfprogramm_Zeile[i].Length + 1];
+                Zeilenleser = new System.IO.StringReader(Prüfprogramm_Zeile[i]);
+                Zeilenleser.Read(Zeichen, 0, Prüfprogramm_Zeile[i].Length);
+                // Position is the scan position within the line. Characters that match no command are
                 // stepped over one at a time, so leading spaces are skipped before the command
                 // letter is found.
-                ae = 0;
+                Position = 0;
                 if ((int)i > 1)
                 {
-                    // Every recognised command sets ae to the line length, and the ae++ at the
-                    // bottom then pushes it past ac.Length. So each line executes at most one
+                    // Every recognised command sets Position to the line length, and the Position++ at the
+                    // bottom then pushes it past Zeichen.Length. So each line executes at most one
                     // command.
-                    while (ae < ac.Length)
+                    while (Position < Zeichen.Length)
                     {
                         // The value and limit displays are cleared for every character scanned,
                         // not just for every command, so a previous step's values never stay
@@ -339,9 +339,9 @@ namespace USB_Schaltmatrix
                         textBox_Messwert.ForeColor = Color.Lime;
                         // Runmode 1 is single-command mode: every non-empty line asks for
                         // confirmation once, at its first character, before it runs. The check
-                        // "ac.Length > 1" skips empty lines, which have only the terminator slot.
+                        // "Zeichen.Length > 1" skips empty lines, which have only the terminator slot.
                         if (1 == Program.Runmode &
-                            ac.Length > 1 & 0 == ae)
+                            Zeichen.Length > 1 & 0 == Position)
                         {
                             MessageBox.Show(
                             "Ausführung der Befehlszeile\r\n\r\n" +
@@ -351,15 +351,15 @@ namespace USB_Schaltmatrix
                         // R:n=a b c sets relay card n so that exactly relays a, b, c are closed.
                         // "R:n=0" opens them all. The previous state is kept in
                         // arr_StatusALT_KarteNr before the new one is built.
-                        if (ac[ae] == 'R' ||
-                            ac[ae] == 'r')
+                        if (Zeichen[Position] == 'R' ||
+                            Zeichen[Position] == 'r')
                         {
                             // There are two hardware paths. With TestsystemHardware the cards are
                             // driven through the Relais module in groups of three. Otherwise they
                             // are driven through LowLevel.WR, byte by byte.
                             if (Konfiguration.TestsystemHardware)
                             {
-                                if (':' == ac[ae + 1])
+                                if (':' == Zeichen[Position + 1])
                                 {
                                     Befehlsteile = Prüfprogramm_Zeile[i].Split(
                                         '='
@@ -469,14 +469,14 @@ namespace USB_Schaltmatrix
                                     // The simulation display below is updated in both cases.
                                     if (!Konfiguration.Simulationsmodus_uMatrix[Modul_Nr])
                                     {
-                                        al = 0;
-                                        am = 0;
-                                        an = 0;
-                                        ao = 0;
-                                        ap = 0;
-                                        aq = 0;
-                                        ar = 0;
-                                        @as = 0;
+                                        StatusGruppe1h = 0;
+                                        StatusGruppe1l = 0;
+                                        StatusGruppe2h = 0;
+                                        StatusGruppe2l = 0;
+                                        StatusGruppe3h = 0;
+                                        StatusGruppe3l = 0;
+                                        StatusGruppe4h = 0;
+                                        StatusGruppe4l = 0;
                                         // The three 20-bit card states of a module are packed
                                         // across four 16-bit ports (1, 2, 4, 8). Port 1 holds card
                                         // 1 bits 0-15. Port 2 holds card 1 bits 16-19 in its low
@@ -489,20 +489,20 @@ namespace USB_Schaltmatrix
                                         {
                                             case 1:
                                                 // Card 1 of the module: port 1 takes bits 0-15
-                                                // directly. For example, state 0x12345 gives am =
-                                                // 0x45 and al = 0x23. The remaining nibble 0x1 goes
+                                                // directly. For example, state 0x12345 gives StatusGruppe1l =
+                                                // 0x45 and StatusGruppe1h = 0x23. The remaining nibble 0x1 goes
                                                 // into port 2 together with the low 12 bits of card
                                                 // 2, shifted up by 4.
-                                                am = (byte)(arr_StatusNEU_KarteNr[Karte_Nr - 1] &
+                                                StatusGruppe1l = (byte)(arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                     255);
-                                                al = (byte)((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
+                                                StatusGruppe1h = (byte)((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                      65280) / 256);
-                                                ao = (byte)((
+                                                StatusGruppe2l = (byte)((
                                                          ((arr_StatusNEU_KarteNr[Karte_Nr - 1] & 983040) / 65536)
                                                           +
                                                          ((arr_StatusNEU_KarteNr[Karte_Nr] & 4095) * 16)) &
                                                     255);
-                                                an = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
+                                                StatusGruppe2h = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                      983040) /
                                                           65536 +
                                                           ((arr_StatusNEU_KarteNr[
@@ -514,25 +514,25 @@ namespace USB_Schaltmatrix
                                                 // path that writes two ports.
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)Modul_Nr, 1, al, am);
+                                                        byte)Modul_Nr, 1, StatusGruppe1h, StatusGruppe1l);
                                                 wait.ms1();
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)Modul_Nr, 2, an, ao);
+                                                        byte)Modul_Nr, 2, StatusGruppe2h, StatusGruppe2l);
                                                 break;
 
                                             // Card 2 of the module touches port 2 (shared with
                                             // card 1) and port 4 (shared with card 3), so both
                                             // neighbours' states are read here.
                                             case 2:
-                                                ao = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
+                                                StatusGruppe2l = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                       983040) /
                                                            65536 +
                                                            ((arr_StatusNEU_KarteNr[
                                                                Karte_Nr -
                                                              1] & 4095) * 16)) &
                                                        255);
-                                                an = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
+                                                StatusGruppe2h = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                      983040) /
                                                           65536 +
                                                           ((arr_StatusNEU_KarteNr[
@@ -542,13 +542,13 @@ namespace USB_Schaltmatrix
                                                 // Port 4 is card 2 bits 12-19, moved down to bits
                                                 // 0-7 by dividing by 4096, plus card 3 bits 0-7
                                                 // moved up to bits 8-15.
-                                                aq = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
+                                                StatusGruppe3l = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                       1044480) / 4096 +
                                                            ((arr_StatusNEU_KarteNr[
                                                                Karte_Nr] & 255) *
                                                             256)) &
                                                         255);
-                                                ap = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
+                                                StatusGruppe3h = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                      1044480) /
                                                           4096 +
                                                           ((arr_StatusNEU_KarteNr[
@@ -557,11 +557,11 @@ namespace USB_Schaltmatrix
                                                       65280) / 256);
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)Modul_Nr, 2, an, ao);
+                                                        byte)Modul_Nr, 2, StatusGruppe2h, StatusGruppe2l);
                                                 wait.ms1();
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)Modul_Nr, 4, ap, aq);
+                                                        byte)Modul_Nr, 4, StatusGruppe3h, StatusGruppe3l);
                                                 break;
 
                                             // Card 3 of the module: port 4 is shared with card 2.
@@ -569,14 +569,14 @@ namespace USB_Schaltmatrix
                                             // its high byte uses only its low nibble (mask 3840
                                             // after the shift).
                                             case 3:
-                                                aq = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
+                                                StatusGruppe3l = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                       1044480) / 4096 +
                                                            ((arr_StatusNEU_KarteNr[
                                                                Karte_Nr -
                                                              1] & 255) *
                                                             256)) &
                                                         255);
-                                                ap = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
+                                                StatusGruppe3h = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 2] &
                                                      1044480) /
                                                           4096 +
                                                           ((arr_StatusNEU_KarteNr[
@@ -584,19 +584,19 @@ namespace USB_Schaltmatrix
                                                             1] & 255) *
                                                            256)) &
                                                       65280) / 256);
-                                                @as = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
+                                                StatusGruppe4l = (byte)(((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                       1048320) / 256) &
                                                          255);
-                                                ar = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
+                                                StatusGruppe4h = (byte)((((arr_StatusNEU_KarteNr[Karte_Nr - 1] &
                                                        1048320) / 256) &
                                                        3840) / 256);
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)Modul_Nr, 4, ap, aq);
+                                                        byte)Modul_Nr, 4, StatusGruppe3h, StatusGruppe3l);
                                                 wait.ms1();
                                                 Relais.Karte_ansteuern(
                                                     (
-                                                        byte)Modul_Nr, 8, ar, @as);
+                                                        byte)Modul_Nr, 8, StatusGruppe4h, StatusGruppe4l);
                                                 break;
                                         }
                                     }
@@ -615,15 +615,15 @@ namespace USB_Schaltmatrix
                                 // Ends the line after an R command, including after a syntax
                                 // error, so the rest of the text is not scanned as further
                                 // commands.
-                                ae = Prüfprogramm_Zeile[i].Length;
+                                Position = Prüfprogramm_Zeile[i].Length;
                             }
-                            else if (':' == ac[ae + 1])
+                            else if (':' == Zeichen[Position + 1])
                             {
-                                at = Prüfprogramm_Zeile[i].Split(
+                                LowLevel_Befehlsteile = Prüfprogramm_Zeile[i].Split(
                                     '='
                                 );
-                                au = Convert.ToUInt16(
-                                    at[0].TrimEnd(
+                                LowLevel_Karte_Nr = Convert.ToUInt16(
+                                    LowLevel_Befehlsteile[0].TrimEnd(
                                         '='
                                     ).TrimStart(
                                         'R',
@@ -631,81 +631,81 @@ namespace USB_Schaltmatrix
                                         ':'
                                     )
                                 );
-                                av = at[1].Trim().Split(
+                                LowLevel_Relais_Liste = LowLevel_Befehlsteile[1].Trim().Split(
                                     ' '
                                 );
-                                aw = null;
-                                for (ax = 0;
-                                     av.Length > ax;
-                                     ax++)
+                                LowLevel_Relais_Text = null;
+                                for (LowLevel_Relais_Index = 0;
+                                     LowLevel_Relais_Liste.Length > LowLevel_Relais_Index;
+                                     LowLevel_Relais_Index++)
                                 {
-                                    aw = aw + av[ax] + " ";
+                                    LowLevel_Relais_Text = LowLevel_Relais_Text + LowLevel_Relais_Liste[LowLevel_Relais_Index] + " ";
                                 }
 
                                 // LowLevel path: the card state is written as three bytes.
                                 // Register 1 takes bits 0-7, register 3 takes bits 8-15, and
                                 // register 2 takes bits 16-23. For example, 0x0A0B0C gives 0x0C,
                                 // 0x0B and 0x0A.
-                                arr_StatusALT_KarteNr[au - 1] = arr_StatusNEU_KarteNr[au - 1];
-                                arr_StatusNEU_KarteNr[au - 1] = 0;
-                                if (at[1].Trim() != "0")
+                                arr_StatusALT_KarteNr[LowLevel_Karte_Nr - 1] = arr_StatusNEU_KarteNr[LowLevel_Karte_Nr - 1];
+                                arr_StatusNEU_KarteNr[LowLevel_Karte_Nr - 1] = 0;
+                                if (LowLevel_Befehlsteile[1].Trim() != "0")
                                 {
-                                    foreach (string Relais_Nr in av)
+                                    foreach (string Relais_Nr in LowLevel_Relais_Liste)
                                     {
-                                        arr_StatusNEU_KarteNr[au - 1] +=
+                                        arr_StatusNEU_KarteNr[LowLevel_Karte_Nr - 1] +=
                                             this.arr_RelaisWert[
                                                 Convert.ToInt32(Relais_Nr) - 1];
                                     }
                                 }
 
-                                az = arr_StatusNEU_KarteNr[au - 1] & 255;
-                                ba = (arr_StatusNEU_KarteNr[au - 1] / 256) & 255;
-                                bb = (arr_StatusNEU_KarteNr[au - 1] / 65536) & 255;
+                                Byte_0bis7 = arr_StatusNEU_KarteNr[LowLevel_Karte_Nr - 1] & 255;
+                                Byte_8bis15 = (arr_StatusNEU_KarteNr[LowLevel_Karte_Nr - 1] / 256) & 255;
+                                Byte_16bis23 = (arr_StatusNEU_KarteNr[LowLevel_Karte_Nr - 1] / 65536) & 255;
                                 // Cards 1-7 go to the base unit through karte, and cards 9-14 go
                                 // through Erweiterung1. Other numbers update only the stored
                                 // state.
-                                if (0 < au &
-                                    7 >= au)
+                                if (0 < LowLevel_Karte_Nr &
+                                    7 >= LowLevel_Karte_Nr)
                                 {
                                     LowLevel.WR.karte(1u, (
-                                            uint)au, (
-                                            uint)az);
+                                            uint)LowLevel_Karte_Nr, (
+                                            uint)Byte_0bis7);
                                     LowLevel.WR.karte(3u, (
-                                            uint)au, (
-                                            uint)ba);
+                                            uint)LowLevel_Karte_Nr, (
+                                            uint)Byte_8bis15);
                                     LowLevel.WR.karte(2u, (
-                                            uint)au, (
-                                            uint)bb);
+                                            uint)LowLevel_Karte_Nr, (
+                                            uint)Byte_16bis23);
                                 }
                                 else
                                 {
-                                    if (8 < au &
-                                        14 >= au
+                                    if (8 < LowLevel_Karte_Nr &
+                                        14 >= LowLevel_Karte_Nr
                                     )
                                     {
                                         LowLevel.WR.Erweiterung1(
                                             1u, (
-                                                uint)au, (
-                                                uint)az);
+                                                uint)LowLevel_Karte_Nr, (
+                                                uint)Byte_0bis7);
                                         LowLevel.WR.Erweiterung1(
                                             3u, (
-                                                uint)au, (
-                                                uint)ba);
+                                                uint)LowLevel_Karte_Nr, (
+                                                uint)Byte_8bis15);
                                         LowLevel.WR.Erweiterung1(
                                             2u, (
-                                                uint)au, (
-                                                uint)bb);
+                                                uint)LowLevel_Karte_Nr, (
+                                                uint)Byte_16bis23);
                                     }
                                 }
 
-                                ae = Prüfprogramm_Zeile[i].Length;
+                                Position = Prüfprogramm_Zeile[i].Length;
                             }
                             else
                             {
                                 MessageBox.Show(
                                     "Auf den Befehl R folgt ein Doppelpunkt!",
                                     "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
-                                ae = Prüfprogramm_Zeile[i].Length;
+                                Position = Prüfprogramm_Zeile[i].Length;
                             }
                         }
                         else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("w "))
@@ -714,11 +714,11 @@ namespace USB_Schaltmatrix
                             // press OK. The text after the "w " prefix is collected up to and
                             // including the '\0' slot, then trimmed before parsing.
                             Wartezeit = "";
-                            for (bd = ae + 2;
-                                 Prüfprogramm_Zeile[i].Length >= bd;
-                                 bd++)
+                            for (Wartezeit_Zeichen_Nr = Position + 2;
+                                 Prüfprogramm_Zeile[i].Length >= Wartezeit_Zeichen_Nr;
+                                 Wartezeit_Zeichen_Nr++)
                             {
-                                Wartezeit += Convert.ToString(ac[bd]);
+                                Wartezeit += Convert.ToString(Zeichen[Wartezeit_Zeichen_Nr]);
                             }
 
                             // A time that does not parse is reported and the line is skipped. The
@@ -745,16 +745,16 @@ namespace USB_Schaltmatrix
                                             Wartezeit.Trim()
                                         ));
                             }
-                            catch (SystemException be)
+                            catch (SystemException ex)
                             {
                                 MessageBox.Show(
-                                    be.Message,
+                                    ex.Message,
                                     "Wartebefehl, Zeitangabe fehlerhaft!");
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('*' == ac[ae])
+                        else if ('*' == Zeichen[Position])
                         {
                             if (Program.DEBUGMODE)
                             {
@@ -769,25 +769,25 @@ namespace USB_Schaltmatrix
                             }
 
                             textBox_Prüfschritt.Text = Prüfprogramm_Zeile[i].Substring(
-                                ae + 1
+                                Position + 1
                             ).TrimStart();
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('/' == ac[ae])
+                        else if ('/' == Zeichen[Position])
                         {
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('-' == ac[ae])
+                        else if ('-' == Zeichen[Position])
                         {
                             if (Form_Messmodul.Messen.Protokoll &
                                 Form_Messmodul.Messen.ProtokollEin)
                             {
-                                Protokollkommentar(Prüfprogramm_Zeile[i].Substring(ae + 1));
+                                Protokollkommentar(Prüfprogramm_Zeile[i].Substring(Position + 1));
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('#' == ac[ae])
+                        else if ('#' == Zeichen[Position])
                         {
                             if (Konfiguration.TestsystemHardware)
                             {
@@ -836,39 +836,39 @@ namespace USB_Schaltmatrix
                                 LowLevel.WR.Nullsetzen();
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('(' == ac[ae])
+                        else if ('(' == Zeichen[Position])
                         {
                             Form_Messmodul.Messen.ProtokollEin = true;
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (')' == ac[ae])
+                        else if (')' == Zeichen[Position])
                         {
                             Form_Messmodul.Messen.ProtokollEin = false;
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (ac[ae] == 'N' ||
-                                 ac[ae] == 'n')
+                        else if (Zeichen[Position] == 'N' ||
+                                 Zeichen[Position] == 'n')
                         {
-                            if (':' == ac[ae + 1] &&
+                            if (':' == Zeichen[Position + 1] &&
                                 !Konfiguration.
                                     Simulationsmodus_Messgeräte)
                             {
-                                if (ac[ae + 2] == 'R' ||
-                                    ac[ae + 2] == 'r')
+                                if (Zeichen[Position + 2] == 'R' ||
+                                    Zeichen[Position + 2] == 'r')
                                 {
-                                    if (('.' == ac[ae + 3]) &&
-                                        ('.' == ac[ae + 5]) &&
-                                        ('=' == ac[ae + 7]))
+                                    if (('.' == Zeichen[Position + 3]) &&
+                                        ('.' == Zeichen[Position + 5]) &&
+                                        ('=' == Zeichen[Position + 7]))
                                     {
                                         // The device digit is 1-based in the file and 0-based in
                                         // the configuration arrays. Only a single digit is read,
                                         // so at most devices 1..9 can be addressed.
                                         Gerät_Nr = Convert.ToInt16(
-                                                ac[ae + 4].ToString()) -
+                                                Zeichen[Position + 4].ToString()) -
                                             1;
-                                        Kanalzeichen = ac[ae + 6];
+                                        Kanalzeichen = Zeichen[Position + 6];
                                         Wert = Prüfprogramm_Zeile[i].Substring(
                                             9
                                         ).Trim();
@@ -981,82 +981,82 @@ namespace USB_Schaltmatrix
                                         MessageBox.Show(
                                             "Syntaxfehler in Befehl N:R.x.y=");
                                 }
-                                else if (ac[ae + 2] != 'U' &&
-                                         ac[ae + 2] !=
+                                else if (Zeichen[Position + 2] != 'U' &&
+                                         Zeichen[Position + 2] !=
                                              'u')
                                 {
                                     // N:1.c= value and N:2.c= value write a value in tenths to the
                                     // LowLevel card 7 (group 1) or card 14 (group 2). The channel
                                     // digit c picks register 1, 3 or 2. For example, "12.5"
                                     // becomes 125.
-                                    if (ac[ae + 2] == '1')
+                                    if (Zeichen[Position + 2] == '1')
                                     {
-                                        if ('.' == ac[ae + 3] &&
+                                        if ('.' == Zeichen[Position + 3] &&
                                             '=' ==
-                                                ac[ae + 5] &&
+                                                Zeichen[Position + 5] &&
                                             ' ' ==
-                                                ac[ae + 6])
+                                                Zeichen[Position + 6])
                                         {
-                                            bi = Convert.ToInt16(
+                                            Zehntelwert_Gruppe1 = Convert.ToInt16(
                                                 Convert.ToDouble(
                                                     Prüfprogramm_Zeile[i].Substring(
-                                                        ae + 7).Replace(
+                                                        Position + 7).Replace(
                                                         '.',
                                                         ',')) * 10.0);
-                                            switch (ac[ae + 4])
+                                            switch (Zeichen[Position + 4])
                                             {
                                                 case '1':
                                                     LowLevel.WR.karte(
                                                         1u, 7u, (
-                                                            uint)bi);
+                                                            uint)Zehntelwert_Gruppe1);
                                                     break;
 
                                                 case '2':
                                                     LowLevel.WR.karte(
                                                         3u, 7u, (
-                                                            uint)bi);
+                                                            uint)Zehntelwert_Gruppe1);
                                                     break;
 
                                                 case '3':
                                                     LowLevel.WR.karte(
                                                         2u, 7u, (
-                                                            uint)bi);
+                                                            uint)Zehntelwert_Gruppe1);
                                                     break;
                                             }
                                         }
                                     }
-                                    else if (ac[ae + 2] == '2')
+                                    else if (Zeichen[Position + 2] == '2')
                                     {
-                                        if ('.' == ac[ae + 3] &&
+                                        if ('.' == Zeichen[Position + 3] &&
                                             '=' ==
-                                                ac[ae + 5] &&
+                                                Zeichen[Position + 5] &&
                                             ' ' ==
-                                                ac[ae + 6])
+                                                Zeichen[Position + 6])
                                         {
-                                            bj = Convert.ToInt16(
+                                            Zehntelwert_Gruppe2 = Convert.ToInt16(
                                                 Convert.ToDouble(
                                                     Prüfprogramm_Zeile[i].Substring(
-                                                        ae + 7).Replace(
+                                                        Position + 7).Replace(
                                                         '.',
                                                         ',')) * 10.0);
-                                            switch (ac[ae + 4])
+                                            switch (Zeichen[Position + 4])
                                             {
                                                 case '1':
                                                     LowLevel.WR.karte(
                                                         1u, 14u, (
-                                                            uint)bj);
+                                                            uint)Zehntelwert_Gruppe2);
                                                     break;
 
                                                 case '2':
                                                     LowLevel.WR.karte(
                                                         3u, 14u, (
-                                                            uint)bj);
+                                                            uint)Zehntelwert_Gruppe2);
                                                     break;
 
                                                 case '3':
                                                     LowLevel.WR.karte(
                                                         2u, 14u, (
-                                                            uint)bj);
+                                                            uint)Zehntelwert_Gruppe2);
                                                     break;
                                             }
                                         }
@@ -1067,40 +1067,40 @@ namespace USB_Schaltmatrix
                                 }
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (ac[ae] == 'I' ||
-                                 ac[ae] == 'i')
+                        else if (Zeichen[Position] == 'I' ||
+                                 Zeichen[Position] == 'i')
                         {
-                            if (':' == ac[ae + 1])
+                            if (':' == Zeichen[Position + 1])
                             {
                                 if (!Konfiguration.Simulationsmodus_Messgeräte)
                                 {
-                                    if (ac[ae + 2] == 'U' ||
-                                        ac[ae + 2] == 'u')
+                                    if (Zeichen[Position + 2] == 'U' ||
+                                        Zeichen[Position + 2] == 'u')
                                     {
-                                        if ('.' == ac[ae + 3])
+                                        if ('.' == Zeichen[Position + 3])
                                         {
-                                            bk = Convert.ToInt16(
-                                                    ac[ae + 4].ToString()) -
+                                            Init_USB_Gerät_Nr = Convert.ToInt16(
+                                                    Zeichen[Position + 4].ToString()) -
                                                 1;
                                             // USB devices are usable only when configured as type
                                             // "V" or "A". Otherwise the form is closed, which ends
                                             // the test.
                                             if ("V" == Konfiguration.
-                                                    USB_Messgerät_Typ_[bk] ||
+                                                    USB_Messgerät_Typ_[Init_USB_Gerät_Nr] ||
                                                 "A" ==
-                                                    Konfiguration.USB_Messgerät_Typ_[bk])
+                                                    Konfiguration.USB_Messgerät_Typ_[Init_USB_Gerät_Nr])
                                             {
                                                 initString = Prüfprogramm_Zeile[i].Substring(
                                                     7).Trim();
-                                                InitUSBgerät(bk);
+                                                InitUSBgerät(Init_USB_Gerät_Nr);
                                             }
                                             else
                                             {
                                                 MessageBox.Show(
                                                     "USB Gerät " +
-                                                    bk +
+                                                    Init_USB_Gerät_Nr +
                                                     " ist in der Systemkonfiguration deaktiviert!");
                                                 Close();
                                             }
@@ -1111,42 +1111,42 @@ namespace USB_Schaltmatrix
                                                 "Syntax: I:U.1= <String>\n        I:R.1= <String>\n        I:1= <String>");
                                         }
                                     }
-                                    else if (ac[ae + 2] ==
+                                    else if (Zeichen[Position + 2] ==
                                                  'R' ||
-                                             ac[ae + 2] ==
+                                             Zeichen[Position + 2] ==
                                                  'r')
                                     {
-                                        if ('.' == ac[ae + 3])
+                                        if ('.' == Zeichen[Position + 3])
                                         {
-                                            bl = Convert.ToInt16(
-                                                    ac[ae + 4].ToString()) -
+                                            Init_RS232_Gerät_Nr = Convert.ToInt16(
+                                                    Zeichen[Position + 4].ToString()) -
                                                 1;
                                             // RS232 devices are usable only with types G, L, S, T
                                             // or U, in either case. Otherwise the form is closed.
                                             if ('G' != Konfiguration.
-                                                    RS232_Messgerätetyp_[bl] &&
+                                                    RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 'g' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 'L' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 'l' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 'S' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 's' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 'T' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 't' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 'U' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl] &&
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr] &&
                                                 'u' !=
-                                                    Konfiguration.RS232_Messgerätetyp_[bl])
+                                                    Konfiguration.RS232_Messgerätetyp_[Init_RS232_Gerät_Nr])
                                             {
                                                 MessageBox.Show(
                                                     "RS232 Gerät " +
-                                                    bl +
+                                                    Init_RS232_Gerät_Nr +
                                                     " ist in der Systemkonfiguration deaktiviert!");
                                                 Close();
                                             }
@@ -1154,100 +1154,100 @@ namespace USB_Schaltmatrix
                                             {
                                                 initString = Prüfprogramm_Zeile[i].Substring(
                                                     7).Trim();
-                                                InitRS232gerät(bl);
+                                                InitRS232gerät(Init_RS232_Gerät_Nr);
                                             }
                                         }
                                     }
-                                    else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
-                                             ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
-                                             ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
-                                             ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
-                                             ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
-                                             ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
-                                             ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                    else if (Zeichen[Position + 2] == '1' || Zeichen[Position + 2] == '2' || Zeichen[Position + 2] == '3' ||
+                                             Zeichen[Position + 2] == '4' || Zeichen[Position + 2] == '5' || Zeichen[Position + 2] == '6' ||
+                                             Zeichen[Position + 2] == '7' || Zeichen[Position + 2] == '8' || Zeichen[Position + 2] == '9' ||
+                                             Zeichen[Position + 2] == 'A' || Zeichen[Position + 2] == 'a' || Zeichen[Position + 2] == 'B' ||
+                                             Zeichen[Position + 2] == 'b' || Zeichen[Position + 2] == 'C' || Zeichen[Position + 2] == 'c' ||
+                                             Zeichen[Position + 2] == 'D' || Zeichen[Position + 2] == 'd' || Zeichen[Position + 2] == 'E' ||
+                                             Zeichen[Position + 2] == 'e' || Zeichen[Position + 2] == 'F' || Zeichen[Position + 2] == 'f')
                                     {
                                         // The GPIB address is the single hex digit after "I:", so
                                         // addresses 1..15 are possible. The decoding gives 0 only
                                         // if no digit matched, which the outer check already
                                         // prevents.
                                         GPIB_Adresse = 0;
-                                        if (ac[ae + 2] == '1')
+                                        if (Zeichen[Position + 2] == '1')
                                         {
                                             GPIB_Adresse = 1;
                                         }
 
-                                        if (ac[ae + 2] == '2')
+                                        if (Zeichen[Position + 2] == '2')
                                         {
                                             GPIB_Adresse = 2;
                                         }
 
-                                        if (ac[ae + 2] == '3')
+                                        if (Zeichen[Position + 2] == '3')
                                         {
                                             GPIB_Adresse = 3;
                                         }
 
-                                        if (ac[ae + 2] == '4')
+                                        if (Zeichen[Position + 2] == '4')
                                         {
                                             GPIB_Adresse = 4;
                                         }
 
-                                        if (ac[ae + 2] == '5')
+                                        if (Zeichen[Position + 2] == '5')
                                         {
                                             GPIB_Adresse = 5;
                                         }
 
-                                        if (ac[ae + 2] == '6')
+                                        if (Zeichen[Position + 2] == '6')
                                         {
                                             GPIB_Adresse = 6;
                                         }
 
-                                        if (ac[ae + 2] == '7')
+                                        if (Zeichen[Position + 2] == '7')
                                         {
                                             GPIB_Adresse = 7;
                                         }
 
-                                        if (ac[ae + 2] == '8')
+                                        if (Zeichen[Position + 2] == '8')
                                         {
                                             GPIB_Adresse = 8;
                                         }
 
-                                        if (ac[ae + 2] == '9')
+                                        if (Zeichen[Position + 2] == '9')
                                         {
                                             GPIB_Adresse = 9;
                                         }
 
-                                        if (ac[ae + 2] == 'A' ||
-                                            ac[ae + 2] == 'a')
+                                        if (Zeichen[Position + 2] == 'A' ||
+                                            Zeichen[Position + 2] == 'a')
                                         {
                                             GPIB_Adresse = 10;
                                         }
 
-                                        if (ac[ae + 2] == 'B' ||
-                                            ac[ae + 2] == 'b')
+                                        if (Zeichen[Position + 2] == 'B' ||
+                                            Zeichen[Position + 2] == 'b')
                                         {
                                             GPIB_Adresse = 11;
                                         }
 
-                                        if (ac[ae + 2] == 'C' ||
-                                            ac[ae + 2] == 'c')
+                                        if (Zeichen[Position + 2] == 'C' ||
+                                            Zeichen[Position + 2] == 'c')
                                         {
                                             GPIB_Adresse = 12;
                                         }
 
-                                        if (ac[ae + 2] == 'D' ||
-                                            ac[ae + 2] == 'd')
+                                        if (Zeichen[Position + 2] == 'D' ||
+                                            Zeichen[Position + 2] == 'd')
                                         {
                                             GPIB_Adresse = 13;
                                         }
 
-                                        if (ac[ae + 2] == 'E' ||
-                                            ac[ae + 2] == 'e')
+                                        if (Zeichen[Position + 2] == 'E' ||
+                                            Zeichen[Position + 2] == 'e')
                                         {
                                             GPIB_Adresse = 14;
                                         }
 
-                                        if (ac[ae + 2] == 'F' ||
-                                            ac[ae + 2] == 'f')
+                                        if (Zeichen[Position + 2] == 'F' ||
+                                            Zeichen[Position + 2] == 'f')
                                         {
                                             GPIB_Adresse = 15;
                                         }
@@ -1258,8 +1258,8 @@ namespace USB_Schaltmatrix
                                     }
                                 }
                             }
-                            else if (ac[ae + 1] != 'F' &&
-                                     ac[ae + 1] !=
+                            else if (Zeichen[Position + 1] != 'F' &&
+                                     Zeichen[Position + 1] !=
                                          'f')
                             {
                                 MessageBox.Show(
@@ -1269,26 +1269,26 @@ namespace USB_Schaltmatrix
                                     "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (Prüfprogramm_Zeile[i].ToLower().Trim().StartsWith("goto"))
                         {
                             Sprungmarke = Prüfprogramm_Zeile[i].Trim().Substring(
                                 5).Trim();
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                             // "GOTO **" jumps to the label held in Messen.Sprungziel, which is set
                             // outside this method. If no target is set, the line does nothing.
                             if (Form_Messmodul.Messen.Sprungziel != null &
                                 "**" == Sprungmarke)
                             {
-                                for (bo = 0;
-                                     LabelName.Length > bo;
-                                     bo++)
+                                for (LabelNr_Sprungziel = 0;
+                                     LabelName.Length > LabelNr_Sprungziel;
+                                     LabelNr_Sprungziel++)
                                 {
-                                    if (LabelName[bo] ==
+                                    if (LabelName[LabelNr_Sprungziel] ==
                                             Form_Messmodul.Messen.Sprungziel)
                                     {
-                                        i = LabelZeile[bo];
+                                        i = LabelZeile[LabelNr_Sprungziel];
                                     }
                                 }
                             }
@@ -1296,20 +1296,20 @@ namespace USB_Schaltmatrix
                             {
                                 if ("**" != Sprungmarke)
                                 {
-                                    for (bp = 0;
-                                         LabelName.Length > bp;
-                                         bp++)
+                                    for (LabelNr_Sprungmarke = 0;
+                                         LabelName.Length > LabelNr_Sprungmarke;
+                                         LabelNr_Sprungmarke++)
                                     {
-                                        if (LabelName[bp] == Sprungmarke)
+                                        if (LabelName[LabelNr_Sprungmarke] == Sprungmarke)
                                         {
-                                            i = LabelZeile[bp];
+                                            i = LabelZeile[LabelNr_Sprungmarke];
                                         }
                                     }
                                 }
                             }
                         }
-                        else if (ac[ae] == 'M' ||
-                                 ac[ae] == 'm')
+                        else if (Zeichen[Position] == 'M' ||
+                                 Zeichen[Position] == 'm')
                         {
                             if (Program.DEBUGMODE)
                             {
@@ -1322,7 +1322,7 @@ namespace USB_Schaltmatrix
                             // The factor is reset for every measurement so a factor from a
                             // previous line never carries over.
                             Form_Messmodul.Messen.Messfaktor = 1.0;
-                            if (':' == ac[ae + 1])
+                            if (':' == Zeichen[Position + 1])
                             {
                                 BringToFront();
                                 USB_Gerät_Nr = 0;
@@ -1338,42 +1338,42 @@ namespace USB_Schaltmatrix
                                     // "M:U.1=" and "M:R.1=" use 6, "M:R.1.2=" (a multi-channel
                                     // device) uses 8 with the channel digit in Kanal, "M:5.1=" (GPIB
                                     // with a channel) uses 6, and "M:5=" (plain GPIB) uses 4.
-                                    if ('.' == ac[ae + 3] ||
-                                        '=' == ac[ae + 3])
+                                    if ('.' == Zeichen[Position + 3] ||
+                                        '=' == Zeichen[Position + 3])
                                     {
                                         Parameter_Start = 0;
-                                        if ('.' == ac[ae + 5])
+                                        if ('.' == Zeichen[Position + 5])
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  USB/RS232-Messgerät mit mehreren Kanälen");
                                             Parameter_Start = 8;
                                             Kanal = Convert.ToInt16(
-                                                ac[ae + 6].ToString());
+                                                Zeichen[Position + 6].ToString());
                                         }
-                                        else if (ac[ae + 2] ==
+                                        else if (Zeichen[Position + 2] ==
                                                      'R' ||
-                                                 ac[ae + 2] == 'U')
+                                                 Zeichen[Position + 2] == 'U')
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  USB/RS232-Messgerät mit einem Kanal");
                                             Parameter_Start = 6;
                                         }
-                                        else if ('.' == ac[ae + 3])
+                                        else if ('.' == Zeichen[Position + 3])
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  GPIB-Messgerät mit mehreren Kanälen");
                                             Parameter_Start = 6;
                                             Convert.ToInt16(
-                                                ac[ae + 4].ToString());
+                                                Zeichen[Position + 4].ToString());
                                         }
-                                        else if ('=' == ac[ae + 3])
+                                        else if ('=' == Zeichen[Position + 3])
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "  GPIB-Messgerät mit einem Kanal");
                                             Parameter_Start = 4;
                                         }
 
-                                        mess = Prüfprogramm_Zeile[i].Substring(ae + Parameter_Start);
+                                        mess = Prüfprogramm_Zeile[i].Substring(Position + Parameter_Start);
                                         // The text is split on single spaces, and the part before
                                         // the first space is the unused field 0. For example, "=
                                         // 1,0 2,0 3,0 e" gives 5 fields: "", min, nominal, max and
@@ -1386,14 +1386,14 @@ namespace USB_Schaltmatrix
                                         {
                                             Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                 "\r\n    string mess = " + mess);
-                                            for (by = 0;
-                                                 MessParameter.Length > by;
-                                                 by++)
+                                            for (Parameter_Nr = 0;
+                                                 MessParameter.Length > Parameter_Nr;
+                                                 Parameter_Nr++)
                                             {
                                                 Debug_Form_Messmodul.Debug_Ausgabe_Zeile(
                                                     "      string MessParameter[" +
-                                                    by +
-                                                    "] = " + MessParameter[by]);
+                                                    Parameter_Nr +
+                                                    "] = " + MessParameter[Parameter_Nr]);
                                             }
                                         }
 
@@ -1529,11 +1529,11 @@ namespace USB_Schaltmatrix
                                                         "  Min>Max --> werden ausgetauscht...");
                                                 }
 
-                                                bz = Form_Messmodul.Messen.SollwertMin;
+                                                Tauschwert = Form_Messmodul.Messen.SollwertMin;
                                                 Form_Messmodul.Messen.SollwertMin =
                                                     Form_Messmodul.Messen.SollwertMax;
                                                 Form_Messmodul.Messen.SollwertMax =
-                                                    bz;
+                                                    Tauschwert;
                                             }
 
                                             if (Program.DEBUGMODE)
@@ -1703,117 +1703,117 @@ namespace USB_Schaltmatrix
                                                         "\r\nEinzelmessung...");
                                                 }
 
-                                                // The device index is the digit at ae + 4, 1-based
+                                                // The device index is the digit at Position + 4, 1-based
                                                 // in the file. For RS232 devices the channel from
                                                 // the prefix is passed along.
-                                                if (ac[ae + 2] ==
+                                                if (Zeichen[Position + 2] ==
                                                         'R' ||
-                                                    ac[ae + 2] == 'r')
+                                                    Zeichen[Position + 2] == 'r')
                                                 {
                                                     RS232_Gerät_Nr = Convert.ToInt16(
-                                                            ac[ae + 4].ToString()) -
+                                                            Zeichen[Position + 4].ToString()) -
                                                         1;
                                                     Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                 }
-                                                else if (ac[ae + 2] ==
+                                                else if (Zeichen[Position + 2] ==
                                                              'U' ||
-                                                         ac[ae + 2] ==
+                                                         Zeichen[Position + 2] ==
                                                              'u')
                                                 {
                                                     USB_Gerät_Nr = Convert.ToInt16(
-                                                            ac[ae + 4].ToString()) -
+                                                            Zeichen[Position + 4].ToString()) -
                                                         1;
                                                     Messung_USB_Gerät(USB_Gerät_Nr);
                                                 }
-                                                else if (ac[ae + 2] == 'Q' ||
-                                                         ac[ae + 2] ==
+                                                else if (Zeichen[Position + 2] == 'Q' ||
+                                                         Zeichen[Position + 2] ==
                                                              'q')
                                                 {
-                                                    // M:Q.h= reads GPIB address h, a hex digit at ae +
+                                                    // M:Q.h= reads GPIB address h, a hex digit at Position +
                                                     // 4.
-                                                    if (ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] ==
                                                         '1')
                                                     {
                                                         bt = 1;
                                                     }
 
-                                                    if (ac[ae + 4] == '2')
+                                                    if (Zeichen[Position + 4] == '2')
                                                     {
                                                         bt = 2;
                                                     }
 
-                                                    if (ac[ae + 4] == '3')
+                                                    if (Zeichen[Position + 4] == '3')
                                                     {
                                                         bt = 3;
                                                     }
 
-                                                    if (ac[ae + 4] == '4')
+                                                    if (Zeichen[Position + 4] == '4')
                                                     {
                                                         bt = 4;
                                                     }
 
-                                                    if (ac[ae + 4] == '5')
+                                                    if (Zeichen[Position + 4] == '5')
                                                     {
                                                         bt = 5;
                                                     }
 
-                                                    if (ac[ae + 4] == '6')
+                                                    if (Zeichen[Position + 4] == '6')
                                                     {
                                                         bt = 6;
                                                     }
 
-                                                    if (ac[ae + 4] == '7')
+                                                    if (Zeichen[Position + 4] == '7')
                                                     {
                                                         bt = 7;
                                                     }
 
-                                                    if (ac[ae + 4] == '8')
+                                                    if (Zeichen[Position + 4] == '8')
                                                     {
                                                         bt = 8;
                                                     }
 
-                                                    if (ac[ae + 4] == '9')
+                                                    if (Zeichen[Position + 4] == '9')
                                                     {
                                                         bt = 9;
                                                     }
 
-                                                    if (ac[ae + 4] == 'A' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'A' ||
+                                                        Zeichen[Position + 4] ==
                                                             'a')
                                                     {
                                                         bt = 10;
                                                     }
 
-                                                    if (ac[ae + 4] == 'B' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'B' ||
+                                                        Zeichen[Position + 4] ==
                                                             'b')
                                                     {
                                                         bt = 11;
                                                     }
 
-                                                    if (ac[ae + 4] == 'C' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'C' ||
+                                                        Zeichen[Position + 4] ==
                                                             'c')
                                                     {
                                                         bt = 12;
                                                     }
 
-                                                    if (ac[ae + 4] == 'D' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'D' ||
+                                                        Zeichen[Position + 4] ==
                                                             'd')
                                                     {
                                                         bt = 13;
                                                     }
 
-                                                    if (ac[ae + 4] == 'E' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'E' ||
+                                                        Zeichen[Position + 4] ==
                                                             'e')
                                                     {
                                                         bt = 14;
                                                     }
 
-                                                    if (ac[ae + 4] == 'F' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'F' ||
+                                                        Zeichen[Position + 4] ==
                                                             'f')
                                                     {
                                                         bt = 15;
@@ -1826,99 +1826,99 @@ namespace USB_Schaltmatrix
                                                         Form_Messmodul.IEEE.GPIB_messen(
                                                             bt);
                                                 }
-                                                else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
-                                                         ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
-                                                         ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
-                                                         ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
-                                                         ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
-                                                         ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
-                                                         ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                else if (Zeichen[Position + 2] == '1' || Zeichen[Position + 2] == '2' || Zeichen[Position + 2] == '3' ||
+                                                         Zeichen[Position + 2] == '4' || Zeichen[Position + 2] == '5' || Zeichen[Position + 2] == '6' ||
+                                                         Zeichen[Position + 2] == '7' || Zeichen[Position + 2] == '8' || Zeichen[Position + 2] == '9' ||
+                                                         Zeichen[Position + 2] == 'A' || Zeichen[Position + 2] == 'a' || Zeichen[Position + 2] == 'B' ||
+                                                         Zeichen[Position + 2] == 'b' || Zeichen[Position + 2] == 'C' || Zeichen[Position + 2] == 'c' ||
+                                                         Zeichen[Position + 2] == 'D' || Zeichen[Position + 2] == 'd' || Zeichen[Position + 2] == 'E' ||
+                                                         Zeichen[Position + 2] == 'e' || Zeichen[Position + 2] == 'F' || Zeichen[Position + 2] == 'f')
                                                 {
                                                     // M:h= with a hex digit directly after "M:" reads
                                                     // that GPIB address.
-                                                    if (ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] ==
                                                         '1')
                                                     {
                                                         bt = 1;
                                                     }
 
-                                                    if (ac[ae + 2] == '2')
+                                                    if (Zeichen[Position + 2] == '2')
                                                     {
                                                         bt = 2;
                                                     }
 
-                                                    if (ac[ae + 2] == '3')
+                                                    if (Zeichen[Position + 2] == '3')
                                                     {
                                                         bt = 3;
                                                     }
 
-                                                    if (ac[ae + 2] == '4')
+                                                    if (Zeichen[Position + 2] == '4')
                                                     {
                                                         bt = 4;
                                                     }
 
-                                                    if (ac[ae + 2] == '5')
+                                                    if (Zeichen[Position + 2] == '5')
                                                     {
                                                         bt = 5;
                                                     }
 
-                                                    if (ac[ae + 2] == '6')
+                                                    if (Zeichen[Position + 2] == '6')
                                                     {
                                                         bt = 6;
                                                     }
 
-                                                    if (ac[ae + 2] == '7')
+                                                    if (Zeichen[Position + 2] == '7')
                                                     {
                                                         bt = 7;
                                                     }
 
-                                                    if (ac[ae + 2] == '8')
+                                                    if (Zeichen[Position + 2] == '8')
                                                     {
                                                         bt = 8;
                                                     }
 
-                                                    if (ac[ae + 2] == '9')
+                                                    if (Zeichen[Position + 2] == '9')
                                                     {
                                                         bt = 9;
                                                     }
 
-                                                    if (ac[ae + 2] == 'A' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'A' ||
+                                                        Zeichen[Position + 2] ==
                                                             'a')
                                                     {
                                                         bt = 10;
                                                     }
 
-                                                    if (ac[ae + 2] == 'B' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'B' ||
+                                                        Zeichen[Position + 2] ==
                                                             'b')
                                                     {
                                                         bt = 11;
                                                     }
 
-                                                    if (ac[ae + 2] == 'C' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'C' ||
+                                                        Zeichen[Position + 2] ==
                                                             'c')
                                                     {
                                                         bt = 12;
                                                     }
 
-                                                    if (ac[ae + 2] == 'D' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'D' ||
+                                                        Zeichen[Position + 2] ==
                                                             'd')
                                                     {
                                                         bt = 13;
                                                     }
 
-                                                    if (ac[ae + 2] == 'E' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'E' ||
+                                                        Zeichen[Position + 2] ==
                                                             'e')
                                                     {
                                                         bt = 14;
                                                     }
 
-                                                    if (ac[ae + 2] == 'F' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'F' ||
+                                                        Zeichen[Position + 2] ==
                                                             'f')
                                                     {
                                                         bt = 15;
@@ -1981,113 +1981,113 @@ namespace USB_Schaltmatrix
                                                 button_abbruch.Visible = true;
                                                 while (!Form_Messmodul.Messen.weiter)
                                                 {
-                                                    if (ac[ae + 2] == 'U' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'U' ||
+                                                        Zeichen[Position + 2] ==
                                                             'u')
                                                     {
                                                         USB_Gerät_Nr = Convert.ToInt16(
-                                                                ac[ae + 4].ToString()) -
+                                                                Zeichen[Position + 4].ToString()) -
                                                             1;
                                                         Messung_USB_Gerät(USB_Gerät_Nr);
                                                     }
-                                                    else if (ac[ae + 2] ==
+                                                    else if (Zeichen[Position + 2] ==
                                                                  'R' ||
-                                                             ac[ae + 2] ==
+                                                             Zeichen[Position + 2] ==
                                                                  'r')
                                                     {
                                                         RS232_Gerät_Nr = Convert.ToInt16(
-                                                                ac[ae + 4].ToString()) -
+                                                                Zeichen[Position + 4].ToString()) -
                                                             1;
                                                         Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                     }
-                                                    else if (ac[ae + 2] ==
+                                                    else if (Zeichen[Position + 2] ==
                                                                  'Q' ||
-                                                             ac[ae + 2] ==
+                                                             Zeichen[Position + 2] ==
                                                                  'q')
                                                     {
-                                                        if (ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] ==
                                                             '1')
                                                         {
                                                             bt = 1;
                                                         }
 
-                                                        if (ac[ae + 4] == '2')
+                                                        if (Zeichen[Position + 4] == '2')
                                                         {
                                                             bt = 2;
                                                         }
 
-                                                        if (ac[ae + 4] == '3')
+                                                        if (Zeichen[Position + 4] == '3')
                                                         {
                                                             bt = 3;
                                                         }
 
-                                                        if (ac[ae + 4] == '4')
+                                                        if (Zeichen[Position + 4] == '4')
                                                         {
                                                             bt = 4;
                                                         }
 
-                                                        if (ac[ae + 4] == '5')
+                                                        if (Zeichen[Position + 4] == '5')
                                                         {
                                                             bt = 5;
                                                         }
 
-                                                        if (ac[ae + 4] == '6')
+                                                        if (Zeichen[Position + 4] == '6')
                                                         {
                                                             bt = 6;
                                                         }
 
-                                                        if (ac[ae + 4] == '7')
+                                                        if (Zeichen[Position + 4] == '7')
                                                         {
                                                             bt = 7;
                                                         }
 
-                                                        if (ac[ae + 4] == '8')
+                                                        if (Zeichen[Position + 4] == '8')
                                                         {
                                                             bt = 8;
                                                         }
 
-                                                        if (ac[ae + 4] == '9')
+                                                        if (Zeichen[Position + 4] == '9')
                                                         {
                                                             bt = 9;
                                                         }
 
-                                                        if (ac[ae + 4] == 'A' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'A' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'a')
                                                         {
                                                             bt = 10;
                                                         }
 
-                                                        if (ac[ae + 4] == 'B' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'B' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'b')
                                                         {
                                                             bt = 11;
                                                         }
 
-                                                        if (ac[ae + 4] == 'C' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'C' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'c')
                                                         {
                                                             bt = 12;
                                                         }
 
-                                                        if (ac[ae + 4] == 'D' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'D' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'd')
                                                         {
                                                             bt = 13;
                                                         }
 
-                                                        if (ac[ae + 4] == 'E' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'E' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'e')
                                                         {
                                                             bt = 14;
                                                         }
 
-                                                        if (ac[ae + 4] == 'F' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'F' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'f')
                                                         {
                                                             bt = 15;
@@ -2097,111 +2097,111 @@ namespace USB_Schaltmatrix
                                                             Form_Messmodul.IEEE.GPIB_messen(
                                                                 bt);
                                                     }
-                                                    else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
-                                                             ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
-                                                             ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
-                                                             ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
-                                                             ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
-                                                             ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
-                                                             ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                    else if (Zeichen[Position + 2] == '1' || Zeichen[Position + 2] == '2' || Zeichen[Position + 2] == '3' ||
+                                                             Zeichen[Position + 2] == '4' || Zeichen[Position + 2] == '5' || Zeichen[Position + 2] == '6' ||
+                                                             Zeichen[Position + 2] == '7' || Zeichen[Position + 2] == '8' || Zeichen[Position + 2] == '9' ||
+                                                             Zeichen[Position + 2] == 'A' || Zeichen[Position + 2] == 'a' || Zeichen[Position + 2] == 'B' ||
+                                                             Zeichen[Position + 2] == 'b' || Zeichen[Position + 2] == 'C' || Zeichen[Position + 2] == 'c' ||
+                                                             Zeichen[Position + 2] == 'D' || Zeichen[Position + 2] == 'd' || Zeichen[Position + 2] == 'E' ||
+                                                             Zeichen[Position + 2] == 'e' || Zeichen[Position + 2] == 'F' || Zeichen[Position + 2] == 'f')
                                                     {
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '1')
                                                         {
                                                             bt = 1;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '2')
                                                         {
                                                             bt = 2;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '3')
                                                         {
                                                             bt = 3;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '4')
                                                         {
                                                             bt = 4;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '5')
                                                         {
                                                             bt = 5;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '6')
                                                         {
                                                             bt = 6;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '7')
                                                         {
                                                             bt = 7;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '8')
                                                         {
                                                             bt = 8;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '9')
                                                         {
                                                             bt = 9;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'A' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'a')
                                                         {
                                                             bt = 10;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'B' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'b')
                                                         {
                                                             bt = 11;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'C' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'c')
                                                         {
                                                             bt = 12;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'D' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'd')
                                                         {
                                                             bt = 13;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'E' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'e')
                                                         {
                                                             bt = 14;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'F' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'f')
                                                         {
                                                             bt = 15;
@@ -2276,114 +2276,114 @@ namespace USB_Schaltmatrix
                                                 while (!Form_Messmodul.
                                                            Messen.weiter)
                                                 {
-                                                    if (ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] ==
                                                         'U' ||
-                                                        ac[ae + 2] ==
+                                                        Zeichen[Position + 2] ==
                                                             'u')
                                                     {
                                                         USB_Gerät_Nr = Convert.ToInt16(
-                                                                ac[ae + 4].ToString()) -
+                                                                Zeichen[Position + 4].ToString()) -
                                                             1;
                                                         Messung_USB_Gerät(USB_Gerät_Nr);
                                                     }
-                                                    else if (ac[ae + 2] ==
+                                                    else if (Zeichen[Position + 2] ==
                                                                  'R' ||
-                                                             ac[ae + 2] ==
+                                                             Zeichen[Position + 2] ==
                                                                  'r')
                                                     {
                                                         RS232_Gerät_Nr = Convert.ToInt16(
-                                                                ac[ae + 4].ToString()) -
+                                                                Zeichen[Position + 4].ToString()) -
                                                             1;
                                                         Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                     }
-                                                    else if (ac[ae + 2] ==
+                                                    else if (Zeichen[Position + 2] ==
                                                                  'Q' ||
-                                                             ac[ae + 2] ==
+                                                             Zeichen[Position + 2] ==
                                                                  'q')
                                                     {
-                                                        if (ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] ==
                                                             '1')
                                                         {
                                                             bt = 1;
                                                         }
 
-                                                        if (ac[ae + 4] == '2')
+                                                        if (Zeichen[Position + 4] == '2')
                                                         {
                                                             bt = 2;
                                                         }
 
-                                                        if (ac[ae + 4] == '3')
+                                                        if (Zeichen[Position + 4] == '3')
                                                         {
                                                             bt = 3;
                                                         }
 
-                                                        if (ac[ae + 4] == '4')
+                                                        if (Zeichen[Position + 4] == '4')
                                                         {
                                                             bt = 4;
                                                         }
 
-                                                        if (ac[ae + 4] == '5')
+                                                        if (Zeichen[Position + 4] == '5')
                                                         {
                                                             bt = 5;
                                                         }
 
-                                                        if (ac[ae + 4] == '6')
+                                                        if (Zeichen[Position + 4] == '6')
                                                         {
                                                             bt = 6;
                                                         }
 
-                                                        if (ac[ae + 4] == '7')
+                                                        if (Zeichen[Position + 4] == '7')
                                                         {
                                                             bt = 7;
                                                         }
 
-                                                        if (ac[ae + 4] == '8')
+                                                        if (Zeichen[Position + 4] == '8')
                                                         {
                                                             bt = 8;
                                                         }
 
-                                                        if (ac[ae + 4] == '9')
+                                                        if (Zeichen[Position + 4] == '9')
                                                         {
                                                             bt = 9;
                                                         }
 
-                                                        if (ac[ae + 4] == 'A' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'A' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'a')
                                                         {
                                                             bt = 10;
                                                         }
 
-                                                        if (ac[ae + 4] == 'B' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'B' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'b')
                                                         {
                                                             bt = 11;
                                                         }
 
-                                                        if (ac[ae + 4] == 'C' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'C' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'c')
                                                         {
                                                             bt = 12;
                                                         }
 
-                                                        if (ac[ae + 4] == 'D' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'D' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'd')
                                                         {
                                                             bt = 13;
                                                         }
 
-                                                        if (ac[ae + 4] == 'E' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'E' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'e')
                                                         {
                                                             bt = 14;
                                                         }
 
-                                                        if (ac[ae + 4] == 'F' ||
-                                                            ac[ae + 4] ==
+                                                        if (Zeichen[Position + 4] == 'F' ||
+                                                            Zeichen[Position + 4] ==
                                                                 'f')
                                                         {
                                                             bt = 15;
@@ -2393,111 +2393,111 @@ namespace USB_Schaltmatrix
                                                             Form_Messmodul.IEEE.GPIB_messen(
                                                                 bt);
                                                     }
-                                                    else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
-                                                             ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
-                                                             ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
-                                                             ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
-                                                             ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
-                                                             ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
-                                                             ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                    else if (Zeichen[Position + 2] == '1' || Zeichen[Position + 2] == '2' || Zeichen[Position + 2] == '3' ||
+                                                             Zeichen[Position + 2] == '4' || Zeichen[Position + 2] == '5' || Zeichen[Position + 2] == '6' ||
+                                                             Zeichen[Position + 2] == '7' || Zeichen[Position + 2] == '8' || Zeichen[Position + 2] == '9' ||
+                                                             Zeichen[Position + 2] == 'A' || Zeichen[Position + 2] == 'a' || Zeichen[Position + 2] == 'B' ||
+                                                             Zeichen[Position + 2] == 'b' || Zeichen[Position + 2] == 'C' || Zeichen[Position + 2] == 'c' ||
+                                                             Zeichen[Position + 2] == 'D' || Zeichen[Position + 2] == 'd' || Zeichen[Position + 2] == 'E' ||
+                                                             Zeichen[Position + 2] == 'e' || Zeichen[Position + 2] == 'F' || Zeichen[Position + 2] == 'f')
                                                     {
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '1')
                                                         {
                                                             bt = 1;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '2')
                                                         {
                                                             bt = 2;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '3')
                                                         {
                                                             bt = 3;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '4')
                                                         {
                                                             bt = 4;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '5')
                                                         {
                                                             bt = 5;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '6')
                                                         {
                                                             bt = 6;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '7')
                                                         {
                                                             bt = 7;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '8')
                                                         {
                                                             bt = 8;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                             '9')
                                                         {
                                                             bt = 9;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'A' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'a')
                                                         {
                                                             bt = 10;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'B' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'b')
                                                         {
                                                             bt = 11;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'C' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'c')
                                                         {
                                                             bt = 12;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'D' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'd')
                                                         {
                                                             bt = 13;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'E' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'e')
                                                         {
                                                             bt = 14;
                                                         }
 
-                                                        if (ac[ae + 2] ==
+                                                        if (Zeichen[Position + 2] ==
                                                                 'F' ||
-                                                            ac[ae + 2] ==
+                                                            Zeichen[Position + 2] ==
                                                                 'f')
                                                         {
                                                             bt = 15;
@@ -2556,111 +2556,111 @@ namespace USB_Schaltmatrix
                                                      'F' == Form_Messmodul.Messen.Messart
                                             )
                                             {
-                                                if (ac[ae + 2] == 'R' ||
-                                                    ac[ae + 2] == 'r')
+                                                if (Zeichen[Position + 2] == 'R' ||
+                                                    Zeichen[Position + 2] == 'r')
                                                 {
                                                     RS232_Gerät_Nr = Convert.ToInt16(
-                                                            ac[ae + 4].ToString()) -
+                                                            Zeichen[Position + 4].ToString()) -
                                                         1;
                                                     Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                 }
-                                                else if (ac[ae + 2] ==
+                                                else if (Zeichen[Position + 2] ==
                                                              'U' ||
-                                                         ac[ae + 2] ==
+                                                         Zeichen[Position + 2] ==
                                                              'u')
                                                 {
                                                     USB_Gerät_Nr = Convert.ToInt16(
-                                                            ac[ae + 4].ToString()) -
+                                                            Zeichen[Position + 4].ToString()) -
                                                         1;
                                                     Messung_USB_Gerät(USB_Gerät_Nr);
                                                 }
-                                                else if (ac[ae + 2] == 'Q' ||
-                                                         ac[ae + 2] ==
+                                                else if (Zeichen[Position + 2] == 'Q' ||
+                                                         Zeichen[Position + 2] ==
                                                              'q')
                                                 {
-                                                    if (ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] ==
                                                         '1')
                                                     {
                                                         bt = 1;
                                                     }
 
-                                                    if (ac[ae + 4] == '2')
+                                                    if (Zeichen[Position + 4] == '2')
                                                     {
                                                         bt = 2;
                                                     }
 
-                                                    if (ac[ae + 4] == '3')
+                                                    if (Zeichen[Position + 4] == '3')
                                                     {
                                                         bt = 3;
                                                     }
 
-                                                    if (ac[ae + 4] == '4')
+                                                    if (Zeichen[Position + 4] == '4')
                                                     {
                                                         bt = 4;
                                                     }
 
-                                                    if (ac[ae + 4] == '5')
+                                                    if (Zeichen[Position + 4] == '5')
                                                     {
                                                         bt = 5;
                                                     }
 
-                                                    if (ac[ae + 4] == '6')
+                                                    if (Zeichen[Position + 4] == '6')
                                                     {
                                                         bt = 6;
                                                     }
 
-                                                    if (ac[ae + 4] == '7')
+                                                    if (Zeichen[Position + 4] == '7')
                                                     {
                                                         bt = 7;
                                                     }
 
-                                                    if (ac[ae + 4] == '8')
+                                                    if (Zeichen[Position + 4] == '8')
                                                     {
                                                         bt = 8;
                                                     }
 
-                                                    if (ac[ae + 4] == '9')
+                                                    if (Zeichen[Position + 4] == '9')
                                                     {
                                                         bt = 9;
                                                     }
 
-                                                    if (ac[ae + 4] == 'A' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'A' ||
+                                                        Zeichen[Position + 4] ==
                                                             'a')
                                                     {
                                                         bt = 10;
                                                     }
 
-                                                    if (ac[ae + 4] == 'B' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'B' ||
+                                                        Zeichen[Position + 4] ==
                                                             'b')
                                                     {
                                                         bt = 11;
                                                     }
 
-                                                    if (ac[ae + 4] == 'C' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'C' ||
+                                                        Zeichen[Position + 4] ==
                                                             'c')
                                                     {
                                                         bt = 12;
                                                     }
 
-                                                    if (ac[ae + 4] == 'D' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'D' ||
+                                                        Zeichen[Position + 4] ==
                                                             'd')
                                                     {
                                                         bt = 13;
                                                     }
 
-                                                    if (ac[ae + 4] == 'E' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'E' ||
+                                                        Zeichen[Position + 4] ==
                                                             'e')
                                                     {
                                                         bt = 14;
                                                     }
 
-                                                    if (ac[ae + 4] == 'F' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'F' ||
+                                                        Zeichen[Position + 4] ==
                                                             'f')
                                                     {
                                                         bt = 15;
@@ -2670,97 +2670,97 @@ namespace USB_Schaltmatrix
                                                         Form_Messmodul.IEEE.GPIB_messen(
                                                             bt);
                                                 }
-                                                else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
-                                                         ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
-                                                         ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
-                                                         ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
-                                                         ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
-                                                         ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
-                                                         ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                else if (Zeichen[Position + 2] == '1' || Zeichen[Position + 2] == '2' || Zeichen[Position + 2] == '3' ||
+                                                         Zeichen[Position + 2] == '4' || Zeichen[Position + 2] == '5' || Zeichen[Position + 2] == '6' ||
+                                                         Zeichen[Position + 2] == '7' || Zeichen[Position + 2] == '8' || Zeichen[Position + 2] == '9' ||
+                                                         Zeichen[Position + 2] == 'A' || Zeichen[Position + 2] == 'a' || Zeichen[Position + 2] == 'B' ||
+                                                         Zeichen[Position + 2] == 'b' || Zeichen[Position + 2] == 'C' || Zeichen[Position + 2] == 'c' ||
+                                                         Zeichen[Position + 2] == 'D' || Zeichen[Position + 2] == 'd' || Zeichen[Position + 2] == 'E' ||
+                                                         Zeichen[Position + 2] == 'e' || Zeichen[Position + 2] == 'F' || Zeichen[Position + 2] == 'f')
                                                 {
-                                                    if (ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] ==
                                                         '1')
                                                     {
                                                         bt = 1;
                                                     }
 
-                                                    if (ac[ae + 2] == '2')
+                                                    if (Zeichen[Position + 2] == '2')
                                                     {
                                                         bt = 2;
                                                     }
 
-                                                    if (ac[ae + 2] == '3')
+                                                    if (Zeichen[Position + 2] == '3')
                                                     {
                                                         bt = 3;
                                                     }
 
-                                                    if (ac[ae + 2] == '4')
+                                                    if (Zeichen[Position + 2] == '4')
                                                     {
                                                         bt = 4;
                                                     }
 
-                                                    if (ac[ae + 2] == '5')
+                                                    if (Zeichen[Position + 2] == '5')
                                                     {
                                                         bt = 5;
                                                     }
 
-                                                    if (ac[ae + 2] == '6')
+                                                    if (Zeichen[Position + 2] == '6')
                                                     {
                                                         bt = 6;
                                                     }
 
-                                                    if (ac[ae + 2] == '7')
+                                                    if (Zeichen[Position + 2] == '7')
                                                     {
                                                         bt = 7;
                                                     }
 
-                                                    if (ac[ae + 2] == '8')
+                                                    if (Zeichen[Position + 2] == '8')
                                                     {
                                                         bt = 8;
                                                     }
 
-                                                    if (ac[ae + 2] == '9')
+                                                    if (Zeichen[Position + 2] == '9')
                                                     {
                                                         bt = 9;
                                                     }
 
-                                                    if (ac[ae + 2] == 'A' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'A' ||
+                                                        Zeichen[Position + 2] ==
                                                             'a')
                                                     {
                                                         bt = 10;
                                                     }
 
-                                                    if (ac[ae + 2] == 'B' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'B' ||
+                                                        Zeichen[Position + 2] ==
                                                             'b')
                                                     {
                                                         bt = 11;
                                                     }
 
-                                                    if (ac[ae + 2] == 'C' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'C' ||
+                                                        Zeichen[Position + 2] ==
                                                             'c')
                                                     {
                                                         bt = 12;
                                                     }
 
-                                                    if (ac[ae + 2] == 'D' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'D' ||
+                                                        Zeichen[Position + 2] ==
                                                             'd')
                                                     {
                                                         bt = 13;
                                                     }
 
-                                                    if (ac[ae + 2] == 'E' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'E' ||
+                                                        Zeichen[Position + 2] ==
                                                             'e')
                                                     {
                                                         bt = 14;
                                                     }
 
-                                                    if (ac[ae + 2] == 'F' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'F' ||
+                                                        Zeichen[Position + 2] ==
                                                             'f')
                                                     {
                                                         bt = 15;
@@ -2789,13 +2789,13 @@ namespace USB_Schaltmatrix
                                                     // display is updated. If the label is unknown, or
                                                     // missing because no label field was given, there is
                                                     // no jump.
-                                                    for (ca = 0;
-                                                         LabelName.Length > ca;
-                                                         ca++)
+                                                    for (LabelNr_Fehlermessung = 0;
+                                                         LabelName.Length > LabelNr_Fehlermessung;
+                                                         LabelNr_Fehlermessung++)
                                                     {
-                                                        if (LabelName[ca] == Sprungziel)
+                                                        if (LabelName[LabelNr_Fehlermessung] == Sprungziel)
                                                         {
-                                                            i = LabelZeile[ca];
+                                                            i = LabelZeile[LabelNr_Fehlermessung];
                                                         }
                                                     }
 
@@ -2827,111 +2827,111 @@ namespace USB_Schaltmatrix
                                                      'G' == Form_Messmodul.Messen.Messart
                                             )
                                             {
-                                                if (ac[ae + 2] == 'R' ||
-                                                    ac[ae + 2] == 'r')
+                                                if (Zeichen[Position + 2] == 'R' ||
+                                                    Zeichen[Position + 2] == 'r')
                                                 {
                                                     RS232_Gerät_Nr = Convert.ToInt16(
-                                                            ac[ae + 4].ToString()) -
+                                                            Zeichen[Position + 4].ToString()) -
                                                         1;
                                                     Messung_RS232_Gerät(RS232_Gerät_Nr, Kanal);
                                                 }
-                                                else if (ac[ae + 2] ==
+                                                else if (Zeichen[Position + 2] ==
                                                              'U' ||
-                                                         ac[ae + 2] ==
+                                                         Zeichen[Position + 2] ==
                                                              'u')
                                                 {
                                                     USB_Gerät_Nr = Convert.ToInt16(
-                                                            ac[ae + 4].ToString()) -
+                                                            Zeichen[Position + 4].ToString()) -
                                                         1;
                                                     Messung_USB_Gerät(USB_Gerät_Nr);
                                                 }
-                                                else if (ac[ae + 2] == 'Q' ||
-                                                         ac[ae + 2] ==
+                                                else if (Zeichen[Position + 2] == 'Q' ||
+                                                         Zeichen[Position + 2] ==
                                                              'q')
                                                 {
-                                                    if (ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] ==
                                                         '1')
                                                     {
                                                         bt = 1;
                                                     }
 
-                                                    if (ac[ae + 4] == '2')
+                                                    if (Zeichen[Position + 4] == '2')
                                                     {
                                                         bt = 2;
                                                     }
 
-                                                    if (ac[ae + 4] == '3')
+                                                    if (Zeichen[Position + 4] == '3')
                                                     {
                                                         bt = 3;
                                                     }
 
-                                                    if (ac[ae + 4] == '4')
+                                                    if (Zeichen[Position + 4] == '4')
                                                     {
                                                         bt = 4;
                                                     }
 
-                                                    if (ac[ae + 4] == '5')
+                                                    if (Zeichen[Position + 4] == '5')
                                                     {
                                                         bt = 5;
                                                     }
 
-                                                    if (ac[ae + 4] == '6')
+                                                    if (Zeichen[Position + 4] == '6')
                                                     {
                                                         bt = 6;
                                                     }
 
-                                                    if (ac[ae + 4] == '7')
+                                                    if (Zeichen[Position + 4] == '7')
                                                     {
                                                         bt = 7;
                                                     }
 
-                                                    if (ac[ae + 4] == '8')
+                                                    if (Zeichen[Position + 4] == '8')
                                                     {
                                                         bt = 8;
                                                     }
 
-                                                    if (ac[ae + 4] == '9')
+                                                    if (Zeichen[Position + 4] == '9')
                                                     {
                                                         bt = 9;
                                                     }
 
-                                                    if (ac[ae + 4] == 'A' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'A' ||
+                                                        Zeichen[Position + 4] ==
                                                             'a')
                                                     {
                                                         bt = 10;
                                                     }
 
-                                                    if (ac[ae + 4] == 'B' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'B' ||
+                                                        Zeichen[Position + 4] ==
                                                             'b')
                                                     {
                                                         bt = 11;
                                                     }
 
-                                                    if (ac[ae + 4] == 'C' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'C' ||
+                                                        Zeichen[Position + 4] ==
                                                             'c')
                                                     {
                                                         bt = 12;
                                                     }
 
-                                                    if (ac[ae + 4] == 'D' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'D' ||
+                                                        Zeichen[Position + 4] ==
                                                             'd')
                                                     {
                                                         bt = 13;
                                                     }
 
-                                                    if (ac[ae + 4] == 'E' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'E' ||
+                                                        Zeichen[Position + 4] ==
                                                             'e')
                                                     {
                                                         bt = 14;
                                                     }
 
-                                                    if (ac[ae + 4] == 'F' ||
-                                                        ac[ae + 4] ==
+                                                    if (Zeichen[Position + 4] == 'F' ||
+                                                        Zeichen[Position + 4] ==
                                                             'f')
                                                     {
                                                         bt = 15;
@@ -2941,97 +2941,97 @@ namespace USB_Schaltmatrix
                                                         Form_Messmodul.IEEE.GPIB_messen(
                                                             bt);
                                                 }
-                                                else if (ac[ae + 2] == '1' || ac[ae + 2] == '2' || ac[ae + 2] == '3' ||
-                                                         ac[ae + 2] == '4' || ac[ae + 2] == '5' || ac[ae + 2] == '6' ||
-                                                         ac[ae + 2] == '7' || ac[ae + 2] == '8' || ac[ae + 2] == '9' ||
-                                                         ac[ae + 2] == 'A' || ac[ae + 2] == 'a' || ac[ae + 2] == 'B' ||
-                                                         ac[ae + 2] == 'b' || ac[ae + 2] == 'C' || ac[ae + 2] == 'c' ||
-                                                         ac[ae + 2] == 'D' || ac[ae + 2] == 'd' || ac[ae + 2] == 'E' ||
-                                                         ac[ae + 2] == 'e' || ac[ae + 2] == 'F' || ac[ae + 2] == 'f')
+                                                else if (Zeichen[Position + 2] == '1' || Zeichen[Position + 2] == '2' || Zeichen[Position + 2] == '3' ||
+                                                         Zeichen[Position + 2] == '4' || Zeichen[Position + 2] == '5' || Zeichen[Position + 2] == '6' ||
+                                                         Zeichen[Position + 2] == '7' || Zeichen[Position + 2] == '8' || Zeichen[Position + 2] == '9' ||
+                                                         Zeichen[Position + 2] == 'A' || Zeichen[Position + 2] == 'a' || Zeichen[Position + 2] == 'B' ||
+                                                         Zeichen[Position + 2] == 'b' || Zeichen[Position + 2] == 'C' || Zeichen[Position + 2] == 'c' ||
+                                                         Zeichen[Position + 2] == 'D' || Zeichen[Position + 2] == 'd' || Zeichen[Position + 2] == 'E' ||
+                                                         Zeichen[Position + 2] == 'e' || Zeichen[Position + 2] == 'F' || Zeichen[Position + 2] == 'f')
                                                 {
-                                                    if (ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] ==
                                                         '1')
                                                     {
                                                         bt = 1;
                                                     }
 
-                                                    if (ac[ae + 2] == '2')
+                                                    if (Zeichen[Position + 2] == '2')
                                                     {
                                                         bt = 2;
                                                     }
 
-                                                    if (ac[ae + 2] == '3')
+                                                    if (Zeichen[Position + 2] == '3')
                                                     {
                                                         bt = 3;
                                                     }
 
-                                                    if (ac[ae + 2] == '4')
+                                                    if (Zeichen[Position + 2] == '4')
                                                     {
                                                         bt = 4;
                                                     }
 
-                                                    if (ac[ae + 2] == '5')
+                                                    if (Zeichen[Position + 2] == '5')
                                                     {
                                                         bt = 5;
                                                     }
 
-                                                    if (ac[ae + 2] == '6')
+                                                    if (Zeichen[Position + 2] == '6')
                                                     {
                                                         bt = 6;
                                                     }
 
-                                                    if (ac[ae + 2] == '7')
+                                                    if (Zeichen[Position + 2] == '7')
                                                     {
                                                         bt = 7;
                                                     }
 
-                                                    if (ac[ae + 2] == '8')
+                                                    if (Zeichen[Position + 2] == '8')
                                                     {
                                                         bt = 8;
                                                     }
 
-                                                    if (ac[ae + 2] == '9')
+                                                    if (Zeichen[Position + 2] == '9')
                                                     {
                                                         bt = 9;
                                                     }
 
-                                                    if (ac[ae + 2] == 'A' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'A' ||
+                                                        Zeichen[Position + 2] ==
                                                             'a')
                                                     {
                                                         bt = 10;
                                                     }
 
-                                                    if (ac[ae + 2] == 'B' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'B' ||
+                                                        Zeichen[Position + 2] ==
                                                             'b')
                                                     {
                                                         bt = 11;
                                                     }
 
-                                                    if (ac[ae + 2] == 'C' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'C' ||
+                                                        Zeichen[Position + 2] ==
                                                             'c')
                                                     {
                                                         bt = 12;
                                                     }
 
-                                                    if (ac[ae + 2] == 'D' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'D' ||
+                                                        Zeichen[Position + 2] ==
                                                             'd')
                                                     {
                                                         bt = 13;
                                                     }
 
-                                                    if (ac[ae + 2] == 'E' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'E' ||
+                                                        Zeichen[Position + 2] ==
                                                             'e')
                                                     {
                                                         bt = 14;
                                                     }
 
-                                                    if (ac[ae + 2] == 'F' ||
-                                                        ac[ae + 2] ==
+                                                    if (Zeichen[Position + 2] == 'F' ||
+                                                        Zeichen[Position + 2] ==
                                                             'f')
                                                     {
                                                         bt = 15;
@@ -3053,13 +3053,13 @@ namespace USB_Schaltmatrix
                                                 {
                                                     // On a pass in g mode only the jump is made. The
                                                     // pass display is not updated for this reading.
-                                                    for (cb = 0;
-                                                         LabelName.Length > cb;
-                                                         cb++)
+                                                    for (LabelNr_Gutmessung = 0;
+                                                         LabelName.Length > LabelNr_Gutmessung;
+                                                         LabelNr_Gutmessung++)
                                                     {
-                                                        if (LabelName[cb] == Sprungziel)
+                                                        if (LabelName[LabelNr_Gutmessung] == Sprungziel)
                                                         {
-                                                            i = LabelZeile[cb];
+                                                            i = LabelZeile[LabelNr_Gutmessung];
                                                         }
                                                     }
                                                 }
@@ -3110,8 +3110,8 @@ namespace USB_Schaltmatrix
                                                 "Messgerätes (USB, RS232) oder die GPIB-Adresse (1-F)!",
                                                 "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
 
-                                    // ac is the M line; Prüfprogramm_Zeile[i] may already be the jump target of f/g.
-                                    ae = ac.Length;
+                                    // Zeichen is the M line; Prüfprogramm_Zeile[i] may already be the jump target of f/g.
+                                    Position = Zeichen.Length;
                                 }
                                 else
                                 {
@@ -3123,53 +3123,53 @@ namespace USB_Schaltmatrix
                                         = "Messwert bitte eingeben!";
                                     textBox_Messwert.ReadOnly = false;
                                     textBox_Messwert.Focus();
-                                    cc = Prüfprogramm_Zeile[i].Substring(ae + 6);
-                                    cd = cc.Split(
+                                    Sim_mess = Prüfprogramm_Zeile[i].Substring(Position + 6);
+                                    Sim_MessParameter = Sim_mess.Split(
                                         ' '
                                     );
                                     if (5 <=
-                                            cd.Length &
+                                            Sim_MessParameter.Length &
                                             7 >=
-                                                cd.Length)
+                                                Sim_MessParameter.Length)
                                     {
-                                        if (cd.Length == 5)
+                                        if (Sim_MessParameter.Length == 5)
                                         {
                                             Form_Messmodul.Messen.Messart =
                                                 Convert.ToChar(
-                                                    cd[4]);
+                                                    Sim_MessParameter[4]);
                                             Form_Messmodul.Messen.Messfaktor = 1.0;
                                             Sprungziel = null;
                                         }
-                                        else if (cd.Length == 6)
+                                        else if (Sim_MessParameter.Length == 6)
                                         {
                                             if ("e" ==
-                                                    cd[5].ToLower() ||
+                                                    Sim_MessParameter[5].ToLower() ||
                                                 "d" ==
-                                                    cd[5].ToLower() ||
+                                                    Sim_MessParameter[5].ToLower() ||
                                                 "w" ==
-                                                    cd[5].ToLower())
+                                                    Sim_MessParameter[5].ToLower())
                                             {
                                                 Form_Messmodul.Messen.Messart =
                                                     Convert.ToChar(
-                                                        cd[5]);
+                                                        Sim_MessParameter[5]);
                                                 Form_Messmodul.Messen.Messfaktor =
                                                     Convert.ToDouble(
-                                                        cd[4].Replace(
+                                                        Sim_MessParameter[4].Replace(
                                                             '.',
                                                             ','));
                                                 Sprungziel = null;
                                             }
                                             else if ("f" ==
-                                                         cd[4].ToLower() ||
+                                                         Sim_MessParameter[4].ToLower() ||
                                                      "g" ==
-                                                         cd[4].ToLower()
+                                                         Sim_MessParameter[4].ToLower()
                                             )
                                             {
                                                 Form_Messmodul.Messen.Messart =
                                                     Convert.ToChar(
-                                                        cd[4]);
+                                                        Sim_MessParameter[4]);
                                                 Form_Messmodul.Messen.Messfaktor = 1.0;
-                                                Sprungziel = cd[5];
+                                                Sprungziel = Sim_MessParameter[5];
                                             }
                                             else
                                             {
@@ -3177,39 +3177,39 @@ namespace USB_Schaltmatrix
                                                     "Syntaxfehler in Zeile " + i);
                                             }
                                         }
-                                        else if (cd.Length == 7)
+                                        else if (Sim_MessParameter.Length == 7)
                                         {
                                             Form_Messmodul.Messen.Messart =
                                                 Convert.ToChar(
-                                                    cd[5]);
+                                                    Sim_MessParameter[5]);
                                             Form_Messmodul.Messen.Messfaktor =
                                                 Convert.ToDouble(
-                                                    cd[4].Replace(
+                                                    Sim_MessParameter[4].Replace(
                                                         '.',
                                                         ','));
-                                            Sprungziel = cd[6];
+                                            Sprungziel = Sim_MessParameter[6];
                                         }
 
                                         Form_Messmodul.Messen.SollwertMin = Convert.ToDouble(
-                                            cd[1].Replace(
+                                            Sim_MessParameter[1].Replace(
                                                 '.',
                                                 ','));
                                         Form_Messmodul.Messen.Sollwert = Convert.ToDouble(
-                                            cd[2].Replace(
+                                            Sim_MessParameter[2].Replace(
                                                 '.',
                                                 ','));
                                         Form_Messmodul.Messen.SollwertMax = Convert.ToDouble(
-                                            cd[3].Replace(
+                                            Sim_MessParameter[3].Replace(
                                                 '.',
                                                 ','));
                                         if (Form_Messmodul.Messen.SollwertMin >
                                             Form_Messmodul.Messen.SollwertMax)
                                         {
-                                            ce = Form_Messmodul.Messen.SollwertMin;
+                                            Sim_Tauschwert = Form_Messmodul.Messen.SollwertMin;
                                             Form_Messmodul.Messen.SollwertMin =
                                                 Form_Messmodul.Messen.SollwertMax;
                                             Form_Messmodul.Messen.SollwertMax =
-                                                ce;
+                                                Sim_Tauschwert;
                                         }
 
                                         if (Form_Messmodul.Messen.SollwertMin >=
@@ -3353,7 +3353,7 @@ namespace USB_Schaltmatrix
                                                 "Messwert:\t\t" +
                                                 Form_Messmodul.Messen.Messwert);
                                         Messwert_formatieren();
-                                        ae = Prüfprogramm_Zeile[i].Length;
+                                        Position = Prüfprogramm_Zeile[i].Length;
                                         if (Form_Messmodul.Messen.Messwert >=
                                                 Form_Messmodul.Messen.SollwertMin &
                                             (Form_Messmodul.Messen.Messwert <=
@@ -3368,13 +3368,13 @@ namespace USB_Schaltmatrix
                                             if ('g' == Form_Messmodul.Messen.Messart |
                                                 'G' == Form_Messmodul.Messen.Messart)
                                             {
-                                                for (cg = 0;
-                                                     LabelName.Length > cg;
-                                                     cg++)
+                                                for (LabelNr_Sim_Gut = 0;
+                                                     LabelName.Length > LabelNr_Sim_Gut;
+                                                     LabelNr_Sim_Gut++)
                                                 {
-                                                    if (LabelName[cg] == Sprungziel)
+                                                    if (LabelName[LabelNr_Sim_Gut] == Sprungziel)
                                                     {
-                                                        i = LabelZeile[cg];
+                                                        i = LabelZeile[LabelNr_Sim_Gut];
                                                         break;
                                                     }
                                                 }
@@ -3396,13 +3396,13 @@ namespace USB_Schaltmatrix
                                                     'F' ==
                                                         Form_Messmodul.Messen.Messart)
                                                 {
-                                                    for (ch = 0;
-                                                         LabelName.Length > ch;
-                                                         ch++)
+                                                    for (LabelNr_Sim_Unter = 0;
+                                                         LabelName.Length > LabelNr_Sim_Unter;
+                                                         LabelNr_Sim_Unter++)
                                                     {
-                                                        if (LabelName[ch] == Sprungziel)
+                                                        if (LabelName[LabelNr_Sim_Unter] == Sprungziel)
                                                         {
-                                                            i = LabelZeile[ch];
+                                                            i = LabelZeile[LabelNr_Sim_Unter];
                                                             break;
                                                         }
                                                     }
@@ -3433,13 +3433,13 @@ namespace USB_Schaltmatrix
                                                     'F' ==
                                                         Form_Messmodul.Messen.Messart)
                                                 {
-                                                    for (ci = 0;
-                                                         LabelName.Length > ci;
-                                                         ci++)
+                                                    for (LabelNr_Sim_Über = 0;
+                                                         LabelName.Length > LabelNr_Sim_Über;
+                                                         LabelNr_Sim_Über++)
                                                     {
-                                                        if (LabelName[ci] == Sprungziel)
+                                                        if (LabelName[LabelNr_Sim_Über] == Sprungziel)
                                                         {
-                                                            i = LabelZeile[ci];
+                                                            i = LabelZeile[LabelNr_Sim_Über];
                                                             break;
                                                         }
                                                     }
@@ -3508,39 +3508,39 @@ namespace USB_Schaltmatrix
                             textBox_HinweisMessung.Text = null;
                             Form_Messmodul.Messen.MesshinweisEingeblendet = false;
                         }
-                        else if (ac[ae] == 'H' ||
-                                 ac[ae] == 'h')
+                        else if (Zeichen[Position] == 'H' ||
+                                 Zeichen[Position] == 'h')
                         {
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (ac[ae] == 'A' ||
-                                 ac[ae] == 'a')
+                        else if (Zeichen[Position] == 'A' ||
+                                 Zeichen[Position] == 'a')
                         {
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('$' == ac[ae])
+                        else if ('$' == Zeichen[Position])
                         {
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('+' == ac[ae])
+                        else if ('+' == Zeichen[Position])
                         {
                             BringToFront();
                             textBox_HinweisMessung.Text = Prüfprogramm_Zeile[i].Substring(
-                                ae + 1
+                                Position + 1
                             );
                             Form_Messmodul.Messen.MesshinweisEingeblendet = true;
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('%' == ac[ae])
+                        else if ('%' == Zeichen[Position])
                         {
                             MessageBox.Show(
                                 Prüfprogramm_Zeile[i].Substring(
                                     2), "Benutzer-Hinweis", MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if ('P' == ac[ae] ||
-                                 'p' == ac[ae])
+                        else if ('P' == Zeichen[Position] ||
+                                 'p' == Zeichen[Position])
                         {
                             Programmname = Prüfprogramm_Zeile[i].Substring(
                                 2
@@ -3555,21 +3555,21 @@ namespace USB_Schaltmatrix
                             Prozess.Dispose();
 
                             BringToFront();
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("do "))
                         {
                             BlockNr = -1;
-                            for (cm = 0;
-                                 EndName.Length > cm;
-                                 cm++)
+                            for (EndName_Nr = 0;
+                                 EndName.Length > EndName_Nr;
+                                 EndName_Nr++)
                             {
-                                if (EndName[cm].ToLower() ==
+                                if (EndName[EndName_Nr].ToLower() ==
                                     Prüfprogramm_Zeile[i].Substring(
                                         2
                                     ).ToLower().Trim())
                                 {
-                                    BlockNr = cm;
+                                    BlockNr = EndName_Nr;
                                     break;
                                 }
 
@@ -3598,14 +3598,14 @@ namespace USB_Schaltmatrix
                                          PRF_Startparameter != null &
                                      BlockNr > -1)
                             {
-                                cn = ' ';
+                                Startparameter_Zeichen = ' ';
                                 foreach (char c
                                          in
                                          Form_Messmodul.Messen.
                                              PRF_Startparameter)
                                 {
-                                    cn = c;
-                                    if (Convert.ToString(cn).ToLower() ==
+                                    Startparameter_Zeichen = c;
+                                    if (Convert.ToString(Startparameter_Zeichen).ToLower() ==
                                         Prüfprogramm_Zeile[i].Substring(
                                             2
                                         ).ToLower().Trim())
@@ -3636,7 +3636,7 @@ namespace USB_Schaltmatrix
                                 }
 
                                 // No character of the parameter names the block: skip it.
-                                if (Convert.ToString(cn).ToLower() !=
+                                if (Convert.ToString(Startparameter_Zeichen).ToLower() !=
                                     Prüfprogramm_Zeile[i].Substring(
                                         2
                                     ).ToLower().Trim())
@@ -3675,15 +3675,15 @@ namespace USB_Schaltmatrix
                                 i = EndZeile[BlockNr];
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
-                        else if (ac[ae] == 'E' ||
-                                 ac[ae] == 'e')
+                        else if (Zeichen[Position] == 'E' ||
+                                 Zeichen[Position] == 'e')
                         {
-                            if (':' == ac[ae + 1])
+                            if (':' == Zeichen[Position + 1])
                             {
                                 Form_Messmodul.Messen.Messeinheit = Prüfprogramm_Zeile[i].Substring(
-                                    ae + 2
+                                    Position + 2
                                 );
                                 if (1 ==
                                         Form_Messmodul.Messen.Messeinheit.Length)
@@ -3706,7 +3706,7 @@ namespace USB_Schaltmatrix
                                     "Syntaxfehler in " + PRF_Dateiname + " Zeile " + Convert.ToString(i));
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("winwait"))
                         {
@@ -3748,7 +3748,7 @@ namespace USB_Schaltmatrix
                             }
 
                             BringToFront();
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("win"))
                         {
@@ -3774,7 +3774,7 @@ namespace USB_Schaltmatrix
                             }
 
                             BringToFront();
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
                         else if (Prüfprogramm_Zeile[i].ToLower().StartsWith("sendkeys"))
                         {
@@ -3785,18 +3785,18 @@ namespace USB_Schaltmatrix
                             {
                                 SendKeys.Send(Tasten);
                             }
-                            catch (SystemException ct)
+                            catch (SystemException ex)
                             {
                                 MessageBox.Show(
-                                    ct.Message, "Befehl SendKeys");
+                                    ex.Message, "Befehl SendKeys");
                             }
 
-                            ae = Prüfprogramm_Zeile[i].Length;
+                            Position = Prüfprogramm_Zeile[i].Length;
                         }
 
                         // Moves past the handled command. For a command this ends the line,
-                        // because ae was set to the line length.
-                        ae++;
+                        // because Position was set to the line length.
+                        Position++;
                         // An abort moves the index to the last line. This ends the main loop after
                         // the current line, while still writing the footer below.
                         if (Form_Messmodul.Messen.abbruch)
@@ -3808,7 +3808,7 @@ namespace USB_Schaltmatrix
                     }
                 }
 
-                ad.Close();
+                Zeilenleser.Close();
             }
 
             ZeitEndeDerPrüfung = DateTime.Now;
