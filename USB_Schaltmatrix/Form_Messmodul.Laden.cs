@@ -85,7 +85,7 @@ namespace USB_Schaltmatrix
                         // next query.
                         this.USBInstrument1_VisaFormattedIO488.ReadString();
                     }
-                    catch (SystemException exception2)
+                    catch (SystemException ex)
                     {
                         // Yes switches all instruments to simulation mode until System.cfg is
                         // read again at the next start. Startup continues with the next
@@ -93,7 +93,7 @@ namespace USB_Schaltmatrix
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception2.Message + "\r\nSource: " + exception2.Source + "\r\nGetBaseException() = " + exception2.GetBaseException(), "USB Messgerät 1 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "USB Messgerät 1 öffnen");
                         }
                         // A session that opened but did not answer is closed. A null IO marks
                         // this instrument as not opened. Later code that talks to this instrument
@@ -110,12 +110,12 @@ namespace USB_Schaltmatrix
                         this.USBInstrument2_VisaFormattedIO488.WriteString("*IDN?", true);
                         this.USBInstrument2_VisaFormattedIO488.ReadString();
                     }
-                    catch (SystemException exception3)
+                    catch (SystemException ex)
                     {
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception3.Message + "\r\nSource: " + exception3.Source + "\r\nGetBaseException() = " + exception3.GetBaseException(), "USB Messgerät 2 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "USB Messgerät 2 öffnen");
                         }
                         this.USBInstrument2_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument2_VisaFormattedIO488.IO = null;
@@ -129,12 +129,12 @@ namespace USB_Schaltmatrix
                         this.USBInstrument3_VisaFormattedIO488.WriteString("*IDN?", true);
                         this.USBInstrument3_VisaFormattedIO488.ReadString();
                     }
-                    catch (SystemException exception4)
+                    catch (SystemException ex)
                     {
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception4.Message + "\r\nSource: " + exception4.Source + "\r\nGetBaseException() = " + exception4.GetBaseException(), "USB Messgerät 3 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "USB Messgerät 3 öffnen");
                         }
                         this.USBInstrument3_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument3_VisaFormattedIO488.IO = null;
@@ -148,12 +148,12 @@ namespace USB_Schaltmatrix
                         this.USBInstrument4_VisaFormattedIO488.WriteString("*IDN?", true);
                         this.USBInstrument4_VisaFormattedIO488.ReadString();
                     }
-                    catch (SystemException exception5)
+                    catch (SystemException ex)
                     {
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "USB Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception5.Message + "\r\nSource: " + exception5.Source + "\r\nGetBaseException() = " + exception5.GetBaseException(), "USB Messgerät 4 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "USB Messgerät 4 öffnen");
                         }
                         this.USBInstrument4_VisaFormattedIO488.IO?.Close();
                         this.USBInstrument4_VisaFormattedIO488.IO = null;
@@ -183,12 +183,12 @@ namespace USB_Schaltmatrix
                         // for this slot.
                         this.ASRLInstrument1_VisaFormattedIO488.IO = (Ivi.Visa.Interop.IMessage)this.ASRLInstrument1_VisaResourceManager.Open(Konfiguration.RS232_Messgerät_Resource_[0], Ivi.Visa.Interop.AccessMode.NO_LOCK, 0x7d0, "");
                     }
-                    catch (SystemException exception6)
+                    catch (SystemException ex)
                     {
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 1", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception6.Message + "\r\nSource: " + exception6.Source + "\r\nGetBaseException() = " + exception6.GetBaseException(), "RS232 Messgerät 1 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "RS232 Messgerät 1 öffnen");
                         }
                         this.ASRLInstrument1_VisaFormattedIO488.IO = null;
                     }
@@ -306,11 +306,11 @@ namespace USB_Schaltmatrix
                                 }
                             }
                         }
-                        catch (SystemException exception7)
+                        catch (SystemException ex)
                         {
                             // Errors during the device exchange, including timeouts after 5000 ms,
                             // only raise a message; startup goes on with the next slot.
-                            MessageBox.Show(exception7.Message, "IDN-Fehler ASRL1");
+                            MessageBox.Show(ex.Message, "IDN-Fehler ASRL1");
                         }
                         // The debug output runs even when the exchange failed, and then shows an
                         // empty or null reply.
@@ -330,12 +330,12 @@ namespace USB_Schaltmatrix
                     {
                         this.ASRLInstrument2_VisaFormattedIO488.IO = (Ivi.Visa.Interop.IMessage)this.ASRLInstrument2_VisaResourceManager.Open(Konfiguration.RS232_Messgerät_Resource_[1], Ivi.Visa.Interop.AccessMode.NO_LOCK, 0x7d0, "");
                     }
-                    catch (SystemException exception8)
+                    catch (SystemException ex)
                     {
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 2", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception8.Message + "\r\nSource: " + exception8.Source + "\r\nGetBaseException() = " + exception8.GetBaseException(), "RS232 Messgerät 2 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "RS232 Messgerät 2 öffnen");
                         }
                         this.ASRLInstrument2_VisaFormattedIO488.IO = null;
                     }
@@ -418,9 +418,9 @@ namespace USB_Schaltmatrix
                                 }
                             }
                         }
-                        catch (SystemException exception9)
+                        catch (SystemException ex)
                         {
-                            MessageBox.Show(exception9.Message, "IDN-Fehler ASRL2");
+                            MessageBox.Show(ex.Message, "IDN-Fehler ASRL2");
                         }
                         if (Program.DEBUGMODE)
                         {
@@ -435,12 +435,12 @@ namespace USB_Schaltmatrix
                     {
                         this.ASRLInstrument3_VisaFormattedIO488.IO = (Ivi.Visa.Interop.IMessage)this.ASRLInstrument3_VisaResourceManager.Open(Konfiguration.RS232_Messgerät_Resource_[2], Ivi.Visa.Interop.AccessMode.NO_LOCK, 0x7d0, "");
                     }
-                    catch (SystemException exception10)
+                    catch (SystemException ex)
                     {
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 3", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception10.Message + "\r\nSource: " + exception10.Source + "\r\nGetBaseException() = " + exception10.GetBaseException(), "RS232 Messgerät 3 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "RS232 Messgerät 3 öffnen");
                         }
                         this.ASRLInstrument3_VisaFormattedIO488.IO = null;
                     }
@@ -523,9 +523,9 @@ namespace USB_Schaltmatrix
                                 }
                             }
                         }
-                        catch (SystemException exception11)
+                        catch (SystemException ex)
                         {
-                            MessageBox.Show(exception11.Message, "IDN-Fehler ASRL3");
+                            MessageBox.Show(ex.Message, "IDN-Fehler ASRL3");
                         }
                         if (Program.DEBUGMODE)
                         {
@@ -540,12 +540,12 @@ namespace USB_Schaltmatrix
                     {
                         this.ASRLInstrument4_VisaFormattedIO488.IO = (Ivi.Visa.Interop.IMessage)this.ASRLInstrument4_VisaResourceManager.Open(Konfiguration.RS232_Messgerät_Resource_[3], Ivi.Visa.Interop.AccessMode.NO_LOCK, 0x7d0, "");
                     }
-                    catch (SystemException exception12)
+                    catch (SystemException ex)
                     {
                         Konfiguration.Simulationsmodus_Messgeräte |= MessageBox.Show("Öffnen des Messgerätes fehlgeschlagen!\r\nSimulationsmodus aktivieren?", "RS232 Messgerät 4", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                         if (Program.DEBUGMODE)
                         {
-                            MessageBox.Show("Message: " + exception12.Message + "\r\nSource: " + exception12.Source + "\r\nGetBaseException() = " + exception12.GetBaseException(), "RS232 Messgerät 4 öffnen");
+                            MessageBox.Show("Message: " + ex.Message + "\r\nSource: " + ex.Source + "\r\nGetBaseException() = " + ex.GetBaseException(), "RS232 Messgerät 4 öffnen");
                         }
                         this.ASRLInstrument4_VisaFormattedIO488.IO = null;
                     }
@@ -632,9 +632,9 @@ namespace USB_Schaltmatrix
                                 }
                             }
                         }
-                        catch (SystemException exception13)
+                        catch (SystemException ex)
                         {
-                            MessageBox.Show(exception13.Message, "IDN-Fehler ASRL4");
+                            MessageBox.Show(ex.Message, "IDN-Fehler ASRL4");
                         }
                         if (Program.DEBUGMODE)
                         {
